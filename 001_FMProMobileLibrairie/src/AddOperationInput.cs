@@ -1,0 +1,7 @@
+using FMProXml.fmx201701;
+
+namespace FMProMobileLibrairie
+{
+	//UI
+	public delegate void AddOperationInput(string inputName);
+}

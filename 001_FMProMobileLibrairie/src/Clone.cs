@@ -1,0 +1,27 @@
+using System.IO;
+using System.Runtime.Serialization;
+
+namespace FMProMobileLibrairie
+{
+	public static class Clone
+	{
+		public static T DeepClone<T>(T obj)
+		{
+			if (obj == null)
+				return obj;
+			using (var ms = new MemoryStream())
+			{
+				// The serializer is built from the runtime type, so a derived object passed as its
+				// base type still round-trips with its own members, and preserving references
+				// keeps shared and cyclic references intact in the copy.
+				var formatter = new DataContractSerializer(obj.GetType(), null, int.MaxValue, false, true, null);
+				formatter.WriteObject(ms, obj);
+				// Rewind, or ReadObject would start at the end of the stream.
+				ms.Position = 0;
+
+				return (T)formatter.ReadObject(ms);
+			}
+		}
+
+	}
+}

@@ -1,0 +1,7 @@
+namespace FMProMobileLibrairie
+{
+	/// <summary>
+	/// Returns the number of items a delete would remove.
+	/// </summary>
+	public delegate int DeleteCountDelegate();
+}

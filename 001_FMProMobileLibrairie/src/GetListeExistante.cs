@@ -1,0 +1,7 @@
+using System.Collections.Generic;
+
+namespace FMProMobileLibrairie
+{
+	//UI
+	public delegate List<string> GetListeExistante();
+}

@@ -1,0 +1,14 @@
+using System;
+using FMProXml.fmx201701;
+
+namespace FMProMobileLibrairie
+{
+	//UI
+	public interface IFertilizerInputElement
+	{
+		/// <summary>
+		/// The save delegate is run to save and cancel is run to cancel.
+		/// </summary>
+		void Init(Fertilizer f, Action bt, SaveDelegate save, Action cancel);
+	}
+}

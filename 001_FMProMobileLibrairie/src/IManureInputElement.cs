@@ -1,0 +1,13 @@
+using System;
+using FMProXml.fmx201701;
+
+namespace FMProMobileLibrairie
+{
+	public interface IManureInputElement
+	{
+		/// <summary>
+		/// The save delegate is run to save and cancel is run to cancel.
+		/// </summary>
+		void Init(Manure p, Action bt, SaveDelegate save, Action cancel);
+	}
+}

@@ -1,0 +1,15 @@
+using FMProXml.fmx201701;
+
+namespace FMProMobileLibrairie
+{
+	//UI
+	public interface ITillingElement<rootelement, portableviewcontroller>
+	{
+		/// <summary>
+		/// The parent is the operation that owns this entry.
+		/// </summary>
+		void Init(Tilling fe, Operation parent);
+		rootelement GetRootElement();
+		portableviewcontroller myViewController {get;set;}
+	}
+}

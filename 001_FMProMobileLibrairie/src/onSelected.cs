@@ -1,0 +1,7 @@
+namespace FMProMobileLibrairie
+{
+	/// <summary>
+	/// Parameterless callback run when an item is selected.
+	/// </summary>
+	public delegate void onSelected();
+}

@@ -1,0 +1,16 @@
+using System;
+
+namespace FMProXml.fmx201401
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public abstract class OwnershipType
+    {
+
+        /// <remarks/>
+        public string Supplier;
+    }
+}

@@ -1,0 +1,18 @@
+using System; 
+using System.Xml.Serialization; 
+
+namespace FMProXml.fmx201403 { 
+		///<summary>
+		/// AnyTemperature
+		/// </summary>
+		[System.SerializableAttribute()] 
+		[System.Diagnostics.DebuggerStepThroughAttribute()] 
+		[System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.17929")] 
+		[System.ComponentModel.DesignerCategoryAttribute("code")] 
+		public class AnyTemperature  {
+
+		[System.Xml.Serialization.XmlElementAttribute("TemperatureAbbrev")] 
+		public TemperatureAbbreviation Item;
+	}
+	
+}

@@ -1,0 +1,18 @@
+namespace FMProXml.fmx201403 {
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlRootAttribute("CropNameAndVarietyKey", Namespace="", IsNullable=false)]
+    public partial class CropNameAndVarietyType {
+        
+        /// <remarks/>
+        public string Name;
+        
+        /// <remarks/>
+        public string Variety;
+    }
+}

@@ -1,0 +1,2 @@
+namespace FMProXml.fmx201403 {
+}

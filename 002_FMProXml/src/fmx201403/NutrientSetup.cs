@@ -1,0 +1,30 @@
+namespace FMProXml.fmx201403 {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
+    public partial class NutrientSetup {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayItemAttribute("Nutrient", IsNullable=false)]
+        public Nutrient[] Nutrients;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayItemAttribute("FertilizerNutrientNameKey", IsNullable=false)]
+        public string[] FertilizerNutrients;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayItemAttribute("ManureNutrientNameKey", IsNullable=false)]
+        public string[] ManureNutrients;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayItemAttribute("SoilNutrientNameKey", IsNullable=false)]
+        public string[] SoilNutrients;
+    }
+}

@@ -1,0 +1,15 @@
+namespace FMProXml.fmx201502 {
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class AnyWeight {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("WeightAbbrev")]
+        public WeightAbbreviation Item;
+    }
+}

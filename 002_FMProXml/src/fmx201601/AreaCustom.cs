@@ -1,0 +1,21 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace FMProXml.fmx201601
+{
+    [Serializable()]
+    [GeneratedCode("xsd", "2.0.50727.3038")]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    [XmlType(AnonymousType = true)]
+    [XmlRoot(Namespace = "", IsNullable = false)]
+    public class AreaCustom : AreaType
+    {
+        public decimal ConversionFactor;
+
+        public AreaCustomConversionFactorUnit ConversionFactorUnit;
+    }
+}

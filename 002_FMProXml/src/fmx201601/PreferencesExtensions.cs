@@ -1,0 +1,69 @@
+using System.Linq;
+
+namespace FMProXml.fmx201601
+{
+    /// <summary>
+    /// Converts user preferences. Unit and status fields, and both report logos, are converted;
+    /// flags, precisions and text are copied as they are.
+    /// </summary>
+    public static class PreferencesExtensions
+    {
+        /// <summary>
+        /// Returns null for null input. Fields not listed here keep whatever defaults the fmx201601
+        /// Preferences type has.
+        /// </summary>
+        public static Preferences Convert(this fmx201503.Preferences objOld)
+        {
+            if (objOld == null)
+            {
+                return null;
+            }
+            var obj = new Preferences
+            {
+                LandAreaUnit = objOld.LandAreaUnit.Convert(),
+                NutrientUnit1 = objOld.NutrientUnit1.Convert(),
+                NutrientUnit2 = objOld.NutrientUnit2.Convert(),
+                OperationStatus = objOld.OperationStatus.Convert(),
+                Level1LandDescription = objOld.Level1LandDescription,
+                Level2LandDescription = objOld.Level2LandDescription,
+                ShowTimeWithDates = objOld.ShowTimeWithDates,
+                ShowLevel1Land = objOld.ShowLevel1Land,
+                ShowImages = objOld.ShowImages,
+                AreaReportPrecision = objOld.AreaReportPrecision,
+                CurrencyReportPrecision = objOld.CurrencyReportPrecision,
+                InputReportPrecision = objOld.InputReportPrecision,
+                InventoryReportPrecision = objOld.InventoryReportPrecision,
+                EnableMixedStorage = objOld.EnableMixedStorage,
+                StorageEmptyTolerance = objOld.StorageEmptyTolerance,
+                EquipmentCleaningReminder = objOld.EquipmentCleaningReminder,
+                StorageCleaningReminder = objOld.StorageCleaningReminder,
+                InventoryUnit = objOld.InventoryUnit.Convert(),
+                ShowEquipment = objOld.ShowEquipment,
+                ShowLabour = objOld.ShowLabour,
+                ShowOtherIncomeExpenses = objOld.ShowOtherIncomeExpenses,
+                ShowObservations = objOld.ShowObservations,
+                ShowEnvironment = objOld.ShowEnvironment,
+                ShowStorage = objOld.ShowStorage,
+                ShowFileLinksTab = objOld.ShowFileLinksTab,
+                ShowPlantingOperations = objOld.ShowPlantingOperations,
+                ShowFertilizingOperations = objOld.ShowFertilizingOperations,
+                ShowManureSpreadingOperations = objOld.ShowManureSpreadingOperations,
+                ShowPestControllingOperations = objOld.ShowPestControllingOperations,
+                ShowIrrigatingOperations = objOld.ShowIrrigatingOperations,
+                ShowTillingOperations = objOld.ShowTillingOperations,
+                ShowOtherOperations = objOld.ShowOtherOperations,
+                ShowLotNumbers = objOld.ShowLotNumbers,
+                ShowEnvironmentalFarmPlan = objOld.ShowEnvironmentalFarmPlan,
+                ShowCanadaGAP = objOld.ShowCanadaGAP,
+                IsOrganic = objOld.IsOrganic,
+                ReportLogoLeft = objOld.ReportLogoLeft.Convert(),
+                ReportLogoRight = objOld.ReportLogoRight.Convert(),
+                ReportFooter = objOld.ReportFooter,
+                ShowDateOnReports = objOld.ShowDateOnReports,
+                SaleDeductions = objOld.SaleDeductions.EmptyIfNull().ToArray(),
+                SaleRebates = objOld.SaleRebates.EmptyIfNull().ToArray()
+            };
+            return obj;
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace FMProXml.fmx201601
+{
+    [Serializable()]
+    [GeneratedCode("xsd", "2.0.50727.3038")]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    [XmlRoot("VolumeAbbrev", Namespace = "", IsNullable = false)]
+    public class VolumeAbbreviation : AbbreviationType
+    {
+    }
+}

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using FMLibrairie;
 using FMProXml.fmx201701;
 
 namespace FMProMobileLibrairie

@@ -1,11 +1,8 @@
-using FMProMobileLibrairie.FMProMobileLibraryDependencyFree;
 using FMProXml.fmx201701;
-using GlobalNameSpaceXml;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using Utility.MonoTouch;
 
 namespace FMProMobileLibrairie
 {

@@ -8,7 +8,6 @@ using Android.Views;
 using Android.Widget;
 using FMProXml.fmx201701;
 using Android.Content;
-using Com.Lorlemex.Observations;
 
 namespace Com.Lorlemex.Rplusm.App
 {

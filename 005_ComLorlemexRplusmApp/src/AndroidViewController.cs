@@ -19,7 +19,6 @@ using Xamarin.Media;
 using System.Linq;
 using Android.Locations;
 using Android.Graphics.Drawables;
-using Com.Lorlemex.Rplusm.Core;
 using FMProMobileLibrairie;
 using FMProXml.fmx201701;
 

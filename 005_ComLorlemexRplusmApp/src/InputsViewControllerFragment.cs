@@ -4,14 +4,10 @@ using Android.Support.V4.App;
 using Android.Views;
 using Android.Widget;
 using MonoDroid.Dialog;
-using FMProMobileLibrairie.FarmProperties;
 using FMProMobileLibrairie;
 using Android.App;
-using RplusmAndroidShared.ScenarioInputs;
-using FMProMobileLibrairie.Tous_Les_Calculs;
 using Android.Util;
 using FMProXml;
-using FMProMobileLibrairie.Libraries;
 
 namespace Com.Lorlemex.Rplusm.App
 {

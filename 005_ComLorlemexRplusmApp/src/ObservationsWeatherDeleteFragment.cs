@@ -7,11 +7,8 @@ namespace Com.Lorlemex.Rplusm.App {
 	using Android.App;
 	using Android.Graphics;
 	using Api = Android.OS.Build.VERSION;
-	using Com.Refractored.Monodroid;
-	using Com.Lorlemex.Rplusm.Lib.Enums;
 	using MonoDroid.Dialog;
 	using Xamarin.Geolocation;
-	using Observation = Com.Lorlemex.Rplusm.Lib.Enums.Observation;
 	using Android.Content;
 	using Android.Widget;
 	using Android.Support.V4.App;

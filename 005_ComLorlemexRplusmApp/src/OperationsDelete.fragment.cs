@@ -6,7 +6,6 @@ using Android.OS;
 using Android.Views;
 using Android.Widget;
 using FMProMobileLibrairie;
-using FMProMobileLibrairie.Data;
 using MonoDroid.Dialog;
 using Android.Support.V4.App;
 using Android.Graphics.Drawables;

@@ -12,7 +12,6 @@ using Android.OS;
 using MonoDroid.Dialog;
 using FMProMobileLibrairie;
 using FMProXml.fmx201701;
-using FMProMobileLibrairie.Synchronisation;
 
 namespace Com.Lorlemex.Rplusm.App
 {

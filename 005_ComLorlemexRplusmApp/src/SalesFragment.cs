@@ -11,9 +11,7 @@ using Android.Widget;
 using Android.OS;
 using MonoDroid.Dialog;
 using FMProMobileLibrairie;
-using FMProMobileLibrairie.DataBaseUtilities;
 using FMProXml.fmx201701;
-using FMProMobileLibrairie.Synchronisation;
 
 namespace Com.Lorlemex.Rplusm.App
 {

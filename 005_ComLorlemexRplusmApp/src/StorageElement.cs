@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using FMProXml.fmx201701;
-using Com.Lorlemex.Observations;
 using Android.Graphics;
 
 namespace Com.Lorlemex.Rplusm.App

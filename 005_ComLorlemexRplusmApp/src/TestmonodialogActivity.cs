@@ -10,7 +10,6 @@ using Android.Net;
 using Android.Runtime;
 using Android.OS;
 
-using utilities;
 
 using MonoDroid.Dialog;
 using Android.Content.PM;
@@ -18,7 +17,6 @@ using FMProMobileLibrairie;
 using FMProXml.fmx201701;
 using Enumerable = System.Linq.Enumerable;
 using Android.Graphics;
-using ActionBarSherlockBinding.App;
 
 namespace Com.Lorlemex.Rplusm.App
 {

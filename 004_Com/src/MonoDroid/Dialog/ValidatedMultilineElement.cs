@@ -14,8 +14,6 @@ using FMProMobileLibrairie;
 using Android.Text.Method;
 using Android.Text;
 using Com.Lorlemex.Rplusm.App;
-using ServerClients;
-using Fmr.BusinessBase.Service;
 
 namespace MonoDroid.Dialog
 {

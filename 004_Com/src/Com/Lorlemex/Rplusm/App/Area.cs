@@ -14,7 +14,6 @@ using Android.Gms.Maps.Model;
 
 using Java.Util;
 
-using Com.Lorlemex.App;
 
 using FMProXml.fmx201701;
 using FMProMobileLibrairie;

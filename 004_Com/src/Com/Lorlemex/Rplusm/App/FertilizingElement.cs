@@ -6,7 +6,6 @@ using MonoDroid.Dialog;
 
 using FMProMobileLibrairie;
 using FMProXml.fmx201701;
-using FMProXml.fmx201701.FertilizantsProxy;
 
 using View = Android.Views.View;
 using Android.App;

@@ -4,7 +4,6 @@ using MonoDroid.Dialog;
 using FMProXml.fmx201701;
 using FMProMobileLibrairie;
 using Android.Locations;
-using ProcessingLibrairie;
 
 
 namespace Com.Lorlemex.Rplusm.App

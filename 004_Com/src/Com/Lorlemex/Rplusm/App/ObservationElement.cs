@@ -3,21 +3,15 @@ using System.Collections.Generic;
 using FMProXml.fmx201701;
 using MonoDroid.Dialog;
 using FMProMobileLibrairie;
-using Com.Lorlemex.Rplusm.App.Resources;
 using Android.Content;
 using Android.Views;
 using System.IO;
 using Android.Graphics;
-using Xfinium.Pdf;
 using Android.Net;
-using Xfinium.Pdf.Graphics;
-using Xfinium.Pdf.Printing.Android;
-using Xfinium.Pdf.Actions;
 using Android.Database.Sqlite;
 using Android.Graphics.Drawables;
 using Android.App;
 using Android.OS;
-using Xfinium.Pdf.Printing;
 
 namespace Com.Lorlemex.Rplusm.App
 {

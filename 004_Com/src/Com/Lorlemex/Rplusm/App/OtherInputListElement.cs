@@ -1,6 +1,5 @@
 using System;
 using MonoDroid.Dialog;
-using FMProSoft;
 using FMProXml;
 using FMProXml.fmx201701;
 using FMProMobileLibrairie;

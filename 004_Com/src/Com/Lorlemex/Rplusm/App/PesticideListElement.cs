@@ -1,9 +1,6 @@
 using System;
 using MonoDroid.Dialog;
-using GeneDroid;
 using FMProXml.fmx201701;
-using FMProXml.xmlCore;
-using FMProSoft;
 using FMProMobileLibrairie;
 
 namespace Com.Lorlemex.Rplusm.App

@@ -6,7 +6,6 @@ using Android.Gms.Maps.Model;
 
 using FMProXml.fmx201701;
 
-using Rv.Field;
 
 namespace Com.Lorlemex.Rplusm.App
 {

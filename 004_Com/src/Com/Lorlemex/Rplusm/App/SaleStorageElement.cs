@@ -6,9 +6,6 @@ using Android.Widget;
 
 using FMProXml.fmx201701;
 using FMProMobileLibrairie;
-using Metadata;
-using Microsoft.SPOT.Platform.Android;
-using Microsoft.SPOT;
 
 namespace Com.Lorlemex.Rplusm.App
 {

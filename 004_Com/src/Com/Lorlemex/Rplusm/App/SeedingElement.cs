@@ -6,11 +6,6 @@ using FMProXml.fmx201701;
 using FMProMobileLibrairie;
 
 
-using Xfinium.Pdf;
-using Xfinium.Pdf.Common;
-using Xfinium.Pdf.Graphics;
-using Xfinium.Pdf.Flatten;
-using Xfinium.Pdf.Interactive;
 
 
 using Break = System.Int32;

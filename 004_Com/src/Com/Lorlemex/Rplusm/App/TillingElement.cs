@@ -2,11 +2,6 @@ using System;
 using FMProXml;
 using FMProMobileLibrairie;
 
-using Xfinium.Pdf;
-using Xfinium.Pdf.Common;
-using Xfinium.Pdf.Graphics;
-using Xfinium.Pdf.Flatten;
-using Xfinium.Pdf.Interactive;
 
 using Break = System.Int32;
 using Line = System.Int32;

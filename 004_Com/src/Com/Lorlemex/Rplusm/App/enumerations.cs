@@ -1,4 +1,3 @@
-using ServerClients;
 
 namespace Com.Lorlemex.Rplusm.App
 {

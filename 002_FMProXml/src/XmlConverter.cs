@@ -1,0 +1,52 @@
+using System;
+using System.Xml.Linq;
+
+namespace FMProXml
+{
+    /// <summary>
+    /// Brings a farm file of any supported schema version up to the current one. The version is
+    /// read from Version/Database; each older version is deserialized with its own classes and
+    /// upgraded one version at a time by the ConvertFrom of the next version.
+    /// </summary>
+    public static class XmlConverter
+    {
+        public const int CurrentVersion = 201701;
+
+        public static string Convert(string xml)
+        {
+            int version = GetVersion(xml);
+            if (version > CurrentVersion)
+            {
+                throw new FutureVersionException(version);
+            }
+            if (version == CurrentVersion)
+            {
+                return xml;
+            }
+            object fmp = null;
+            while (version < CurrentVersion)
+            {
+                switch (version)
+                {
+                    default:
+                        throw new NotSupportedException("The farm file version " + version + " cannot be read.");
+                }
+            }
+            return XmlUtility.Serialize(fmp);
+        }
+
+        /// <summary>
+        /// The 2013-03 stamp is a date (YYYYMMDD); later ones are YYYYMM.
+        /// </summary>
+        public static int GetVersion(string xml)
+        {
+            int version = int.Parse(XDocument.Parse(xml).Root.Element("Version").Element("Database").Value.Trim());
+            return version >= 10000000 ? version / 100 : version;
+        }
+
+        static T Read<T>(string xml, object fmp) where T : class
+        {
+            return fmp as T ?? XmlUtility.Deserialize<T>(xml);
+        }
+    }
+}

@@ -37,7 +37,7 @@ namespace FMProXml.fmx201601
                 Labour = objOld.Labour.EmptyIfNull().ToArray(),
                 LandAllocations = objOld.LandAllocations.EmptyIfNull().Select(x => x.Convert()).ToArray(),
                 GISOverlayData = null,
-                Image = objOld.Image.Convert(),
+                Image = Images.Convert(objOld.Image),
                 insert = objOld.insert,
                 insertSpecified = objOld.insertSpecified,
                 update = objOld.update,

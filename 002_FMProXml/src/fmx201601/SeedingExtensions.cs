@@ -16,9 +16,7 @@ namespace FMProXml.fmx201601
         public static Seeding Convert(this fmx201503.Seeding objOld)
         {
             if (objOld == null) return null;
-            // The old seed spacing moves into RowSpacing, and SeedSpacing is set to zero with no
-            // unit. An old spacing of 30 with unit cm therefore comes out as a row spacing of 30
-            // cm.
+            // Row spacing and seed spacing both exist in the old version and are copied as they are.
             return new Seeding
                    {
                        SeedBed = objOld.SeedBed,
@@ -28,10 +26,10 @@ namespace FMProXml.fmx201601
                        Notes = objOld.Notes,
                        Seeds = objOld.Seeds.EmptyIfNull().Select(x => x.Convert()).ToArray(),
                        PlantDensity = objOld.PlantDensity.Convert(),
-                       RowSpacing = objOld.SeedSpacing,
-                       RowSpacingUnit = objOld.SeedSpacingUnit.Convert(),
-                       SeedSpacing = 0,
-                       SeedSpacingUnit = null
+                       RowSpacing = objOld.RowSpacing,
+                       RowSpacingUnit = objOld.RowSpacingUnit.Convert(),
+                       SeedSpacing = objOld.SeedSpacing,
+                       SeedSpacingUnit = objOld.SeedSpacingUnit.Convert()
                    };
         }
 

@@ -20,9 +20,7 @@ namespace FMProXml.fmx201602
             {
                 return null;
             }
-            // The old SeedSpacing value moves into RowSpacing, and the new SeedSpacing is set to 0
-            // with no unit. A consumer should read 0 with a null unit here as "not recorded", not
-            // as a real spacing.
+            // Row spacing and seed spacing both exist in the old version and are copied as they are.
             return new Seeding()
             {
                 SeedBed = objOld.SeedBed,
@@ -32,10 +30,10 @@ namespace FMProXml.fmx201602
                 Notes = objOld.Notes,
                 Seeds = objOld.Seeds.EmptyIfNull().Select(x => x.Convert()).ToArray(),
                 PlantDensity = objOld.PlantDensity.Convert(),
-                RowSpacing = objOld.SeedSpacing,
-                RowSpacingUnit = objOld.SeedSpacingUnit.Convert(),
-                SeedSpacing = 0,
-                SeedSpacingUnit = null
+                RowSpacing = objOld.RowSpacing,
+                RowSpacingUnit = objOld.RowSpacingUnit.Convert(),
+                SeedSpacing = objOld.SeedSpacing,
+                SeedSpacingUnit = objOld.SeedSpacingUnit.Convert()
             };
         }
         /// <summary>

@@ -5,7 +5,7 @@ namespace FMProMobileLibrairie
 {
 	public static class Clone
 	{
-		public static T DeepClone<T>(T obj)
+		public static T DeepClone<T>(this T obj)
 		{
 			if (obj == null)
 				return obj;
@@ -14,7 +14,7 @@ namespace FMProMobileLibrairie
 				// The serializer is built from the runtime type, so a derived object passed as its
 				// base type still round-trips with its own members, and preserving references
 				// keeps shared and cyclic references intact in the copy.
-				var formatter = new DataContractSerializer(obj.GetType(), null, int.MaxValue, false, true, null);
+				var formatter = new DataContractSerializer(obj.GetType(), new DataContractSerializerSettings { MaxItemsInObjectGraph = int.MaxValue, PreserveObjectReferences = true });
 				formatter.WriteObject(ms, obj);
 				// Rewind, or ReadObject would start at the end of the stream.
 				ms.Position = 0;

@@ -123,19 +123,19 @@ namespace FMProMobileLibrairie
 			// index 4 is volume slot 1 and index 5 is other slot 0.
 			if (dissRootElem.RadioSelected >= OtherOffset)
 			{
-				type = FMProXml.fmx201701.UnitType2.Other;
+				type = FMProXml.fmx201701.UnitType2.OtherUnit;
 				// Reverse lookup from position to abbreviation; First throws if no entry has that
 				// position.
 				OtherUnitValue = new FMProXml.fmx201701.OtherAbbreviation { Value = (OtherDict.First(a => a.Value == dissRootElem.RadioSelected - OtherOffset)).Key };
 			}
 			else if (dissRootElem.RadioSelected >= VolumeOffset)
 			{
-				type = FMProXml.fmx201701.UnitType2.Volume;
+				type = FMProXml.fmx201701.UnitType2.VolumeUnit;
 				VolumeUnitValue = new FMProXml.fmx201701.VolumeAbbreviation { Value = (VolumeDict.First(a => a.Value == dissRootElem.RadioSelected - VolumeOffset)).Key };
 			}
 			else
 			{
-				type = FMProXml.fmx201701.UnitType2.Weight;
+				type = FMProXml.fmx201701.UnitType2.WeightUnit;
 				WeightUnitValue = new FMProXml.fmx201701.WeightAbbreviation { Value = (WeightDict.First(a => a.Value == dissRootElem.RadioSelected)).Key };
 			}
 

@@ -399,12 +399,12 @@ namespace FMProMobileLibrairie
             //different cases
             if (dissRootElem.RadioSelected >= VolumeOffset)
             {
-                type = UnitType2.Volume;
+                type = UnitType2.VolumeUnit;
                 VolumeUnitValue = new VolumeAbbreviation { Value = VolumeDict.First(a => a.Value == dissRootElem.RadioSelected - VolumeOffset).Key };
             }
             else
             {
-                type = UnitType2.Weight;
+                type = UnitType2.WeightUnit;
                 WeightUnitValue = new WeightAbbreviation { Value = WeightDict.First(a => a.Value == dissRootElem.RadioSelected).Key };
             }
             if (UnitSelected != null)

@@ -178,12 +178,12 @@ namespace FMProMobileLibrairie
 		{
 			//preserve user's input
 			if (dissRootElem.RadioSelected >= VolumeOffset) {
-				type = UnitType2.VolumeUnitValue;
+				type = UnitType2.VolumeUnit;
 				// Subtracting the offset turns the flat radio index back into the volume
 				// dictionary index. For example, 4 - 3 = 1.
 				VolumeUnitValue = new VolumeAbbreviation { Value = VolumeDict.First(a=>a.Value==dissRootElem.RadioSelected - VolumeOffset).Key };
 			} else {
-				type = UnitType2.DistanceUnitValue;
+				type = UnitType2.DistanceUnit;
 				DistanceUnitValue = new DistanceAbbreviation { Value = DistanceDict.First(a=>a.Value == dissRootElem.RadioSelected).Key };
 
 			}

@@ -65,11 +65,11 @@ namespace FMProMobileLibrairie
             // value instead of being cleared.
             switch (amountUnit.type)
             {
-                case UnitType2.VolumeUnitType:
+                case UnitType2.VolumeUnit:
                     if (amountUnit.VolumeUnitValue != null)
                         ManureSpreadingManure.AmountUnit.Item = amountUnit.VolumeUnitValue;
                     break;
-                case UnitType2.WeightUnitType:
+                case UnitType2.WeightUnit:
                     if (amountUnit.WeightUnitValue != null)
                         ManureSpreadingManure.AmountUnit.Item = amountUnit.WeightUnitValue;
                     break;
@@ -129,10 +129,10 @@ namespace FMProMobileLibrairie
             {
                 switch (amountUnit.type)
                 {
-                    case UnitType2.VolumeUnitType:
+                    case UnitType2.VolumeUnit:
                         rateUnitElement.SetValue(amountUnit.VolumeUnitValue.Value + "/" + areaUnit);
                         break;
-                    case UnitType2.WeightUnitType:
+                    case UnitType2.WeightUnit:
                         rateUnitElement.SetValue(amountUnit.WeightUnitValue.Value + "/" + areaUnit);
                         break;
                     default:

@@ -148,11 +148,11 @@ namespace FMProMobileLibrairie
 			o.CropMoisturePercent = cropMoisturePercent.decimalValue;
 			switch (totalYieldUnit.type)
 			{
-				case UnitType2.Volume:
+				case UnitType2.VolumeUnit:
 					if (totalYieldUnit.VolumeUnitValue != null)
 						o.TotalYieldUnit.Item = totalYieldUnit.VolumeUnitValue;
 					break;
-				case UnitType2.Weight:
+				case UnitType2.WeightUnit:
 					if (totalYieldUnit.WeightUnitValue != null)
 						o.TotalYieldUnit.Item = totalYieldUnit.WeightUnitValue;
 					break;
@@ -469,10 +469,10 @@ namespace FMProMobileLibrairie
 			{
 				switch(totalYieldUnit.type)
 				{
-					case UnitType2.Volume:
+					case UnitType2.VolumeUnit:
 					o.TotalYieldUnit.Item = totalYieldUnit.VolumeUnitValue;
 						break;
-					case UnitType2.Weight:
+					case UnitType2.WeightUnit:
 					o.TotalYieldUnit.Item = totalYieldUnit.WeightUnitValue;
 						break;
 				}
@@ -512,7 +512,7 @@ namespace FMProMobileLibrairie
 					{
 						if (harvestStorageElement.TotalAmount() > 0)
 						{
-							mb.IShow(strings.Get("ConfirmHarvestCropChange"), strings.Get("Warning"),MessageBoxButton.Oui, delegate {
+							mb.IShow(strings.Get("ConfirmHarvestCropChange"), strings.Get("Warning"),MessageBoxButton.OK, delegate {
 								return;
 							});
 						}

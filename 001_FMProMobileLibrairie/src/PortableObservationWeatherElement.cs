@@ -113,21 +113,21 @@ namespace FMProMobileLibrairie
 			}
 			switch (this.amountUnit.type)
 			{
-				case UnitType2.Speed:
+				case UnitType2.SpeedUnit:
 					if (this.amountUnit.SpeedUnitValue != null)
 					{
 						o.AmountUnit.Item = this.amountUnit.SpeedUnitValue;
 					}
 					break;
 
-				case UnitType2.Distance:
+				case UnitType2.DistanceUnit:
 					if (this.amountUnit.DistanceUnitValue != null)
 					{
 						o.AmountUnit.Item = this.amountUnit.DistanceUnitValue;
 					}
 					break;
 
-				case UnitType2.Temperature:
+				case UnitType2.TemperatureUnit:
 					if (this.amountUnit.TemperatureUnitValue != null)
 					{
 						o.AmountUnit.Item = this.amountUnit.TemperatureUnitValue;
@@ -226,21 +226,21 @@ namespace FMProMobileLibrairie
 
 				switch (this.amountUnit.type)
 				{
-					case UnitType2.Speed:
+					case UnitType2.SpeedUnit:
 						if (this.amountUnit.SpeedUnitValue != null)
 						{
 							o.AmountUnit.Item = this.amountUnit.SpeedUnitValue;
 						}
 						break;
 
-					case UnitType2.Distance:
+					case UnitType2.DistanceUnit:
 						if (this.amountUnit.DistanceUnitValue != null)
 						{
 							o.AmountUnit.Item = this.amountUnit.DistanceUnitValue;
 						}
 						break;
 
-					case UnitType2.Temperature:
+					case UnitType2.TemperatureUnit:
 						if (this.amountUnit.TemperatureUnitValue != null)
 						{
 							o.AmountUnit.Item = this.amountUnit.TemperatureUnitValue;
@@ -349,7 +349,7 @@ namespace FMProMobileLibrairie
 			mb = new messagebox();
 			// Edits are made on a deep copy; op stays untouched until a save or delete changes the
 			// field's list.
-			o = FMProXml.Clone.DeepClone<ObservationWeather>(op);
+			o = Clone.DeepClone<ObservationWeather>(op);
 			oOriginal = op;
 
 			r.Caption = LabelUtility.GetObservationWeatherReadableLabel(o);

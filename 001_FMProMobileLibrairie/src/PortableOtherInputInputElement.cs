@@ -40,7 +40,7 @@ namespace FMProMobileLibrairie
 			// check if it exists
 			if (name.Value != otherinput.OtherInputNameKey && Settings.currentFarm.Setup.OtherInputNameExists(name.Value))
 			{
-				mb.IShow(strings.Get("InputNameExists"),strings.Get("Warning"),MessageBoxButton.SimpleOk,() => {});
+				mb.IShow(strings.Get("InputNameExists"),strings.Get("Warning"),MessageBoxButton.OK,() => {});
 				name.Value = otherinput.OtherInputNameKey;
 				return false;
 			}

@@ -131,19 +131,19 @@ namespace FMProMobileLibrairie
 			// stored unit stays as loaded.
 			switch (amountUnit.type)
 			{
-				case UnitType2.otherUnit:
+				case UnitType2.OtherUnit:
 
 					if (amountUnit.OtherUnitValue != null)
 						PestControlPesticide.AmountUnit.Item = amountUnit.OtherUnitValue;
 			
 					break;
-				case UnitType2.volumeUnit:
+				case UnitType2.VolumeUnit:
 
 					if (amountUnit.VolumeUnitValue != null)
 						PestControlPesticide.AmountUnit.Item = amountUnit.VolumeUnitValue;
 				
 					break;
-				case UnitType2.weightUnit:
+				case UnitType2.WeightUnit:
 
 					if (amountUnit.WeightUnitValue != null)
 						PestControlPesticide.AmountUnit.Item = amountUnit.WeightUnitValue;
@@ -206,19 +206,19 @@ namespace FMProMobileLibrairie
 				// always stays empty, so the text after the slash is empty.
 				switch (amountUnit.type)
 				{
-					case UnitType2.otherUnit:
+					case UnitType2.OtherUnit:
 
 						// The value of the unit picked for the current type is read without a null
 						// check, so selecting must leave that type's unit value set.
 						rateUnitElement.SetValue(amountUnit.OtherUnitValue.Value + "/" + areaUnit);
 
 						break;
-					case UnitType2.volumeUnit:
+					case UnitType2.VolumeUnit:
 
 						rateUnitElement.SetValue(amountUnit.VolumeUnitValue.Value + "/" + areaUnit);
 
 						break;
-					case UnitType2.weightUnit:
+					case UnitType2.WeightUnit:
 
 
 						rateUnitElement.SetValue(amountUnit.WeightUnitValue.Value + "/" + areaUnit);

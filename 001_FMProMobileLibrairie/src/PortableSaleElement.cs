@@ -65,7 +65,7 @@ namespace FMProMobileLibrairie
 			// message is shown at a time.
 			if (s.Item == null) {
 				mb.IShow (strings.Get ("StringValueMandatoryError"), strings.Get ("Warning") + ": " + strings.Get ("Crop"), 
-					MessageBoxButton.Ok, new System.Action (() => {}));
+					MessageBoxButton.OK, new System.Action (() => {}));
 				return false;
 			}
             if (!grade.Validate())
@@ -106,7 +106,7 @@ namespace FMProMobileLibrairie
 			// exceeds the gross are rejected here rather than being stored as a negative net.
 			if ((grossAmountSold.decimalValue-(amountShrinkage + amountDockage + amountOtherReductions)) < 0 || (grossAmountSold.decimalValue-(amountShrinkage + amountDockage + amountOtherReductions)) > 999999999.9999m) {
 				mb.IShow (string.Format(strings.Get ("DecimalValueError"), 0, 9.999999999999E+08), strings.Get ("Warning") + ": " + strings.Get ("SaleNetAmountSold"), 
-					MessageBoxButton.Ok, new System.Action (() => {}));
+					MessageBoxButton.OK, new System.Action (() => {}));
 				return false;
 			}
 			return true;
@@ -115,13 +115,13 @@ namespace FMProMobileLibrairie
             // If no unit is chosen for the current type, the sale keeps its previous unit item.
             switch (grossAmountSoldUnit.type)
             {
-                case UnitType2.WV:
+                case UnitType2.VolumeUnit:
                     if (!(grossAmountSoldUnit.VolumeUnitValue == null))
                     {
                         s.AmountUnit.Item = grossAmountSoldUnit.VolumeUnitValue;
                     }
                     break;
-                case UnitType2.W:
+                case UnitType2.WeightUnit:
                     if (!(grossAmountSoldUnit.WeightUnitValue == null))
                     {
                         s.AmountUnit.Item = grossAmountSoldUnit.WeightUnitValue;
@@ -225,7 +225,7 @@ namespace FMProMobileLibrairie
 				if (newCrop.GetName () != GetCropName (s.Item) && s.Storage != null) {
                     if (salestorage.TotalAmount() > 0)
                     {
-                        mb.IShow(strings.Get("ConfirmHarvestCropChange"), strings.Get("Warning"), MessageBoxButton.Ok, new Action(() =>
+                        mb.IShow(strings.Get("ConfirmHarvestCropChange"), strings.Get("Warning"), MessageBoxButton.OK, new Action(() =>
                           {
 						  }));
                     }
@@ -284,12 +284,12 @@ namespace FMProMobileLibrairie
             {
                 switch (grossAmountSoldUnit.type)
                 {
-                    case UnitType2.WV:
+                    case UnitType2.VolumeUnit:
                         if(grossAmountSoldUnit.VolumeUnitValue!=null){
                         s.AmountUnit.Item = grossAmountSoldUnit.VolumeUnitValue;
                         }
                         break;
-                    case UnitType2.W:
+                    case UnitType2.WeightUnit:
                         if(grossAmountSoldUnit.WeightUnitValue!=null){
                         s.AmountUnit.Item = grossAmountSoldUnit.WeightUnitValue;
                         }

@@ -54,7 +54,7 @@ namespace FMProMobileLibrairie
 				// For a plain-name seed, adding any variety forces a duplicate check even if the
 				// name is unchanged, because the result would be a new name-and-variety pair.
 				if ((seedname.Value != seed.Item.name || isVariety) && Settings.currentFarm.Setup.SeedNameExists (isVariety, seedname.Value, variety.Value)) {
-					mb.IShow (strings.Get ("InputNameExists"), strings.Get ("Warning"), MessageBoxButton.ok, () => {
+					mb.IShow (strings.Get ("InputNameExists"), strings.Get ("Warning"), MessageBoxButton.OK, () => {
 					});
 					seedname.Value = seed.Item.name;
 					return false;
@@ -63,13 +63,13 @@ namespace FMProMobileLibrairie
 				// Name and variety are checked separately; each failure restores only the field
 				// that changed and stops at the first failure.
 				if (seedname.Value != ((SeedNameAndVariety)seed.Item).name && Settings.currentFarm.Setup.SeedNameExists (isVariety, seedname.Value, variety.Value)) {
-					mb.IShow (strings.Get ("InputNameExists"), strings.Get ("Warning"), MessageBoxButton.ok, () => {
+					mb.IShow (strings.Get ("InputNameExists"), strings.Get ("Warning"), MessageBoxButton.OK, () => {
 					});
 					seedname.Value = ((SeedNameAndVariety)seed.Item).name;
 					return false;
 				}
 				if (variety.Value != ((SeedNameAndVariety)seed.Item).variety && Settings.currentFarm.Setup.SeedNameExists (isVariety, seedname.Value, variety.Value)) {
-					mb.IShow (strings.Get ("InputNameExists"), strings.Get ("Warning"), MessageBoxButton.ok, () => {
+					mb.IShow (strings.Get ("InputNameExists"), strings.Get ("Warning"), MessageBoxButton.OK, () => {
 					});
 					variety.Value = ((SeedNameAndVariety)seed.Item).variety;
 					return false;

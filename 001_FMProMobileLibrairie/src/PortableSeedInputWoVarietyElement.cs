@@ -38,7 +38,7 @@ namespace FMProMobileLibrairie
 				// changed, so ending an entry without edits never raises the duplicate warning.
 				if (seedname.Value != seed.Item.name) {
 					if (Settings.currentFarm.Setup.SeedNameExists (false, seedname.Value, "")) {
-						mb.IShow (strings.Get ("InputNameExists"), strings.Get ("Warning"), MessageBoxButton.ok, () => {
+						mb.IShow (strings.Get ("InputNameExists"), strings.Get ("Warning"), MessageBoxButton.OK, () => {
 						});
 						// On a duplicate the field reverts to the stored name and the seed is left
 						// unchanged, but Modified is still raised below.

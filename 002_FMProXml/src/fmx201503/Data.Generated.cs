@@ -608,7 +608,6 @@ namespace FMProXml.fmx201503 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class SampleUnit : SampleUnitBase {
 
@@ -621,7 +620,6 @@ namespace FMProXml.fmx201503 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class SampleUnitOther : SampleUnitBase {
 
@@ -1075,7 +1073,6 @@ namespace FMProXml.fmx201503 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class OwnershipCustom : OwnershipType {
     }
@@ -1084,7 +1081,6 @@ namespace FMProXml.fmx201503 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class OwnershipLeased : OwnershipType {
     }
@@ -1093,7 +1089,6 @@ namespace FMProXml.fmx201503 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class OwnershipRented : OwnershipType {
     }
@@ -1102,7 +1097,6 @@ namespace FMProXml.fmx201503 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class OwnershipCropShared : OwnershipType {
 
@@ -1125,7 +1119,6 @@ namespace FMProXml.fmx201503 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class PurchaseAndApplicationUnit : PurchaseAndApplicationType {
 
@@ -1136,7 +1129,6 @@ namespace FMProXml.fmx201503 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class PurchaseAndApplicationWeight : PurchaseAndApplicationType {
 
@@ -1149,7 +1141,6 @@ namespace FMProXml.fmx201503 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class PurchaseAndApplicationVolume : PurchaseAndApplicationType {
 
@@ -1162,7 +1153,6 @@ namespace FMProXml.fmx201503 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class PurchaseAndApplicationAny : PurchaseAndApplicationType {
 
@@ -1541,7 +1531,6 @@ namespace FMProXml.fmx201503 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class Fertilizing : OperationType {
 
@@ -1576,7 +1565,6 @@ namespace FMProXml.fmx201503 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class ManureSpreading : OperationType {
 
@@ -1609,7 +1597,6 @@ namespace FMProXml.fmx201503 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class Irrigating : OperationType {
 
@@ -1638,7 +1625,6 @@ namespace FMProXml.fmx201503 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class Tilling : OperationType {
 
@@ -1664,7 +1650,6 @@ namespace FMProXml.fmx201503 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class OtherOperation : OperationType {
 
@@ -1695,7 +1680,6 @@ namespace FMProXml.fmx201503 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class PestControl : OperationType {
 
@@ -1761,7 +1745,6 @@ namespace FMProXml.fmx201503 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class Seeding : OperationType {
 
@@ -2284,16 +2267,6 @@ namespace FMProXml.fmx201503 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(EditableType))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(Operation))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(Harvest))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(ObservationSoilTest))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(ObservationPest))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(ObservationWeather))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(ObservationOther))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(Sale))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(StorageTransfer))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(InventoryAdjustment))]
     public abstract partial class CreatableType {
 
         public string RowID;
@@ -2314,13 +2287,6 @@ namespace FMProXml.fmx201503 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(Operation))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(Harvest))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(ObservationSoilTest))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(ObservationPest))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(ObservationWeather))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(ObservationOther))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(Sale))]
     public abstract partial class EditableType : CreatableType {
 
         [System.Xml.Serialization.XmlAttributeAttribute()]

@@ -608,7 +608,6 @@ namespace FMProXml.fmx201601 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class SampleUnit : SampleUnitBase {
 
@@ -621,7 +620,6 @@ namespace FMProXml.fmx201601 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class SampleUnitOther : SampleUnitBase {
 
@@ -1075,7 +1073,6 @@ namespace FMProXml.fmx201601 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class OwnershipCustom : OwnershipType {
     }
@@ -1084,7 +1081,6 @@ namespace FMProXml.fmx201601 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class OwnershipLeased : OwnershipType {
     }
@@ -1093,7 +1089,6 @@ namespace FMProXml.fmx201601 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class OwnershipRented : OwnershipType {
     }
@@ -1102,7 +1097,6 @@ namespace FMProXml.fmx201601 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class OwnershipCropShared : OwnershipType {
 
@@ -1125,7 +1119,6 @@ namespace FMProXml.fmx201601 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class PurchaseAndApplicationUnit : PurchaseAndApplicationType {
 
@@ -1136,7 +1129,6 @@ namespace FMProXml.fmx201601 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class PurchaseAndApplicationWeight : PurchaseAndApplicationType {
 
@@ -1149,7 +1141,6 @@ namespace FMProXml.fmx201601 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class PurchaseAndApplicationVolume : PurchaseAndApplicationType {
 
@@ -1162,7 +1153,6 @@ namespace FMProXml.fmx201601 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class PurchaseAndApplicationAny : PurchaseAndApplicationType {
 
@@ -1469,7 +1459,6 @@ namespace FMProXml.fmx201601 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(Operation))]
     public abstract partial class OperationBase : EditableType {
 
         public System.DateTime StartDate;
@@ -1549,7 +1538,6 @@ namespace FMProXml.fmx201601 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class Fertilizing : OperationType {
 
@@ -1584,7 +1572,6 @@ namespace FMProXml.fmx201601 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class ManureSpreading : OperationType {
 
@@ -1617,7 +1604,6 @@ namespace FMProXml.fmx201601 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class Irrigating : OperationType {
 
@@ -1646,7 +1632,6 @@ namespace FMProXml.fmx201601 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class Tilling : OperationType {
 
@@ -1672,7 +1657,6 @@ namespace FMProXml.fmx201601 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class OtherOperation : OperationType {
 
@@ -1703,7 +1687,6 @@ namespace FMProXml.fmx201601 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class PestControl : OperationType {
 
@@ -1769,7 +1752,6 @@ namespace FMProXml.fmx201601 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class Seeding : OperationType {
 
@@ -1899,7 +1881,6 @@ namespace FMProXml.fmx201601 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(Harvest))]
     public abstract partial class HarvestBase : EditableType {
 
         public System.DateTime StartDate;
@@ -2030,7 +2011,6 @@ namespace FMProXml.fmx201601 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(ObservationPest))]
     public abstract partial class ObservationPestBase : EditableType {
 
         public System.DateTime Date;
@@ -2074,7 +2054,6 @@ namespace FMProXml.fmx201601 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(ObservationWeather))]
     public abstract partial class ObservationWeatherBase : EditableType {
 
         public System.DateTime Date;
@@ -2107,7 +2086,6 @@ namespace FMProXml.fmx201601 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(ObservationOther))]
     public abstract partial class ObservationOtherBase : EditableType {
 
         public System.DateTime Date;
@@ -2135,7 +2113,6 @@ namespace FMProXml.fmx201601 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(Sale))]
     public abstract partial class SaleBase : EditableType {
 
         public System.DateTime DateCreated;
@@ -2219,7 +2196,6 @@ namespace FMProXml.fmx201601 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(StorageTransfer))]
     public abstract partial class StorageTransferBase : CreatableType {
 
         public System.DateTime Date;
@@ -2254,7 +2230,6 @@ namespace FMProXml.fmx201601 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(InventoryAdjustment))]
     public abstract partial class InventoryAdjustmentBase : CreatableType {
 
         public System.DateTime Date;

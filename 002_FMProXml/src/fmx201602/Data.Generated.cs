@@ -616,7 +616,6 @@ namespace FMProXml.fmx201602 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class SampleUnit : SampleUnitBase {
 
@@ -629,7 +628,6 @@ namespace FMProXml.fmx201602 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class SampleUnitOther : SampleUnitBase {
 
@@ -1085,7 +1083,6 @@ namespace FMProXml.fmx201602 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class OwnershipCustom : OwnershipType {
     }
@@ -1094,7 +1091,6 @@ namespace FMProXml.fmx201602 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class OwnershipLeased : OwnershipType {
     }
@@ -1103,7 +1099,6 @@ namespace FMProXml.fmx201602 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class OwnershipRented : OwnershipType {
     }
@@ -1112,7 +1107,6 @@ namespace FMProXml.fmx201602 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class OwnershipCropShared : OwnershipType {
 
@@ -1135,7 +1129,6 @@ namespace FMProXml.fmx201602 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class PurchaseAndApplicationUnit : PurchaseAndApplicationType {
 
@@ -1146,7 +1139,6 @@ namespace FMProXml.fmx201602 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class PurchaseAndApplicationWeight : PurchaseAndApplicationType {
 
@@ -1159,7 +1151,6 @@ namespace FMProXml.fmx201602 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class PurchaseAndApplicationVolume : PurchaseAndApplicationType {
 
@@ -1172,7 +1163,6 @@ namespace FMProXml.fmx201602 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class PurchaseAndApplicationAny : PurchaseAndApplicationType {
 
@@ -1492,7 +1482,6 @@ namespace FMProXml.fmx201602 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(Operation))]
     public abstract partial class OperationBase : EditableType {
 
         public System.DateTime StartDate;
@@ -1572,7 +1561,6 @@ namespace FMProXml.fmx201602 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class Fertilizing : OperationType {
 
@@ -1607,7 +1595,6 @@ namespace FMProXml.fmx201602 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class ManureSpreading : OperationType {
 
@@ -1640,7 +1627,6 @@ namespace FMProXml.fmx201602 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class Irrigating : OperationType {
 
@@ -1669,7 +1655,6 @@ namespace FMProXml.fmx201602 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class Tilling : OperationType {
 
@@ -1695,7 +1680,6 @@ namespace FMProXml.fmx201602 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class OtherOperation : OperationType {
 
@@ -1726,7 +1710,6 @@ namespace FMProXml.fmx201602 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class PestControl : OperationType {
 
@@ -1792,7 +1775,6 @@ namespace FMProXml.fmx201602 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class Seeding : OperationType {
 
@@ -1922,7 +1904,6 @@ namespace FMProXml.fmx201602 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(Harvest))]
     public abstract partial class HarvestBase : EditableType {
 
         public System.DateTime StartDate;
@@ -2053,7 +2034,6 @@ namespace FMProXml.fmx201602 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(ObservationPest))]
     public abstract partial class ObservationPestBase : EditableType {
 
         public System.DateTime Date;
@@ -2097,7 +2077,6 @@ namespace FMProXml.fmx201602 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(ObservationWeather))]
     public abstract partial class ObservationWeatherBase : EditableType {
 
         public System.DateTime Date;
@@ -2130,7 +2109,6 @@ namespace FMProXml.fmx201602 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(ObservationOther))]
     public abstract partial class ObservationOtherBase : EditableType {
 
         public System.DateTime Date;
@@ -2158,7 +2136,6 @@ namespace FMProXml.fmx201602 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(Sale))]
     public abstract partial class SaleBase : EditableType {
 
         public System.DateTime DateCreated;
@@ -2242,7 +2219,6 @@ namespace FMProXml.fmx201602 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(StorageTransfer))]
     public abstract partial class StorageTransferBase : CreatableType {
 
         public System.DateTime Date;
@@ -2277,7 +2253,6 @@ namespace FMProXml.fmx201602 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(InventoryAdjustment))]
     public abstract partial class InventoryAdjustmentBase : CreatableType {
 
         public System.DateTime Date;

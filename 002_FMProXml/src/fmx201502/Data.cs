@@ -650,9 +650,11 @@ namespace FMProXml.fmx201502 {
     [DesignerCategory("code")]
     public class OptimumPlantDensity {
 
-        public decimal Min;
+        [XmlElement(IsNullable=true)]
+        public decimal? Min;
 
-        public decimal Max;
+        [XmlElement(IsNullable=true)]
+        public decimal? Max;
 
         public AnyArea Unit;
     }
@@ -1106,7 +1108,7 @@ namespace FMProXml.fmx201502 {
         [XmlElement(IsNullable=true)]
         public decimal? UnitCost;
 
-        public AnyAreaOrTime UnitCostUnit;
+        public AnyWeightVolumeAreaOrTime UnitCostUnit;
 
         [XmlElement("OwnershipCustom", typeof(OwnershipCustom))]
         [XmlElement("OwnershipLeased", typeof(OwnershipLeased))]
@@ -1127,7 +1129,7 @@ namespace FMProXml.fmx201502 {
         [XmlElement(IsNullable=true)]
         public decimal? UnitCost;
 
-        public AnyAreaOrTime UnitCostUnit;
+        public AnyWeightVolumeAreaOrTime UnitCostUnit;
     }
 
     [GeneratedCode("xsd", "4.0.30319.17929")]
@@ -1189,7 +1191,8 @@ namespace FMProXml.fmx201502 {
     [XmlRoot(Namespace="", IsNullable=false)]
     public class OwnershipCropShared : OwnershipType {
 
-        public decimal SupplierShare;
+        [XmlElement(IsNullable=true)]
+        public decimal? SupplierShare;
     }
 
     [GeneratedCode("xsd", "4.0.30319.17929")]
@@ -1450,7 +1453,7 @@ namespace FMProXml.fmx201502 {
 
         public AnyWeightVolumeOrOther TreatmentAmountUnit;
 
-        public AnyWeightVolumeOrOther TreatedAmountUnit;
+        public AnyWeightVolumeOtherOrArea TreatedAmountUnit;
 
         [XmlElement(IsNullable=true)]
         public bool? LabelInstructionsFollowed;
@@ -1464,8 +1467,7 @@ namespace FMProXml.fmx201502 {
     [XmlRoot(Namespace="", IsNullable=false)]
     public class PlantDensity {
 
-        [XmlElement(IsNullable=true)]
-        public decimal? SampleLenth;
+        public decimal SampleLenth;
 
         public AnyDistance SampleLenthUnit;
 
@@ -1546,7 +1548,7 @@ namespace FMProXml.fmx201502 {
 
         public decimal Amount;
 
-        public AnyWeightVolumeAreaOrTime AmountUnit;
+        public AnyWeightOrVolume AmountUnit;
 
         public string LotNumber;
     }
@@ -1583,7 +1585,7 @@ namespace FMProXml.fmx201502 {
 
         public decimal Amount;
 
-        public AnyWeightVolumeAreaOrTime AmountUnit;
+        public AnyWeightOrVolume AmountUnit;
     }
 
     [GeneratedCode("xsd", "4.0.30319.17929")]
@@ -1633,7 +1635,7 @@ namespace FMProXml.fmx201502 {
 
         public decimal Amount;
 
-        public AnyWeightVolumeOtherOrArea AmountUnit;
+        public AnyWeightVolumeOrOther AmountUnit;
 
         public string LotNumber;
 
@@ -1778,16 +1780,19 @@ namespace FMProXml.fmx201502 {
         [XmlElement(IsNullable=true)]
         public decimal? OtherCosts;
 
-        public string CropMoisture;
+        [XmlElement(IsNullable=true)]
+        public decimal? CropMoisture;
+
+        public bool CropMoisturePercent;
 
         [XmlElement(IsNullable=true)]
-        public decimal? CropMoisturePercent;
+        public bool? AllGlassIntact;
 
-        public bool AllGlassIntact;
+        [XmlElement(IsNullable=true)]
+        public bool? PHIMet;
 
-        public bool PHIMet;
-
-        public bool ProductionSiteAssessed;
+        [XmlElement(IsNullable=true)]
+        public bool? ProductionSiteAssessed;
 
         public string Notes;
 
@@ -1839,7 +1844,8 @@ namespace FMProXml.fmx201502 {
 
         public decimal Amount;
 
-        public DateTime DateStored;
+        [XmlElement(IsNullable=true)]
+        public DateTime? DateStored;
 
         public string PackagingMaterial;
 
@@ -2072,7 +2078,8 @@ namespace FMProXml.fmx201502 {
         [XmlElement(IsNullable=true)]
         public decimal? OtherReductionsAmount;
 
-        public decimal InitialPrice;
+        [XmlElement(IsNullable=true)]
+        public decimal? InitialPrice;
 
         [XmlElement(IsNullable=true)]
         public decimal? AdjustmentPrice;

@@ -19,10 +19,11 @@ namespace FMProXml
         /// <returns></returns>
         public static WeatherActuals GetWeather(string strLatitude, string strLongitude)
         {
-            string api_key = "YOUR_WUNDERGROUND_API_KEY";
+            string api_key = System.Environment.GetEnvironmentVariable("FMPRO_WEATHER_KEY") ?? "YOUR_WUNDERGROUND_API_KEY";
+            string api_url = System.Environment.GetEnvironmentVariable("FMPRO_WEATHER_URL") ?? "http://api.wunderground.com/api/";
             // Coordinates are joined into the URL as given, so they must already be text the API
             // accepts, with a dot as decimal point.
-            return ParseWeatherXML("http://api.wunderground.com/api/" + api_key + "/geolookup/conditions/q/" + strLatitude + "," + strLongitude + ".xml");
+            return ParseWeatherXML(api_url + api_key + "/geolookup/conditions/q/" + strLatitude + "," + strLongitude + ".xml");
         }
 
         /// <summary>

@@ -3,13 +3,12 @@ namespace FMProXml
     public static class StringExtensions
     {
         /// <summary>
-        /// The integer the text holds, or 0 when it holds none.
+        /// The integer value of the text, or 0 when the text is absent or not an integer.
         /// </summary>
-        public static int AsInteger(this string value)
+        public static int AsInteger(this string str)
         {
-            int result;
-            int.TryParse(value, out result);
-            return result;
+            int value;
+            return int.TryParse(str, out value) ? value : 0;
         }
     }
 }

@@ -5,7 +5,6 @@ using Android.App;
 using Android.Content.Res;
 using Android.Graphics;
 using Android.Media;
-using Android.Preferences;
 using Android.OS;
 using Android.Views;
 using Android.Views.InputMethods;

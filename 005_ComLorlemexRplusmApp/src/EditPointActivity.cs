@@ -8,7 +8,6 @@ using Android.Widget;
 using FMProMobileLibrairie;
 using Xamarin.ActionbarSherlockBinding.App;
 using Xamarin.ActionbarSherlockBinding.Views;
-using Xamarin.ActionbarSherlockBinding.Widget;
 using MonoDroid.Dialog;
 using FMProXml;
 using FMProXml.fmx201701;

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Runtime.Serialization.Formatters.Binary;
 using Android.App;
 using Android.Content;
-using Android.Support.V4.View;
 using Android.Widget;
 using Android.Content.Res;
 using Android.Net;

@@ -5,11 +5,9 @@ using Android.OS;
 using Android.Support.V4.App;
 using Android.Graphics;
 using Android.Views;
-using Android.Webkit;
 using Android.Graphics.Drawables;
 
 using MonoDroid.Dialog;
-using Xamarin.Mobile;
 using FMProMobileLibrairie;
 
 namespace Com.Lorlemex.Rplusm.App

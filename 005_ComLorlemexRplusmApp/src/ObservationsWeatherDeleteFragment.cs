@@ -6,9 +6,7 @@ namespace Com.Lorlemex.Rplusm.App {
 	using Android.OS;
 	using Android.App;
 	using Android.Graphics;
-	using Api = Android.OS.Build.VERSION;
 	using MonoDroid.Dialog;
-	using Xamarin.Geolocation;
 	using Android.Content;
 	using Android.Widget;
 	using Android.Support.V4.App;

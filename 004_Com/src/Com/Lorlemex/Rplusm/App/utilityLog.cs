@@ -1,5 +1,4 @@
 using Java.IO;
-using Java.Net;
 using FMProMobileLibrairie;
 using Android.Util;
 using System.Security.Cryptography;

@@ -10,6 +10,8 @@ using System.Threading;
 using Android.App;
 using Android.Content;
 
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Device")]
+
 namespace Android.Runtime
 {
 	public static class Host

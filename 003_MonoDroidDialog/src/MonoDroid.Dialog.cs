@@ -12,6 +12,9 @@ namespace MonoDroid.Dialog {
         public enum RootElementType {
 		Normal,
 		DarkSkinned,
+		CrossTable,
+		ListView,
+		Main,
 	}
 
 	/// <summary>

@@ -1,0 +1,114 @@
+using System;
+using Android.Content;
+using Android.Views;
+using Android.Widget;
+
+namespace MonoDroid.Dialog
+{
+	/// <summary>
+	/// A caption with a check box; a tap on the row or on the box turns Value over.
+	/// </summary>
+	public partial class CheckboxElement : Element
+	{
+		public string Group;
+		protected string status, text;
+		CheckBox _checkbox;
+		bool value;
+
+		public CheckboxElement() : base("")
+		{
+		}
+
+		public CheckboxElement(string caption, bool value) : base(caption)
+		{
+			this.value = value;
+		}
+
+		public CheckboxElement(string caption, bool value, string group, int layoutId) : base(caption, layoutId)
+		{
+			this.value = value;
+			Group = group;
+		}
+
+		public CheckboxElement(string caption, bool value, string status, string text) : this(caption, value, status, text, 0)
+		{
+		}
+
+		public CheckboxElement(string caption, bool value, string status, string text, int layoutId) : base(caption, layoutId)
+		{
+			this.value = value;
+			this.status = status;
+			this.text = text;
+		}
+
+		public bool Value
+		{
+			get { return value; }
+			set
+			{
+				this.value = value;
+				if (_checkbox != null && _checkbox.Checked != value)
+					_checkbox.Checked = value;
+			}
+		}
+
+		public void Init(string caption, bool value)
+		{
+			Caption = caption;
+			Value = value;
+		}
+
+		public void Init(string caption, bool value, bool standard)
+		{
+			Init(caption, value);
+		}
+
+		public Section GetSection()
+		{
+			var section = new Section();
+			section.Add(this);
+			return section;
+		}
+
+		public override View GetView(Context context, View convertView, ViewGroup parent)
+		{
+			_context = context;
+			var layout = new LinearLayout(context) { Orientation = Orientation.Horizontal };
+			_checkbox = new CheckBox(context) { Checked = value };
+			_checkbox.CheckedChange += (sender, e) =>
+			{
+				if (e.IsChecked != value)
+				{
+					value = e.IsChecked;
+					base.Selected();
+				}
+			};
+			layout.AddView(_checkbox);
+			var texts = new LinearLayout(context) { Orientation = Orientation.Vertical };
+			texts.AddView(new TextView(context) { Text = Caption });
+			if (!string.IsNullOrEmpty(status))
+				texts.AddView(new TextView(context) { Text = status });
+			if (!string.IsNullOrEmpty(text))
+				texts.AddView(new TextView(context) { Text = text });
+			layout.AddView(texts);
+			return layout;
+		}
+
+		public override void Selected()
+		{
+			Value = !value;
+			base.Selected();
+		}
+	}
+
+	public class BooleanElement : CheckboxElement
+	{
+		public BooleanElement(string caption, bool value) : base(caption, value)
+		{
+		}
+
+		public BooleanElement(string caption, bool value, int layoutId) : base(caption, value, "", layoutId)
+		{
+		}
+	}
+}

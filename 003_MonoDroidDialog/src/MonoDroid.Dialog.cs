@@ -1,6 +1,5 @@
 using Android.App;
 using Android.Content;
-using Android.Database;
 using Android.Graphics;
 using Android.Views;
 namespace MonoDroid.Dialog {

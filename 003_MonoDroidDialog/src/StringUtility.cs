@@ -65,16 +65,16 @@ namespace MonoDroid.Dialog
 			
 				TextAppearanceSpan _tc;
 				switch (_infoattribut.Attribut) {
-					case AttributType.B:
+					case AttributType.b:
 						_tc = Gras;
 						break;
-					case AttributType.I:
+					case AttributType.i:
 						_tc = Italique;
 						break;
-					case AttributType.U:
+					case AttributType.title:
 						_tc = Souligne;
 						break;
-					case AttributType.BI:
+					case AttributType.bi:
 						_tc = ItaliqueGras;
 						break;
 					default:

@@ -1873,14 +1873,11 @@ namespace FMProXml.fmx201502 {
 
         public string Notes;
 
-        [XmlElement(IsNullable=true)]
-        public decimal? SampleDepth1;
+        public string SampleDepth1;
 
-        [XmlElement(IsNullable=true)]
-        public decimal? SampleDepth2;
+        public string SampleDepth2;
 
-        [XmlElement(IsNullable=true)]
-        public decimal? SampleDepth3;
+        public string SampleDepth3;
 
         [XmlElement(IsNullable=true)]
         public decimal? SamplePH1;
@@ -2008,7 +2005,7 @@ namespace FMProXml.fmx201502 {
         [XmlElement(IsNullable=true)]
         public decimal? Amount;
 
-        public AnyDistance AmountUnit;
+        public AnySpeedDistanceOrTemperature AmountUnit;
 
         public string Notes;
 
@@ -2085,10 +2082,10 @@ namespace FMProXml.fmx201502 {
         public decimal? AdjustmentPrice;
 
         [XmlArrayItem("Amount", IsNullable=false)]
-        public decimal[] DeductionAmount;
+        public decimal?[] DeductionAmount;
 
         [XmlArrayItem("Amount", IsNullable=false)]
-        public decimal[] RebateAmount;
+        public decimal?[] RebateAmount;
 
         [XmlArrayItem("Lot", IsNullable=false)]
         public Lot[] Lots;

@@ -2117,10 +2117,10 @@ namespace FMProXml.fmx201503 {
         public System.Nullable<decimal> AdjustmentPrice;
 
         [System.Xml.Serialization.XmlArrayItemAttribute("Amount", IsNullable=false)]
-        public decimal[] DeductionAmount;
+        public System.Nullable<decimal>[] DeductionAmount;
 
         [System.Xml.Serialization.XmlArrayItemAttribute("Amount", IsNullable=false)]
-        public decimal[] RebateAmount;
+        public System.Nullable<decimal>[] RebateAmount;
 
         [System.Xml.Serialization.XmlArrayItemAttribute("Lot", IsNullable=false)]
         public Lot[] Lots;

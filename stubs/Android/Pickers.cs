@@ -4,6 +4,8 @@ using System;
 using Android.Content;
 using Android.Widget;
 
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("FMPro.Tests")]
+
 namespace Android.Widget
 {
 	public class DatePicker : LinearLayout

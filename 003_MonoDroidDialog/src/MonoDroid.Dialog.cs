@@ -1,6 +1,5 @@
 using Android.App;
 using Android.Content;
-using Android.Database;
 using Android.Graphics;
 using Android.Views;
 namespace MonoDroid.Dialog {
@@ -12,6 +11,9 @@ namespace MonoDroid.Dialog {
         public enum RootElementType {
 		Normal,
 		DarkSkinned,
+		CrossTable,
+		ListView,
+		Main,
 	}
 
 	/// <summary>

@@ -7,8 +7,6 @@ using Android.Support.V4.App;
 using Android.Graphics.Drawables;
 using Android.Graphics;
 using Android.Text;
-using Android.Gms.Plus;
-using Android.Gms.Plus.Model.People;
 
 using MonoDroid.Dialog;
 using FMProMobileLibrairie;

@@ -26,6 +26,7 @@ namespace Android.Locations
 	public class Location : Java.Lang.Object
 	{
 		public Location(string provider) { Provider = provider; }
+		public Location(Location l) { Provider = l.Provider; Latitude = l.Latitude; Longitude = l.Longitude; Altitude = l.Altitude; Accuracy = l.Accuracy; Bearing = l.Bearing; }
 
 		public string Provider { get; private set; }
 		public double Latitude { get; set; }

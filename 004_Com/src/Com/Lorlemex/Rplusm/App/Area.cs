@@ -8,7 +8,6 @@ using Android.App;
 using Android.Content;
 using Android.Graphics;
 using Android.OS;
-using Android.Gms.Common;
 using Android.Gms.Maps;
 using Android.Gms.Maps.Model;
 

@@ -10,7 +10,6 @@ using FMProMobileLibrairie;
 using FMProXml.fmx201701;
 using Android.Provider;
 using Android.Content;
-using Android.Database;
 using Android.OS;
 
 namespace Com.Lorlemex.Rplusm.App

@@ -8,7 +8,6 @@ using Android.Views;
 using System.IO;
 using Android.Graphics;
 using Android.Net;
-using Android.Database.Sqlite;
 using Android.Graphics.Drawables;
 using Android.App;
 using Android.OS;

@@ -1780,10 +1780,10 @@ namespace FMProXml.fmx201502 {
         [XmlElement(IsNullable=true)]
         public decimal? OtherCosts;
 
-        [XmlElement(IsNullable=true)]
-        public decimal? CropMoisture;
+        public string CropMoisture;
 
-        public bool CropMoisturePercent;
+        [XmlElement(IsNullable=true)]
+        public decimal? CropMoisturePercent;
 
         [XmlElement(IsNullable=true)]
         public bool? AllGlassIntact;

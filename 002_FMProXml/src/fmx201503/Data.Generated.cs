@@ -1904,10 +1904,10 @@ namespace FMProXml.fmx201503 {
         [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
         public System.Nullable<decimal> OtherCosts;
 
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
-        public System.Nullable<decimal> CropMoisture;
+        public string CropMoisture;
 
-        public bool CropMoisturePercent;
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public System.Nullable<decimal> CropMoisturePercent;
 
         [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
         public System.Nullable<bool> AllGlassIntact;

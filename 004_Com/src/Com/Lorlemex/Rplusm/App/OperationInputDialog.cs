@@ -7,7 +7,6 @@ using FMProXml;
 using FMProMobileLibrairie;
 
 using BaseElement = MonoDroid.Dialog.Element;
-using Menu = MonoDroid.Dialog.Menu;
 using Section = MonoDroid.Dialog.Section;
 
 using PortableViewController = Com.Lorlemex.Rplusm.App.PortableViewController;

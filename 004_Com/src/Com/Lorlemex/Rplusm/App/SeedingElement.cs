@@ -15,7 +15,6 @@ using Int = System.Int32;
 using View = Android.Views.View;
 
 using BaseElement = MonoDroid.Dialog.Element;
-using Menu = MonoDroid.Dialog.Menu;
 using Section = MonoDroid.Dialog.MultilineSectionAndroid;
 
 using PortableViewController = Com.Lorlemex.Rplusm.App.PortableViewController;

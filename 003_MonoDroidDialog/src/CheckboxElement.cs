@@ -8,7 +8,7 @@ namespace MonoDroid.Dialog
 	/// <summary>
 	/// A caption with a check box; a tap on the row or on the box turns Value over.
 	/// </summary>
-	public partial class CheckboxElement : Element
+	public class CheckboxElement : Element
 	{
 		public string Group;
 		protected string status, text;

@@ -76,8 +76,7 @@ namespace MonoDroid.Dialog
 				dialog.DatePicker.MinDate = Milliseconds(minimum.Value.Date);
 			if (maximum.HasValue)
 				dialog.DatePicker.MaxDate = Milliseconds(maximum.Value.Date);
-			if (Title != null)
-				dialog.SetTitle(Title);
+			dialog.SetTitle(Title);
 			dialog.Show();
 		}
 
@@ -88,14 +87,13 @@ namespace MonoDroid.Dialog
 				DateValue = new DateTime(DateValue.Year, DateValue.Month, DateValue.Day, e.HourOfDay, e.Minute, 0);
 				chosen();
 			}, DateValue.Hour, DateValue.Minute, true);
-			if (Title != null)
-				dialog.SetTitle(Title);
+			dialog.SetTitle(Title);
 			dialog.Show();
 		}
 
 		protected virtual string Title
 		{
-			get { return null; }
+			get { return Caption; }
 		}
 
 		protected void OnDateSelected()
@@ -122,7 +120,7 @@ namespace MonoDroid.Dialog
 
 		protected override string Title
 		{
-			get { return Subcaption; }
+			get { return Subcaption ?? Caption; }
 		}
 
 		protected override string Format(DateTime value)

@@ -14,7 +14,6 @@ namespace MonoDroid.Dialog
 		public enum KeyType { Default, Telephone }
 
 		public bool center;
-		public KeyType keyType;
 		protected string status;
 		protected TextView _caption, _text;
 		Bitmap image;
@@ -52,7 +51,6 @@ namespace MonoDroid.Dialog
 
 		public StringElement(string caption, string value, KeyType keyType) : this(caption, value)
 		{
-			this.keyType = keyType;
 		}
 
 		public StringElement(string caption, string value, Action clicked, bool actAsButton) : this(caption, value)

@@ -11,6 +11,7 @@ using Android.App;
 using Android.Content;
 
 [assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Device")]
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("FMPro.Tests")]
 
 namespace Android.Runtime
 {

@@ -4,8 +4,6 @@ using System;
 using Android.Content;
 using Android.Widget;
 
-[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("FMPro.Tests")]
-
 namespace Android.Widget
 {
 	public class DatePicker : LinearLayout

@@ -10,6 +10,9 @@ using System.Threading;
 using Android.App;
 using Android.Content;
 
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Device")]
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("FMPro.Tests")]
+
 namespace Android.Runtime
 {
 	public static class Host

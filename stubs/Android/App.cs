@@ -236,17 +236,18 @@ namespace Android.App
 		{
 			if (IsFinishing) return;
 			IsFinishing = true;
-			Host.Invoke(() => Host.Finish(this));
+			Host.Post(() => Host.Finish(this));
 		}
 
+		/// <summary>The new activity starts once the current message is done, as on Android.</summary>
 		public override void StartActivity(Intent intent)
 		{
-			Host.Invoke(() => Host.StartActivity(this, intent, -1));
+			Host.Post(() => Host.StartActivity(this, intent, -1));
 		}
 
 		public void StartActivityForResult(Intent intent, int requestCode)
 		{
-			Host.Invoke(() => Host.StartActivity(this, intent, requestCode));
+			Host.Post(() => Host.StartActivity(this, intent, requestCode));
 		}
 
 		public void RunOnUiThread(Action action)

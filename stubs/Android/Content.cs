@@ -135,7 +135,7 @@ namespace Android.Content
 
 		public virtual void StartActivity(Intent intent)
 		{
-			Host.Invoke(() => Host.StartActivity(this as Android.App.Activity, intent, -1));
+			Host.Post(() => Host.StartActivity(this as Android.App.Activity, intent, -1));
 		}
 
 		public virtual void StartActivity(Type type)

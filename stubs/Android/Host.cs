@@ -75,7 +75,12 @@ namespace Android.Runtime
 			Exception error = null;
 			using (var done = new ManualResetEventSlim())
 			{
-				Post(() => { try { a(); } catch (Exception e) { error = e; } finally { done.Set(); } });
+				Post(() =>
+				{
+					try { a(); }
+					catch (Exception e) { if (!AndroidEnvironment.Raise(e)) error = e; }
+					finally { done.Set(); }
+				});
 				done.Wait();
 			}
 			if (error != null) throw error;

@@ -115,15 +115,44 @@ namespace Device
 			if (drawer != null && !drawer.IsShown(v)) return;
 			var pad = new string(' ', 2 * depth);
 			var list = v.Parent as ListView;
-			string num = "";
-			if ((list != null && v.ListPosition >= 0) || Actionable(v)) num = Tag(v);
+			if (list != null && v.ListPosition >= 0)
+			{
+				Row(list, v, pad);
+				return;
+			}
+			string num = Actionable(v) ? Tag(v) : "";
 			var desc = Describe(v);
 			if (desc != null) text.AppendLine(pad + num + desc);
-			else if (num != "") text.AppendLine(pad + num + "row");
-			else if (list != null && v.ListPosition >= 0) text.AppendLine(pad + "row");
 			var map = v as MapView;
 			if (map != null) Map(map.Map, pad);
-			foreach (var c in Children(v)) View(c, desc != null || num != "" ? depth + 1 : depth);
+			foreach (var c in Children(v)) View(c, desc != null ? depth + 1 : depth);
+		}
+
+		/// <summary>A list row on one line (its texts), then what can be acted on inside it.</summary>
+		void Row(ListView list, View row, string pad)
+		{
+			var adapter = list.Adapter;
+			int position = row.ListPosition - list.HeaderViewsCount;
+			bool enabled = adapter == null || position < 0 || position >= adapter.Count || adapter.IsEnabled(position);
+			var texts = Descendants(row).Where(d => Shown(d, row) && !Actionable(d) && !(d is ListView)).Select(Describe).Where(d => d != null);
+			var num = enabled && !row.HasOnClickListeners ? Tag(row) : Actionable(row) ? Tag(row) : "";
+			text.AppendLine(pad + num + string.Join(" | ", texts));
+			foreach (var c in Children(row)) Inner(c, pad + "  ", row);
+		}
+
+		void Inner(View v, string pad, View row)
+		{
+			if (!Shown(v, row)) return;
+			if (v is ListView || v is MapView) { View(v, pad.Length / 2); return; }
+			if (Actionable(v)) text.AppendLine(pad + Tag(v) + Describe(v));
+			foreach (var c in Children(v)) Inner(c, pad, row);
+		}
+
+		static bool Shown(View v, View row)
+		{
+			for (var x = v; x != null && x != row; x = x.Parent as View)
+				if (x.Visibility != ViewStates.Visible) return false;
+			return true;
 		}
 
 		static string Describe(View v)

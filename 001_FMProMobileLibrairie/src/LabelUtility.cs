@@ -176,14 +176,14 @@ public static partial class LabelUtility
             // Uses the enum name of Status as the lookup key for the localized string.
             return string.Format("<bi>{0}</bi>", strings.Get(op.Status.ToString()));
         }
-        public static string GetHarvestReadableLabel(FMProXml.fmx201701.Harvest o)
+        public static string GetHarvestReadableLabel(this FMProXml.fmx201701.Harvest o)
         {
             List<string> parts = new List<string>();
             parts.Add("<b>" + strings.Get("Harvest") + "</b>");
-            parts.Add("<i>" + GetCropName(o.Item) + " " + o.TotalYield + " " + o.TotalYieldUnit + "</i>");
+            parts.Add("<i>" + FMProXml.fmx201701.FieldManagerPRO.GetCropName(o.Item) + " " + o.TotalYield + " " + o.TotalYieldUnit + "</i>");
             return string.Join("\n", parts.ToArray());
         }
-        public static string GetHarvestStatusReadableLabel(FMProXml.fmx201701.Harvest h)
+        public static string GetHarvestStatusReadableLabel(this FMProXml.fmx201701.Harvest h)
         {
             return string.Format("<bi>{0}</bi>", strings.Get(h.Status.ToString()));
         }

@@ -147,6 +147,49 @@ namespace FMProMobileLibrairie
             r.myViewController.DeactivateController(true);
         }
 
+        /// <summary>
+        /// A pesticide the user added gets editors; one that came from the farm file is shown
+        /// read-only.
+        /// </summary>
+        public void BuildTable()
+        {
+            r.Caption = pesticide.PesticideNameKey.Trim() == "" ? strings.Get("Pesticide") : pesticide.PesticideNameKey;
+            r.Clear();
+            if (!pesticide.insert)
+            {
+                stringelement se = new stringelement();
+                se.Init(strings.Get("Pesticide").ToUpper(), pesticide.PesticideNameKey);
+                r.Add(se.GetSection());
+                multilinesection me = new multilinesection();
+                me.Init(strings.Get("Notes"), pesticide.Notes, 1, 32767, Settings.multilineMaxLine, false, false);
+                r.Add(me);
+                return;
+            }
+            name = new validatedentryelement();
+            name.Init(strings.Get("Pesticide"), pesticide.PesticideNameKey, 1, 30, true, false);
+            r.Add(name.GetSection());
+            type = new enumelement();
+            type.Init(strings.Get("Type"), typeof(PesticideTypeEnum), (int)pesticide.Type);
+            r.Add(type.GetSection());
+            isOrganic = new checkboxelement();
+            isOrganic.Init(strings.Get("Organic"), pesticide.IsOrganic);
+            r.Add(isOrganic.GetSection());
+            pcpno = new validatedentryelement();
+            pcpno.Init(strings.Get("CertificationNumber"), pesticide.PCPNo, 0, 30);
+            r.Add(pcpno.GetSection());
+            phiUnit = new TimeUnitElement<dismissablerootelement, radiogroup, element, radioelement, section, uiview>(strings.Get("PreHarvestInterval"), pesticide.PreHarvestIntervalUnit);
+            daysToHarvest = new numericelement();
+            daysToHarvest.Init(strings.Get("PreHarvestInterval"), pesticide.PreHarvestInterval, 0, 9999, r.myViewController, phiUnit.GetRootElement(), true);
+            r.Add(daysToHarvest.GetSection());
+            reentryUnit = new TimeUnitElement<dismissablerootelement, radiogroup, element, radioelement, section, uiview>(strings.Get("ReEntryInterval"), pesticide.ReEntryIntervalUnit);
+            daysToReentry = new numericelement();
+            daysToReentry.Init(strings.Get("ReEntryInterval"), pesticide.ReEntryInterval, 0, 9999, r.myViewController, reentryUnit.GetRootElement(), true);
+            r.Add(daysToReentry.GetSection());
+            notes = new multilinesection();
+            notes.Init(strings.Get("Notes"), pesticide.Notes, 1, 32767, Settings.multilineMaxLine, false, true);
+            r.Add(notes);
+        }
+
     	// constructor
         protected PPesticideInputE(Pesticide p)
         {

@@ -178,6 +178,38 @@ namespace FMProMobileLibrairie
         }
 
 
+        /// <summary>
+        /// A fertilizer the user added gets editors; one that came from the farm file is shown
+        /// read-only.
+        /// </summary>
+        public void BuildTable()
+        {
+            r.Caption = fertilizer.FertilizerNameKey.Trim() == "" ? strings.Get("Fertilizer") : fertilizer.FertilizerNameKey;
+            r.Clear();
+            if (!fertilizer.insert)
+            {
+                stringelement se = new stringelement();
+                se.Init(strings.Get("Fertilizer").ToUpper(), fertilizer.FertilizerNameKey);
+                r.Add(se.GetSection());
+                multilinesection me = new multilinesection();
+                me.Init(strings.Get("Notes"), fertilizer.Notes, 1, 32767, Settings.multilineMaxLine, false, false);
+                r.Add(me);
+                return;
+            }
+            name = new validatedentryelement();
+            name.Init(strings.Get("Fertilizer"), fertilizer.FertilizerNameKey, 1, 30, true, false);
+            r.Add(name.GetSection());
+            isLiquid = new checkboxelement();
+            isLiquid.Init(strings.Get("Liquid"), fertilizer.IsLiquid != null);
+            r.Add(isLiquid.GetSection());
+            isOrganic = new checkboxelement();
+            isOrganic.Init(strings.Get("Organic"), fertilizer.IsOrganic);
+            r.Add(isOrganic.GetSection());
+            notes = new multilinesection();
+            notes.Init(strings.Get("Notes"), fertilizer.Notes, 1, 32767, Settings.multilineMaxLine, false, true);
+            r.Add(notes);
+        }
+
         protected PortableFertilizerInputElement(Fertilizer f)
         {
             // This constructor sets no edit rights, delete handler or menu; Init does that.

@@ -149,6 +149,42 @@ namespace FMProMobileLibrairie
         }
 
   
+        /// <summary>
+        /// A manure the user added gets editors; one that came from the farm file is shown
+        /// read-only.
+        /// </summary>
+        public void BuildTable()
+        {
+            r.Caption = manure.ManureNameKey.Trim() == "" ? strings.Get("Manure") : manure.ManureNameKey;
+            r.Clear();
+            if (!manure.insert)
+            {
+                stringelement se = new stringelement();
+                se.Init(strings.Get("Manure").ToUpper(), manure.ManureNameKey);
+                r.Add(se.GetSection());
+                multilinesection me = new multilinesection();
+                me.Init(strings.Get("Notes"), manure.Notes, 1, 32767, Settings.multilineMaxLine, false, false);
+                r.Add(me);
+                return;
+            }
+            name = new validatedentryelement();
+            name.Init(strings.Get("Manure"), manure.ManureNameKey, 1, 30, true, false);
+            r.Add(name.GetSection());
+            type = new validatedentryelement();
+            type.Init(strings.Get("Type"), manure.Type, 0, 30);
+            r.Add(type.GetSection());
+            isLiquid = new checkboxelement();
+            isLiquid.Init(strings.Get("Liquid"), manure.IsLiquid != null);
+            r.Add(isLiquid.GetSection());
+            phiUnit = new TimeUnitElement<dismissablerootelement, radiogroup, element, radioelement, section, uiview>(strings.Get("PreHarvestInterval"), manure.PreHarvestIntervalUnit);
+            daysToHarvest = new numericelement();
+            daysToHarvest.Init(strings.Get("PreHarvestInterval"), manure.PreHarvestInterval, 0, 9999, r.myViewController, phiUnit.GetRootElement(), true);
+            r.Add(daysToHarvest.GetSection());
+            notes = new multilinesection();
+            notes.Init(strings.Get("Notes"), manure.Notes, 1, 32767, Settings.multilineMaxLine, false, true);
+            r.Add(notes);
+        }
+
         protected PortableManureInputElement(Manure m)
         {
             r = new rootelement();

@@ -1,5 +1,6 @@
 using FMProXml.fmx201701;
 using System;
+using System.Linq;
 using System.Collections.Generic;
 
 namespace FMProMobileLibrairie
@@ -217,6 +218,33 @@ namespace FMProMobileLibrairie
         // Only the root element and message box are created here; the fields
         // ManureSpreadingManure, ManureSpreadingManureOriginal and myViewController must be set
         // before BuildTable is called.
+        public PManureE(ManureSpreadingManure ffe, ManureSpreading parent, bool createdByApp, UpdateAManure whenUpdate, RemoveAManure whenRemove, string operationAreaUnit)
+            : this()
+        {
+            Init(ffe, parent, createdByApp, whenUpdate, whenRemove, operationAreaUnit);
+        }
+
+        public void Init(ManureSpreadingManure ffe, ManureSpreading parent, bool createdByApp, UpdateAManure whenUpdate, RemoveAManure whenRemove, string operationAreaUnit)
+        {
+            areaUnit = operationAreaUnit;
+            r.Caption = ffe.ManureAndCropYearNameRef + " (" + Math.Round((ffe.Area > 0 ? ffe.Amount / ffe.Area : 0), 2) + " " + ffe.AmountUnit + "/" + areaUnit + ")";
+            r.CanEdit = true;
+            r.Delete = delegate() { DeleteManure(); };
+            WhenRemoveAManure = whenRemove;
+            WhenUpdateAManure = whenUpdate;
+            // Edits go to a deep clone, so that Cancel leaves the operation's record untouched.
+            ManureSpreadingManure = Clone.DeepClone(ffe);
+            ManureSpreadingManureOriginal = ffe;
+            if (ManureSpreadingManure.Area == 0)
+            {
+                decimal? totalarea = Settings.currentFarm.CropYears.Where(cye => cye.Year == Settings.latestCropYear)
+                    .First().PerYearSetup.Level2LandAndCropYear.Where(l2lcy => l2lcy.Level2LandNameRef == Settings.currentField.Level2LandNameKey)
+                    .First().TotalArea;
+                ManureSpreadingManure.Area = totalarea != null ? (decimal)totalarea : 0;
+            }
+            fertilizing = parent;
+        }
+
         public PManureE()
         {
             r = new rootelement();

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using FMProXml.fmx201701;
 using System.Collections.Generic;
 
@@ -254,6 +255,33 @@ namespace FMProMobileLibrairie
 
         // Stays empty unless set elsewhere, so unit labels read as "unit/" followed by nothing.
         private string areaUnit = "";
+
+        public PortableFertilizerElement(FertilizingFertilizer ffe, Fertilizing parent, bool createdByApp, UpdateAFertilizer whenUpdate, RemoveAFertilizer whenRemove, string operationAreaUnit)
+            : this()
+        {
+            Init(ffe, parent, createdByApp, whenUpdate, whenRemove, operationAreaUnit);
+        }
+
+        public void Init(FertilizingFertilizer ffe, Fertilizing parent, bool createdByApp, UpdateAFertilizer whenUpdate, RemoveAFertilizer whenRemove, string operationAreaUnit)
+        {
+            areaUnit = operationAreaUnit;
+            r.Caption = ffe.FertilizerAndCropYearNameRef + " (" + Math.Round((ffe.Area > 0 ? ffe.Amount / ffe.Area : 0), 2) + " " + ffe.AmountUnit + "/" + areaUnit + ")";
+            r.CanEdit = true;
+            r.Delete = delegate() { DeleteFertilizer(); };
+            WhenRemoveAFertilizer = whenRemove;
+            WhenUpdateAFertilizer = whenUpdate;
+            // Edits go to a deep clone, so that Cancel leaves the operation's record untouched.
+            FertilizingFertilizer = Clone.DeepClone(ffe);
+            FertilizingFertilizerOriginal = ffe;
+            if (FertilizingFertilizer.Area == 0)
+            {
+                decimal? totalarea = Settings.currentFarm.CropYears.Where(cye => cye.Year == Settings.latestCropYear)
+                    .First().PerYearSetup.Level2LandAndCropYear.Where(l2lcy => l2lcy.Level2LandNameRef == Settings.currentField.Level2LandNameKey)
+                    .First().TotalArea;
+                FertilizingFertilizer.Area = totalarea != null ? (decimal)totalarea : 0;
+            }
+            fertilizing = parent;
+        }
 
         public PortableFertilizerElement()
         {

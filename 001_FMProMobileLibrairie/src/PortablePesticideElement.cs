@@ -295,6 +295,33 @@ namespace FMProMobileLibrairie
 		}
 
 
+        public PortablePesticideElement(PestControlPesticide ffe, PestControl parent, bool createdByApp, UpdateAPesticide whenUpdate, RemoveAPesticide whenRemove, string operationAreaUnit)
+            : this()
+        {
+            Init(ffe, parent, createdByApp, whenUpdate, whenRemove, operationAreaUnit);
+        }
+
+        public void Init(PestControlPesticide ffe, PestControl parent, bool createdByApp, UpdateAPesticide whenUpdate, RemoveAPesticide whenRemove, string operationAreaUnit)
+        {
+            areaUnit = operationAreaUnit;
+            r.Caption = ffe.PesticideAndCropYearNameRef + " (" + Math.Round((ffe.Area > 0 ? ffe.Amount / ffe.Area : 0), 2) + " " + ffe.AmountUnit + "/" + areaUnit + ")";
+            r.CanEdit = true;
+            r.Delete = delegate() { DeletePesticide(); };
+            WhenRemoveAPesticide = whenRemove;
+            WhenUpdateAPesticide = whenUpdate;
+            // Edits go to a deep clone, so that Cancel leaves the operation's record untouched.
+            PestControlPesticide = Clone.DeepClone(ffe);
+            PestControlPesticideOriginal = ffe;
+            if (PestControlPesticide.Area == 0)
+            {
+                decimal? totalarea = Settings.currentFarm.CropYears.Where(cye => cye.Year == Settings.latestCropYear)
+                    .First().PerYearSetup.Level2LandAndCropYear.Where(l2lcy => l2lcy.Level2LandNameRef == Settings.currentField.Level2LandNameKey)
+                    .First().TotalArea;
+                PestControlPesticide.Area = totalarea != null ? (decimal)totalarea : 0;
+            }
+            fertilizing = parent;
+        }
+
 		public PortablePesticideElement()
 		{
 			r = new rootelement();

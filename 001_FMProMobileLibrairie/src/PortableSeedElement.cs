@@ -2,6 +2,7 @@ namespace FMProMobileLibrairie
 {
     using FMProXml.fmx201701;
     using System;
+    using System.Linq;
     
     /// <summary>
     /// Edit screen for one seed of a seeding. SeedingSeed is the copy being edited and
@@ -221,6 +222,38 @@ namespace FMProMobileLibrairie
         // by "/".
         private string areaUnit = "";
         // CONSTRUCTOR
+        public PortableSeedElement(SeedingSeed ffe, Seeding parent, bool createdByApp, UpdateASeed whenUpdate, RemoveASeed whenRemove, string operationAreaUnit)
+            : this()
+        {
+            Init(ffe, parent, createdByApp, whenUpdate, whenRemove, operationAreaUnit);
+        }
+
+        public PortableSeedElement(SeedingSeed ffe, Seeding parent, bool createdByApp, UpdateASeed whenUpdate, RemoveASeed whenRemove)
+            : this(ffe, parent, createdByApp, whenUpdate, whenRemove, "")
+        {
+        }
+
+        public void Init(SeedingSeed ffe, Seeding parent, bool createdByApp, UpdateASeed whenUpdate, RemoveASeed whenRemove, string operationAreaUnit)
+        {
+            areaUnit = operationAreaUnit;
+            r.Caption = ffe.GetSeedName() + " (" + Math.Round((ffe.Area > 0 ? ffe.Amount / ffe.Area : 0), 2) + " " + ffe.AmountUnit + "/" + areaUnit + ")";
+            r.CanEdit = true;
+            r.Delete = delegate() { DeleteSeed(); };
+            WhenRemoveASeed = whenRemove;
+            WhenUpdateASeed = whenUpdate;
+            // Edits go to a deep clone, so that Cancel leaves the operation's record untouched.
+            SeedingSeed = Clone.DeepClone(ffe);
+            SeedingSeedOriginal = ffe;
+            if (SeedingSeed.Area == 0)
+            {
+                decimal? totalarea = Settings.currentFarm.CropYears.Where(cye => cye.Year == Settings.latestCropYear)
+                    .First().PerYearSetup.Level2LandAndCropYear.Where(l2lcy => l2lcy.Level2LandNameRef == Settings.currentField.Level2LandNameKey)
+                    .First().TotalArea;
+                SeedingSeed.Area = totalarea != null ? (decimal)totalarea : 0;
+            }
+            seeding = parent;
+        }
+
         public PortableSeedElement(){
             r = new rootelement();
             mb = new messagebox();

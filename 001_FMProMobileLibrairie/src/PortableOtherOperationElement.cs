@@ -63,7 +63,7 @@ namespace FMProMobileLibrairie
 			// Clear r before deactivating its controller so the next activation never shows stale
 			// sections.
 			r.Clear ();
-			r.myViewController.DeactivateController (myprocess: true);
+			r.myViewController.DeactivateController (true);
 		}
 
 		public SaveDelegate Validate()

@@ -64,7 +64,7 @@ namespace FMProMobileLibrairie
 		public void Cancel()
 		{
 			r.Clear ();
-			r.myViewController.DeactivateController (myprocess: true);
+			r.myViewController.DeactivateController (true);
 		}
 
 		public AddOperationInput Nouveau()
@@ -191,9 +191,9 @@ namespace FMProMobileLibrairie
 
 				var allfe = new List<checkboxelement> ();
 
-				if (f.PestControlPesticides != null) {
+				if (f.Pesticides != null) {
 
-					foreach (var p in f.PestControlPesticides.OrderBy(p => p.PesticideAndCropYearNameRef))
+					foreach (var p in f.Pesticides.OrderBy(p => p.PesticideAndCropYearNameRef))
 					{
 						checkboxelement fe;
 

@@ -111,7 +111,7 @@ namespace FMProMobileLibrairie
                         // further edits.
                         if ((close)) { 
                             r.Clear();
-                            r.myViewController.DeactivateController(animated: true);
+                            r.myViewController.DeactivateController(true);
                         }
                         return true;                          
                     } 
@@ -120,7 +120,7 @@ namespace FMProMobileLibrairie
         }
         public void Cancel() {
             r.Clear();
-            r.myViewController.DeactivateController(animated: true);
+            r.myViewController.DeactivateController(true);
         }
         
         private void BuildValidateAndSaveDelegate() {

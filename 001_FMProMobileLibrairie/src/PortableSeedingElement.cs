@@ -55,7 +55,7 @@ namespace FMProMobileLibrairie
         private rootelement r;
         public void Cancel() {
             r.Clear();
-            r.myViewController.DeactivateController(animated: true);
+            r.myViewController.DeactivateController(true);
         }
         public void BuildValidateAndSaveDelegate() {
             /** SEED BED **/
@@ -150,23 +150,18 @@ namespace FMProMobileLibrairie
             return new RootElementDelegate<rootelement>(() => {
                 section allse = new section();
                 /* LINE PARTIE */
-                if (s.SeedingSeed != null) {
+                if (s.Seeds != null) {
                     allse.Caption = strings.Get("Seed");
-                    checkboxelement[] alls = s.SeedingSeed.Select(ss => {
+                    checkboxelement[] alls = s.Seeds.Select(ss => {
                                                           var se = new checkboxelement();
-                                                          se.Init(ss.GetSeedName() ,false);
+                                                          se.Init(ss.GetSeedName(), false, ss);
                                                           return se;
                     }).ToArray();
-                    allse.Add(alls);            
+                    foreach (var se in alls) allse.Add(se);            
                     r.Clear();
                     r.Add(allse);
                     
-                    var owb = new LabelElementGlassButton
-                                {
-                                    GlassButton = true,
-                                    Color = Settings.glassButtonColorDelete,
-                                    TextColor = Settings.glassButtonTextColor
-                    };
+                    var owb = new stringelementglassbutton();
                     owb.Init("Remove ...",() => {
                                                 // allse.Count counts the checkboxes. With only one
                                                 // seed there is nothing to choose between, so that
@@ -185,19 +180,19 @@ namespace FMProMobileLibrairie
                                                 // When the user pressed Remove with nothing checked
                                                 // while seeds remain, the first seed is removed
                                                 // instead.
-                                                if (alls.Where(al => al.Value).Count() == 0 && s.SeedingSeed.Count > 0) {
+                                                if (alls.Where(al => al.Value).Count() == 0 && s.Seeds.Count() > 0) {
                                                     alls[0].Value = true;
                                                     RemoveSeed(alls[0].GetSeedingSeed());
                                                 }
                                                 r.Caption = "";
-                                            },
-                                "ButtonRemove");
+                                            });
     
                     section last = new section();
                     r.Add(last);
                     last.Add(owb);
                     
                 } 
+                return r;
             });
         }
         

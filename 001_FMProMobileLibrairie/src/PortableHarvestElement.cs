@@ -187,6 +187,8 @@ namespace FMProMobileLibrairie
 						{
 							harvestList.Add (o);
 							field.Harvests = harvestList.ToArray ();
+							oOriginal = o;
+							o = Clone.DeepClone (oOriginal);
 						}
 						else
 						{

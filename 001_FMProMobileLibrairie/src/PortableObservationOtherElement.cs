@@ -122,6 +122,8 @@ namespace FMProMobileLibrairie
                     {
                         o2.Add(o);
                         field.ObservationsOther = o2.ToArray();
+                        oOriginal = o;
+                        o = Clone.DeepClone(oOriginal);
                     }
                     else
                     {

@@ -159,6 +159,8 @@ namespace FMProMobileLibrairie
                         {
                             lObservationsPest.Add(o);
                             l.ObservationsPest = lObservationsPest.ToArray();
+                            oOriginal = o;
+                            o = Clone.DeepClone<ObservationPest>(oOriginal);
                         }
                         else
                         {

@@ -128,6 +128,8 @@ namespace FMProMobileLibrairie
                     {
                         Observations.Add(o);
                         field.ObservationsSoilTest = Observations.ToArray();
+                        oOriginal = o;
+                        o = o.DeepClone();
                     }
                     else
                     {

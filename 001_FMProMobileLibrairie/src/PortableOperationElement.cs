@@ -247,6 +247,8 @@ namespace FMProMobileLibrairie
 					{
 						ops.Add (o);
 						l.Operations=ops.ToArray();
+						oOriginal=o;
+						o=Clone.DeepClone(oOriginal);
 					}
 					else
 					{

@@ -181,6 +181,8 @@ namespace FMProMobileLibrairie
 					if(sales.Where(op=>op.RowID.Equals(s.RowID)).Count()==0){
 						sales.Add (s);
 						cropYear.Sales = sales.ToArray ();
+						sOriginal=s;
+						s=Clone.DeepClone<Sale>(sOriginal);
                     }
                     else{
                         // The entry is removed by reference to sOriginal, which is the instance

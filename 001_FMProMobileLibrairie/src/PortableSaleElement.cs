@@ -317,7 +317,7 @@ namespace FMProMobileLibrairie
             };
 			// AmountRemaining follows the storage element's current total each time the storage
 			// changes.
-			salestorage.whenStorageUpdate += (decimal arg0) => {
+			salestorage.whenStorageUpdate += () => {
 				s.AmountRemaining=salestorage.TotalAmount();
 			};
         }

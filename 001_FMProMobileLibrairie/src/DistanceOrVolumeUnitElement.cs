@@ -41,7 +41,7 @@ namespace FMProMobileLibrairie
 			//Root element
 			dissRootElem = new dismissablerootelement ();
 			var unitsRadioGroup = new radiogroup ();
-			unitsRadioGroup.Init ("");
+			unitsRadioGroup.Init ("", 0);
 			dissRootElem.Init (caption, unitsRadioGroup, true);
 
 			wovs = sel;

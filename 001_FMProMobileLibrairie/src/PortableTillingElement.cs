@@ -133,6 +133,38 @@ namespace FMProMobileLibrairie
 
 
 
+        /// <summary>
+        /// The tilling's screen; each field is written to the record when its entry ends.
+        /// </summary>
+        public void BuildTable()
+        {
+            r.Clear();
+            description = new validatedentryelement();
+            description.Init(strings.Get("Description"), t.Description, 1, 30, true, false);
+            areaUnitElement = new stringelement();
+            areaUnitElement.Init("", o.TotalAreaUnit.Item.Value);
+            area = new numericelement();
+            area.Init(strings.Get("Area"), t.Area, 0, 999999999.99m, r.myViewController, areaUnitElement);
+            tillDepthUnit = new DistanceUnitElement<dismissablerootelement, radiogroup, element, radioelement, section, uiview>(strings.Get("TillDepth"), t.TillDepthUnit);
+            tillDepth = new numericelement();
+            tillDepth.Init(strings.Get("TillDepth"), t.TillDepth, 0, 9999, r.myViewController, tillDepthUnit.GetRootElement());
+            tillSpeedUnit = new SpeedUnitElement<dismissablerootelement, radiogroup, element, radioelement, section, uiview>(strings.Get("TillSpeed"), t.TillSpeedUnit);
+            tillSpeed = new numericelement();
+            tillSpeed.Init(strings.Get("TillSpeed"), t.TillSpeed, 0, 9999, r.myViewController, tillSpeedUnit.GetRootElement());
+            notes = new multilinesection();
+            notes.Init(strings.Get("Notes"), t.Notes, 1, 32767, Settings.multilineMaxLine, false, true);
+
+            section head = new section();
+            head.Caption = strings.Get("Tilling");
+            r.Add(head);
+            r.Add(description.GetSection());
+            r.Add(area.GetSection());
+            r.Add(tillDepth.GetSection());
+            r.Add(tillSpeed.GetSection());
+            r.Add(notes);
+            BuildValidateAndSaveDelegate();
+        }
+
         public PortableTillingElement(FMProXml.fmx201701.Tilling fe, FMProXml.fmx201701.Operation parent)
         {
             r = new rootelement();

@@ -97,7 +97,7 @@ namespace FMProMobileLibrairie
 			// All radios share one handler, and the flat RadioSelected value identifies the unit.
 			foreach (var v in dissRootElem.GetSection()) {
 				foreach (var p in v.GetElements()) {
-					radioelement gr = p as radioelement;
+					radioelement gr = (radioelement)p;
 					IRadioElement r = (IRadioElement)gr;
 					r.Tapped += () => {
 						whenSelected();

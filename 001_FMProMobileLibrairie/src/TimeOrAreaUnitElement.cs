@@ -127,7 +127,7 @@ namespace FMProMobileLibrairie
 			// tells which unit was picked.
 			foreach (var v in dissRootElem.GetSection()) {
 				foreach (var p in v.GetElements()) {
-					radioelement gr = p as radioelement;
+					radioelement gr = (radioelement)p;
 					IRadioElement r = (IRadioElement)gr;
 					r.Tapped += () => {
 						whenSelected();

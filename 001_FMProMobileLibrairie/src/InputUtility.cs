@@ -536,6 +536,23 @@ namespace FMProMobileLibrairie
         }
 
         /// <summary>
+        /// Builds a pest control entry for the named pesticide over the operation's total area,
+        /// with zero amount and no pests attached.
+        /// </summary>
+        public static PestControlPesticide NewPesticide(string PesticideNameKey, decimal? totalArea, string areaUnit)
+        {
+            InputUtility.makeInputsExists(new Pesticide());
+            PestControlPesticide p = new PestControlPesticide();
+            p.PesticideAndCropYearNameRef = Settings.currentFarm.Setup.Inputs.Pesticides.Where((Pesticide l) => l.PesticideNameKey == PesticideNameKey).First().PesticideNameKey;
+            p.Amount = 0;
+            p.AmountUnit = UnitUtility.DefaultWeightOrVolumeOrOtherUnit(Settings.currentFarm);
+            p.Area = totalArea ?? 0;
+            p.LotNumber = null;
+            p.Pests = new PestControlPest[0];
+            return p;
+        }
+
+        /// <summary>
         /// Picks the latest crop year's other input that sorts first by name, with zero amount and
         /// area.
         /// </summary>

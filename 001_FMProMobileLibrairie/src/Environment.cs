@@ -421,11 +421,11 @@ namespace FMProMobileLibrairie
                 windDirection.Value = weather.Wind_Direction;
                 Environment.WindDirection = windDirection.Value;
 
-                double windKph;
-                windSpeed.decimalValue = Convert.ToDecimal(double.TryParse(weather.Wind_KPH, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out windKph) ? windKph : 0);
+                double windMph;
+                windSpeed.decimalValue = Convert.ToDecimal(double.TryParse(weather.Wind_MPH, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out windMph) ? windMph : 0);
                 Environment.WindSpeed = MinMaxValue.GetValue(MinMaxValue.Vitesse, windSpeed.decimalValue);
-                // The speed unit is switched only when the farm setup defines "mph"; the numeric
-                // value assigned above comes from the Wind_KPH field.
+                // The speed unit is switched only when the farm setup defines "mph"; otherwise the
+                // unit already chosen is left untouched.
                 if (Settings.currentFarm.Setup.Units.OfType<SpeedType>().Any(x => x.Abbreviation == "mph"))
                 {
                     windSpeedUnit.GetRootElement().RadioSelected = windSpeedUnit.GetDictPosition("mph");

@@ -27,8 +27,6 @@ namespace FMProMobileLibrairie
 		public static Level2Land currentField;
 		public static byte[] picture;
 		public static string pictureGuid;
-		public static object glassButtonColorDelete;
-		public static object glassButtonTextColor;
 		static string farmName;
 		static string farmGuid;
 

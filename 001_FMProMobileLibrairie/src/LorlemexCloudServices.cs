@@ -343,7 +343,7 @@ namespace FMProMobileLibrairie
             {
                 Settings.SelectFarm(Settings.farms[farmguid], xml, farmguid, true);
                 Settings.farms[farmguid] = Settings.GetFarmName();
-                Settings.currentFarmGuid = farmguid;
+                Settings.SetFarmGuid(farmguid);
             }
             catch (Exception e)
             {

@@ -203,7 +203,7 @@ namespace FMProMobileLibrairie
             isLiquid.Init(strings.Get("Liquid"), fertilizer.IsLiquid != null);
             r.Add(isLiquid.GetSection());
             isOrganic = new checkboxelement();
-            isOrganic.Init(strings.Get("Organic"), fertilizer.IsOrganic);
+            isOrganic.Init(strings.Get("Organic"), fertilizer.IsOrganic == true);
             r.Add(isOrganic.GetSection());
             notes = new multilinesection();
             notes.Init(strings.Get("Notes"), fertilizer.Notes, 1, 32767, Settings.multilineMaxLine, false, true);

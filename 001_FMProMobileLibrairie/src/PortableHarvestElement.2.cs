@@ -61,7 +61,7 @@ namespace FMProMobileLibrairie
 			cropMoisture = new validatedentryelement();
 			cropMoisture.Init(strings.Get("CropMoisture"), o.CropMoisture, 0, 30);
 			cropMoisturePercent = new numericelement();
-			cropMoisturePercent.Init(strings.Get("CropMoisturePercent"), o.CropMoisturePercent, 0, 100);
+			cropMoisturePercent.Init(strings.Get("CropMoisturePercent"), o.CropMoisturePercent ?? 0, 0, 100);
 			grade = new validatedentryelement();
 			grade.Init(strings.Get("Grade"), o.Grade, 0, 30);
 			r.Add(phimet.GetSection());

@@ -178,7 +178,7 @@ namespace FMProMobileLibrairie
             r.Add(isLiquid.GetSection());
             phiUnit = new TimeUnitElement<dismissablerootelement, radiogroup, element, radioelement, section, uiview>(strings.Get("PreHarvestInterval"), manure.PreHarvestIntervalUnit);
             daysToHarvest = new numericelement();
-            daysToHarvest.Init(strings.Get("PreHarvestInterval"), manure.PreHarvestInterval, 0, 9999, r.myViewController, phiUnit.GetRootElement(), true);
+            daysToHarvest.Init(strings.Get("PreHarvestInterval"), manure.PreHarvestInterval ?? 0, 0, 9999, r.myViewController, phiUnit.GetRootElement(), true);
             r.Add(daysToHarvest.GetSection());
             notes = new multilinesection();
             notes.Init(strings.Get("Notes"), manure.Notes, 1, 32767, Settings.multilineMaxLine, false, true);

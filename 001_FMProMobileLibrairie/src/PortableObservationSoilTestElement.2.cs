@@ -20,7 +20,7 @@ namespace FMProMobileLibrairie
             foreach (cllocationcoordinate2dcoord c in area.GenerateGridPoints((double)GridSize))
             {
                 GISSegment p = new GISSegment();
-                p.type = GISFeatureTypeEnum.Point;
+                p.type = GISFeatureTypeEnum.P;
                 p.id = points.Count.ToString();
                 p.s = new GISCoord[] { new GISCoord { X = c.Longitude, Y = c.Latitude } };
                 points.Add(p);

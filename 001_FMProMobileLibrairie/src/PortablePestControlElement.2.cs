@@ -32,15 +32,15 @@ namespace FMProMobileLibrairie
 			carrier = new validatedentryelement();
 			carrier.Init(strings.Get("Carrier"), f.Carrier, 1, 30, false, true);
 			labelInstructionFollowed = new checkboxelement();
-			labelInstructionFollowed.Init(strings.Get("LabelInstructionsFollowed"), f.LabelInstructionsFollowed);
+			labelInstructionFollowed.Init(strings.Get("LabelInstructionsFollowed"), f.LabelInstructionsFollowed == true);
 			nozzlePressureUnit = new PressureUnitElement<dismissablerootelement, radiogroup, element, radioelement, section, uiview>(strings.Get("NozzlePressure"), f.NozzlePressureUnit);
 			nozzlePressure = new numericelement();
-			nozzlePressure.Init(strings.Get("NozzlePressure"), f.NozzlePressure, 0, 9999, r.myViewController, nozzlePressureUnit.GetRootElement());
+			nozzlePressure.Init(strings.Get("NozzlePressure"), f.NozzlePressure ?? 0, 0, 9999, r.myViewController, nozzlePressureUnit.GetRootElement());
 			nozzleType = new validatedentryelement();
 			nozzleType.Init(strings.Get("NozzleType"), f.NozzleType, 1, 30, false, true);
 			waterVolumeUnit = new VolumeUnitElement<dismissablerootelement, radiogroup, element, radioelement, section, uiview>(strings.Get("WaterVolume"), f.WaterVolumeUnit);
 			waterVolume = new numericelement();
-			waterVolume.Init(strings.Get("WaterVolume"), f.WaterVolume, 0, 999999999, r.myViewController, waterVolumeUnit.GetRootElement());
+			waterVolume.Init(strings.Get("WaterVolume"), f.WaterVolume ?? 0, 0, 999999999, r.myViewController, waterVolumeUnit.GetRootElement());
 			notes = new multilinesection();
 			notes.Init(strings.Get("Notes"), f.Notes, 1, 32767, Settings.multilineMaxLine, false, true);
 

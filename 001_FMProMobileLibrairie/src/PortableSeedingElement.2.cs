@@ -32,13 +32,13 @@ namespace FMProMobileLibrairie
             seedBed.Init(strings.Get("SoilConditions"), s.SeedBed, 0, 30);
             seedDepthUnit = new DistanceUnitElement<dismissablerootelement, radiogroup, element, radioelement, section, uiview>(strings.Get("SeedDepth"), s.SeedDepthUnit);
             seedDepth = new numericelement();
-            seedDepth.Init(strings.Get("SeedDepth"), s.SeedDepth, 0, 9999, r.myViewController, seedDepthUnit.GetRootElement());
+            seedDepth.Init(strings.Get("SeedDepth"), s.SeedDepth ?? 0, 0, 9999, r.myViewController, seedDepthUnit.GetRootElement());
             seedSpacingUnit = new DistanceUnitElement<dismissablerootelement, radiogroup, element, radioelement, section, uiview>(strings.Get("SeedSpacing"), s.SeedSpacingUnit);
             seedSpacing = new numericelement();
-            seedSpacing.Init(strings.Get("SeedSpacing"), s.SeedSpacing, 0, 9999, r.myViewController, seedSpacingUnit.GetRootElement());
+            seedSpacing.Init(strings.Get("SeedSpacing"), s.SeedSpacing ?? 0, 0, 9999, r.myViewController, seedSpacingUnit.GetRootElement());
             rowSpacingUnit = new DistanceUnitElement<dismissablerootelement, radiogroup, element, radioelement, section, uiview>(strings.Get("RowSpacing"), s.RowSpacingUnit);
             rowSpacing = new numericelement();
-            rowSpacing.Init(strings.Get("RowSpacing"), s.RowSpacing, 0, 9999, r.myViewController, rowSpacingUnit.GetRootElement());
+            rowSpacing.Init(strings.Get("RowSpacing"), s.RowSpacing ?? 0, 0, 9999, r.myViewController, rowSpacingUnit.GetRootElement());
             notes = new multilinesection();
             notes.Init(strings.Get("Notes"), s.Notes, 1, 32767, Settings.multilineMaxLine, false, true);
 

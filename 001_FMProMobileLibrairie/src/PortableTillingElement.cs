@@ -144,13 +144,13 @@ namespace FMProMobileLibrairie
             areaUnitElement = new stringelement();
             areaUnitElement.Init("", o.TotalAreaUnit.Item.Value);
             area = new numericelement();
-            area.Init(strings.Get("Area"), t.Area, 0, 999999999.99m, r.myViewController, areaUnitElement);
+            area.Init(strings.Get("Area"), t.Area ?? 0, 0, 999999999.99m, r.myViewController, areaUnitElement);
             tillDepthUnit = new DistanceUnitElement<dismissablerootelement, radiogroup, element, radioelement, section, uiview>(strings.Get("TillDepth"), t.TillDepthUnit);
             tillDepth = new numericelement();
-            tillDepth.Init(strings.Get("TillDepth"), t.TillDepth, 0, 9999, r.myViewController, tillDepthUnit.GetRootElement());
+            tillDepth.Init(strings.Get("TillDepth"), t.TillDepth ?? 0, 0, 9999, r.myViewController, tillDepthUnit.GetRootElement());
             tillSpeedUnit = new SpeedUnitElement<dismissablerootelement, radiogroup, element, radioelement, section, uiview>(strings.Get("TillSpeed"), t.TillSpeedUnit);
             tillSpeed = new numericelement();
-            tillSpeed.Init(strings.Get("TillSpeed"), t.TillSpeed, 0, 9999, r.myViewController, tillSpeedUnit.GetRootElement());
+            tillSpeed.Init(strings.Get("TillSpeed"), t.TillSpeed ?? 0, 0, 9999, r.myViewController, tillSpeedUnit.GetRootElement());
             notes = new multilinesection();
             notes.Init(strings.Get("Notes"), t.Notes, 1, 32767, Settings.multilineMaxLine, false, true);
 

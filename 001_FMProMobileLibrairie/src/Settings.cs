@@ -14,7 +14,7 @@ namespace FMProMobileLibrairie
 	/// </summary>
 	public static class Settings
 	{
-		public static string folder = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+		public static string folder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
 		public static Credential credential = new Credential();
 		public static bool signedIn;
 		public static bool english = true;

@@ -181,6 +181,8 @@ namespace FMProMobileLibrairie
 					if(sales.Where(op=>op.RowID.Equals(s.RowID)).Count()==0){
 						sales.Add (s);
 						cropYear.Sales = sales.ToArray ();
+						sOriginal=s;
+						s=Clone.DeepClone<Sale>(sOriginal);
                     }
                     else{
                         // The entry is removed by reference to sOriginal, which is the instance
@@ -222,7 +224,7 @@ namespace FMProMobileLibrairie
 				// When the crop changes on a sale that has storage entries, those entries are
 				// cleared. The warning appears only when they hold a positive total. Its action is
 				// empty, so the clearing happens whatever the user answers.
-				if (newCrop.GetName () != GetCropName (s.Item) && s.Storage != null) {
+				if (newCrop.GetName () != FieldManagerPRO.GetCropName (s.Item) && s.Storage != null) {
                     if (salestorage.TotalAmount() > 0)
                     {
                         mb.IShow(strings.Get("ConfirmHarvestCropChange"), strings.Get("Warning"), MessageBoxButton.OK, new Action(() =>
@@ -315,7 +317,7 @@ namespace FMProMobileLibrairie
             };
 			// AmountRemaining follows the storage element's current total each time the storage
 			// changes.
-			salestorage.whenStorageUpdate += (decimal arg0) => {
+			salestorage.whenStorageUpdate += () => {
 				s.AmountRemaining=salestorage.TotalAmount();
 			};
         }

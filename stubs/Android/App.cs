@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using Android.Content;
 using Android.Content.PM;
 using Android.Graphics.Drawables;
@@ -390,6 +391,7 @@ namespace Android.App
 				if (IsShowing) return;
 				IsShowing = true;
 				Host.Dialogs.Add(this);
+				if (this is ProgressDialog) Interlocked.Increment(ref Host.ProgressShowing);
 			});
 		}
 
@@ -402,6 +404,7 @@ namespace Android.App
 				Host.Dialogs.Remove(this);
 				if (!IsShowing) return;
 				IsShowing = false;
+				if (this is ProgressDialog) Interlocked.Decrement(ref Host.ProgressShowing);
 				DismissEvent?.Invoke(this, EventArgs.Empty);
 			});
 		}

@@ -32,7 +32,7 @@ namespace Android.OS
 
 	public class Vibrator : Java.Lang.Object
 	{
-		public void Vibrate(long milliseconds) { Host.Toasts.Add("[vibrate " + milliseconds + " ms]"); }
+		public void Vibrate(long milliseconds) { Host.Toast("[vibrate " + milliseconds + " ms]"); }
 	}
 
 	public static class Environment

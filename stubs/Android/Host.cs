@@ -30,6 +30,14 @@ namespace Android.Runtime
 		public static string PackageName = "app";
 		public static Action<Exception> UnhandledException = e => Console.WriteLine("exception: " + e);
 
+		internal static int ProgressShowing;
+
+		/// <summary>A line on the screen under the activity, from any thread.</summary>
+		public static void Toast(string text)
+		{
+			if (IsUiThread) Toasts.Add(text); else Post(() => Toasts.Add(text));
+		}
+
 		public static Activity Current { get { return Activities.Count == 0 ? null : Activities[Activities.Count - 1]; } }
 
 		/// <summary>Starts the UI thread; everything that touches views runs on it.</summary>
@@ -86,14 +94,15 @@ namespace Android.Runtime
 			if (error != null) throw error;
 		}
 
-		/// <summary>Waits until the UI queue has stayed empty for quietMs, or timeoutMs passed.</summary>
+		/// <summary>Waits until the UI queue has stayed empty, and no progress dialog has shown, for
+		/// quietMs, or until timeoutMs have passed.</summary>
 		public static bool WaitIdle(int quietMs, int timeoutMs)
 		{
 			var end = DateTime.UtcNow.AddMilliseconds(timeoutMs);
 			var quietSince = DateTime.UtcNow;
 			while (DateTime.UtcNow < end)
 			{
-				if (Volatile.Read(ref busy) > 0) quietSince = DateTime.UtcNow;
+				if (Volatile.Read(ref busy) > 0 || Volatile.Read(ref ProgressShowing) > 0) quietSince = DateTime.UtcNow;
 				else if ((DateTime.UtcNow - quietSince).TotalMilliseconds >= quietMs) return true;
 				Thread.Sleep(10);
 			}

@@ -89,6 +89,8 @@ namespace Android.Gms.Maps
 			}
 		}
 
+		internal void Detach() { LocationManager.Fixed -= OnFix; }
+
 		void OnFix(Location fix)
 		{
 			if (myLocation && locationListener != null) locationListener.OnMyLocationChange(fix);
@@ -192,7 +194,7 @@ namespace Android.Gms.Maps
 		public void OnCreate(Bundle savedInstanceState) { }
 		public void OnResume() { }
 		public void OnPause() { }
-		public void OnDestroy() { }
+		public void OnDestroy() { Map.Detach(); }
 		public void OnLowMemory() { }
 		public void OnSaveInstanceState(Bundle outState) { }
 	}

@@ -116,7 +116,7 @@ namespace Android.Media
 		/// <summary>Shows what would play; playback ends at once.</summary>
 		public void Start()
 		{
-			Host.Toasts.Add("[play " + source + "]");
+			Host.Toast("[play " + source + "]");
 			Host.Post(() => Completion?.Invoke(this, EventArgs.Empty));
 		}
 	}
@@ -139,7 +139,7 @@ namespace Android.Media
 
 	public class Ringtone : Java.Lang.Object
 	{
-		public void Play() { Host.Toasts.Add("[notification sound]"); }
+		public void Play() { Host.Toast("[notification sound]"); }
 	}
 
 	public static class RingtoneManager

@@ -519,7 +519,7 @@ namespace Android.Widget
 		public static Toast MakeText(Context context, int resId, ToastLength duration) { return new Toast { text = context.Resources.GetString(resId) }; }
 
 		public void SetGravity(GravityFlags gravity, int xOffset, int yOffset) { }
-		public void Show() { Host.Toasts.Add(text); }
+		public void Show() { Host.Toast(text); }
 		public void Cancel() { Host.Toasts.Remove(text); }
 	}
 }

@@ -114,6 +114,7 @@ namespace Device
 			var drawer = v.Parent as DrawerLayout;
 			if (drawer != null && !drawer.IsShown(v)) return;
 			var pad = new string(' ', 2 * depth);
+			if (drawer != null && drawer.IndexOfChild(v) > 0) text.AppendLine(pad + "drawer:");
 			var list = v.Parent as ListView;
 			if (list != null && v.ListPosition >= 0)
 			{

@@ -62,6 +62,25 @@ namespace FMPro.Tests.Dialog
 		}
 
 		[Fact]
+		public void TappedRootOpensItsChildScreenUnlessCreateOnSelectedTakesTheTap()
+		{
+			var child = new RootElement("child") { new Section("inner") { new StringElement("deep") } };
+			child.GetView(activity, null, null);
+			RootElement handed = null;
+			child.createOnSelected = r => { handed = r; return null; };
+			child.Selected();
+			Assert.Same(child, handed);
+			child.createOnSelected = null;
+			Host.Invoke(child.Selected);
+			Host.WaitIdle(50, 5000);
+			DialogActivity screen = null;
+			Host.Invoke(() => screen = Host.Activities.OfType<DialogActivity>().Single(a => a.Root == child));
+			Assert.Equal("child", screen.Title);
+			Assert.Equal(2, screen.ListView.Adapter.Count);
+			Host.Invoke(screen.Finish);
+		}
+
+		[Fact]
 		public void EntryValueFollowsTypingAndEntryEndedFiresWhenTheFieldIsLeftOrDone()
 		{
 			var entry = new EntryElement("name", "old");

@@ -25,8 +25,6 @@ namespace Android.App
 		public bool MainLauncher { get; set; }
 		public string Label { get; set; }
 		public string Theme { get; set; }
-		public string Icon { get; set; }
-		public string Name { get; set; }
 		public bool NoHistory { get; set; }
 		public LaunchMode LaunchMode { get; set; }
 		public ConfigChanges ConfigurationChanges { get; set; }
@@ -45,8 +43,6 @@ namespace Android.App
 		internal Lifecycle State;
 		internal Activity Caller;
 		internal int RequestCode = -1;
-		internal Result ResultCode = Result.Canceled;
-		internal Intent ResultData;
 		internal bool NoHistory;
 		Window window;
 		ActionBar actionBar;
@@ -80,14 +76,11 @@ namespace Android.App
 			Title = a != null && a.Label != null ? a.Label : AppLabel();
 		}
 
-		static string AppLabel()
+		/// <summary>The application's label: its app_name string, else the package name.</summary>
+		string AppLabel()
 		{
-			foreach (var asm in Host.AppAssemblies)
-			{
-				var app = asm.GetCustomAttribute<ApplicationAttribute>();
-				if (app != null && app.Label != null) return app.Label;
-			}
-			return Host.PackageName;
+			int id = Resources.GetIdentifier("app_name", "string", PackageName);
+			return id != 0 ? Resources.GetString(id) : PackageName;
 		}
 
 		internal void PerformCreate(Bundle savedInstanceState)
@@ -107,7 +100,6 @@ namespace Android.App
 
 		internal void PerformRestart()
 		{
-			OnRestart();
 			OnStart();
 			State = Lifecycle.Started;
 			StateChanged();
@@ -118,7 +110,6 @@ namespace Android.App
 			OnResume();
 			State = Lifecycle.Resumed;
 			StateChanged();
-			OnPostResume();
 		}
 
 		internal void PerformPause()
@@ -153,9 +144,7 @@ namespace Android.App
 		protected virtual void OnCreate(Bundle savedInstanceState) { }
 		protected virtual void OnPostCreate(Bundle savedInstanceState) { }
 		protected virtual void OnStart() { }
-		protected virtual void OnRestart() { }
 		protected virtual void OnResume() { }
-		protected virtual void OnPostResume() { }
 		protected virtual void OnPause() { }
 		protected virtual void OnStop() { }
 		protected virtual void OnDestroy() { }
@@ -203,7 +192,6 @@ namespace Android.App
 		{
 			window.Content.RemoveAllViews();
 			LayoutInflater.Inflate(layoutResID, window.Content, true);
-			OnContentChanged();
 		}
 
 		public void SetContentView(View view)
@@ -215,7 +203,6 @@ namespace Android.App
 		{
 			window.Content.RemoveAllViews();
 			window.Content.AddView(view, @params);
-			OnContentChanged();
 		}
 
 		public void AddContentView(View view, ViewGroup.LayoutParams @params)
@@ -223,15 +210,10 @@ namespace Android.App
 			window.Content.AddView(view, @params);
 		}
 
-		public virtual void OnContentChanged() { }
-
 		public View FindViewById(int id) { return window.Decor.FindViewById(id); }
 
 		public T FindViewById<T>(int id) where T : View { return window.Decor.FindViewById(id) as T; }
 
-		public void SetResult(Result resultCode) { ResultCode = resultCode; }
-
-		public void SetResult(Result resultCode, Intent data) { ResultCode = resultCode; ResultData = data; }
 
 		public virtual void Finish()
 		{
@@ -263,14 +245,6 @@ namespace Android.App
 		}
 	}
 
-	[AttributeUsage(AttributeTargets.Assembly | AttributeTargets.Class)]
-	public sealed class ApplicationAttribute : Attribute
-	{
-		public string Label { get; set; }
-		public string Icon { get; set; }
-		public string Theme { get; set; }
-	}
-
 	/// <summary>An activity that shows a list filling the screen.</summary>
 	public class ListActivity : Activity
 	{
@@ -283,20 +257,12 @@ namespace Android.App
 				if (list == null)
 				{
 					list = new ListView(this) { Id = Android.Resource.Id.List };
-					list.ItemClick += (s, e) => OnListItemClick(list, e.View, e.Position, e.Id);
 					SetContentView(list);
 				}
 				return list;
 			}
 		}
 
-		public IListAdapter ListAdapter
-		{
-			get { return ListView.Adapter; }
-			set { ListView.Adapter = value; }
-		}
-
-		protected virtual void OnListItemClick(ListView l, View v, int position, long id) { }
 	}
 
 	/// <summary>The action bar above an activity's content: title, up/home, a custom view.</summary>
@@ -324,9 +290,9 @@ namespace Android.App
 
 		internal FrameLayout Container { get; private set; }
 		public Context ThemedContext { get { return activity; } }
-		public bool HomeAsUp { get; private set; }
-		public bool ShowCustom { get; private set; }
-		public View CustomView { get { return custom; } }
+		internal bool HomeAsUp { get; private set; }
+		internal bool ShowCustom { get; private set; }
+		internal View CustomView { get { return custom; } }
 
 		public string Title
 		{
@@ -338,10 +304,8 @@ namespace Android.App
 		public void SetDisplayHomeAsUpEnabled(bool showHomeAsUp) { HomeAsUp = showHomeAsUp; }
 		public void SetHomeButtonEnabled(bool enabled) { }
 		public void SetDisplayShowCustomEnabled(bool showCustom) { ShowCustom = showCustom; }
-		public void SetDisplayShowTitleEnabled(bool showTitle) { title.Visibility = showTitle ? ViewStates.Visible : ViewStates.Gone; }
 		public void SetBackgroundDrawable(Drawable d) { }
 		public void SetIcon(Drawable icon) { }
-		public void SetIcon(int resId) { }
 
 		public void SetCustomView(View view, LayoutParams layoutParams)
 		{
@@ -360,9 +324,7 @@ namespace Android.App
 	{
 		readonly FrameLayout content;
 
-		public Dialog(Context context) : this(context, 0) { }
-
-		public Dialog(Context context, int theme)
+		public Dialog(Context context)
 		{
 			Context = context;
 			content = new FrameLayout(context);
@@ -371,18 +333,15 @@ namespace Android.App
 
 		public Context Context { get; private set; }
 		public string Title { get; private set; }
-		public bool IsShowing { get; private set; }
+		internal bool IsShowing { get; private set; }
 		internal bool Cancelable { get; private set; }
 		internal FrameLayout Content { get { return content; } }
 
-		public event EventHandler DismissEvent;
 		public event EventHandler CancelEvent;
 
 		public void SetTitle(string title) { Title = title; }
 		public void SetCancelable(bool flag) { Cancelable = flag; }
 		public void SetContentView(View view) { content.RemoveAllViews(); content.AddView(view); }
-		public void SetContentView(int layoutResID) { content.RemoveAllViews(); new LayoutInflater(Context).Inflate(layoutResID, content, true); }
-		public View FindViewById(int id) { return content.FindViewById(id); }
 
 		public virtual void Show()
 		{
@@ -405,7 +364,6 @@ namespace Android.App
 				if (!IsShowing) return;
 				IsShowing = false;
 				if (this is ProgressDialog) Interlocked.Decrement(ref Host.ProgressShowing);
-				DismissEvent?.Invoke(this, EventArgs.Empty);
 			});
 		}
 
@@ -424,17 +382,14 @@ namespace Android.App
 		internal EventHandler<DialogClickEventArgs> ItemClick;
 
 		protected AlertDialog(Context context) : base(context) { }
-		protected AlertDialog(Context context, int theme) : base(context, theme) { }
 
 		public string Message { get; private set; }
 
 		public void SetMessage(string message) { Message = message; }
 		public void SetView(View view) { SetContentView(view); }
-		public void SetIcon(int resId) { }
 
 		public void SetButton(string text, EventHandler<DialogClickEventArgs> handler) { Buttons[-1] = new KeyValuePair<string, EventHandler<DialogClickEventArgs>>(text, handler); }
 		public void SetButton2(string text, EventHandler<DialogClickEventArgs> handler) { Buttons[-2] = new KeyValuePair<string, EventHandler<DialogClickEventArgs>>(text, handler); }
-		public void SetButton3(string text, EventHandler<DialogClickEventArgs> handler) { Buttons[-3] = new KeyValuePair<string, EventHandler<DialogClickEventArgs>>(text, handler); }
 
 		/// <summary>A button press: its handler runs, then the dialog closes.</summary>
 		internal void Press(int which)
@@ -454,43 +409,21 @@ namespace Android.App
 		public class Builder : Java.Lang.Object
 		{
 			readonly Context context;
-			readonly int theme;
-			string title, message;
-			View view;
-			bool cancelable = true;
+			string title;
 			string[] items;
 			EventHandler<DialogClickEventArgs> itemClick;
-			readonly List<Action<AlertDialog>> buttons = new List<Action<AlertDialog>>();
 
 			public Builder(Context context) { this.context = context; }
-			public Builder(Context context, int theme) { this.context = context; this.theme = theme; }
 
 			public Builder SetTitle(string title) { this.title = title; return this; }
-			public Builder SetMessage(string message) { this.message = message; return this; }
-			public Builder SetView(View view) { this.view = view; return this; }
-			public Builder SetCancelable(bool cancelable) { this.cancelable = cancelable; return this; }
 			public Builder SetItems(string[] items, EventHandler<DialogClickEventArgs> handler) { this.items = items; itemClick = handler; return this; }
-			public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler) { buttons.Add(d => d.SetButton(text, handler)); return this; }
-			public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler) { buttons.Add(d => d.SetButton2(text, handler)); return this; }
-			public Builder SetNeutralButton(string text, EventHandler<DialogClickEventArgs> handler) { buttons.Add(d => d.SetButton3(text, handler)); return this; }
 
 			public AlertDialog Create()
 			{
-				var d = new AlertDialog(context, theme);
+				var d = new AlertDialog(context);
 				if (title != null) d.SetTitle(title);
-				if (message != null) d.SetMessage(message);
-				if (view != null) d.SetView(view);
-				d.SetCancelable(cancelable);
 				d.Items = items;
 				d.ItemClick = itemClick;
-				foreach (var b in buttons) b(d);
-				return d;
-			}
-
-			public AlertDialog Show()
-			{
-				var d = Create();
-				d.Show();
 				return d;
 			}
 		}
@@ -499,26 +432,16 @@ namespace Android.App
 	public class ProgressDialog : AlertDialog
 	{
 		public ProgressDialog(Context context) : base(context) { }
-		public ProgressDialog(Context context, int theme) : base(context, theme) { }
+		public ProgressDialog(Context context, int theme) : base(context) { }
 
 		public void SetProgressStyle(ProgressDialogStyle style) { }
 
 		public static ProgressDialog Show(Context context, string title, string message)
 		{
-			return Show(context, title, message, false, false);
-		}
-
-		public static ProgressDialog Show(Context context, string title, string message, bool indeterminate)
-		{
-			return Show(context, title, message, indeterminate, false);
-		}
-
-		public static ProgressDialog Show(Context context, string title, string message, bool indeterminate, bool cancelable)
-		{
 			var d = new ProgressDialog(context);
 			d.SetTitle(title);
 			d.SetMessage(message);
-			d.SetCancelable(cancelable);
+			d.SetCancelable(false);
 			d.Show();
 			return d;
 		}

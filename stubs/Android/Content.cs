@@ -39,10 +39,10 @@ namespace Android.OS
 	{
 		public static readonly string DirectoryPictures = "Pictures";
 
-		/// <summary>The shared storage lives under $HOME/storage on the device.</summary>
+		/// <summary>The device's shared storage: the folder sdcard beside the device program.</summary>
 		public static Java.IO.File GetExternalStoragePublicDirectory(string type)
 		{
-			var dir = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.UserProfile), "storage", type);
+			var dir = Path.Combine(AppContext.BaseDirectory, "sdcard", type);
 			Directory.CreateDirectory(dir);
 			return new Java.IO.File(dir);
 		}

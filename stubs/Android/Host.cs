@@ -157,15 +157,24 @@ namespace Android.Runtime
 		{
 			if (intent.Component == null)
 			{
+				// Another app (the camera, the mail app, the dialer) comes to the front and closes.
+				var result = Result.Canceled;
 				if (intent.Action == Android.Provider.MediaStore.ActionImageCapture)
 				{
 					var output = intent.GetParcelableExtra(Android.Provider.MediaStore.ExtraOutput) as Android.Net.Uri;
 					if (output != null) Android.Graphics.Bitmap.WritePlaceholder(output.Path);
-					if (from != null && requestCode >= 0)
-						Post(() => from.DeliverResult(requestCode, Result.Ok, null));
-					return;
+					result = Result.Ok;
 				}
-				Toasts.Add("[intent " + intent.Action + (intent.Data != null ? " " + intent.Data : "") + "]");
+				else Toasts.Add("[" + intent.Action + (intent.Data != null ? " " + intent.Data : "") + "]");
+				if (from == null || from.State != Activity.Lifecycle.Resumed) return;
+				from.PerformPause();
+				from.PerformStop();
+				Post(() =>
+				{
+					from.PerformRestart();
+					if (requestCode >= 0) from.DeliverResult(requestCode, result, null);
+					from.PerformResume();
+				});
 				return;
 			}
 			var activity = (Activity)Activator.CreateInstance(intent.Component);
@@ -202,7 +211,7 @@ namespace Android.Runtime
 			{
 				var next = Current;
 				if (activity.RequestCode >= 0 && activity.Caller == next)
-					next.DeliverResult(activity.RequestCode, activity.ResultCode, activity.ResultData);
+					next.DeliverResult(activity.RequestCode, Result.Canceled, null);
 				if (next.State == Activity.Lifecycle.Stopped) next.PerformRestart();
 				next.PerformResume();
 			}

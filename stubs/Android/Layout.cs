@@ -158,9 +158,6 @@ namespace Android.Views
 					case "src":
 						if (view is ImageView && v.StartsWith("@")) ((ImageView)view).SetImageResource(res.Identifier(v.Substring(1)));
 						break;
-					case "contentDescription":
-						view.ContentDescription = Resolve(v, s => s);
-						break;
 				}
 			}
 			return view;

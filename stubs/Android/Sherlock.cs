@@ -20,7 +20,6 @@ namespace Xamarin.ActionbarSherlockBinding.Views
 	{
 		int ItemId { get; }
 		IMenuItem SetIcon(int iconRes);
-		IMenuItem SetIcon(Drawable icon);
 		IMenuItem SetEnabled(bool enabled);
 		IMenuItem SetVisible(bool visible);
 		void SetShowAsAction(int actionEnum);
@@ -29,10 +28,6 @@ namespace Xamarin.ActionbarSherlockBinding.Views
 	public interface IMenu : IJavaObject
 	{
 		IMenuItem Add(int groupId, int itemId, int order, string title);
-		IMenuItem Add(string title);
-		int Size();
-		IMenuItem GetItem(int index);
-		void Clear();
 	}
 }
 
@@ -59,7 +54,6 @@ namespace Xamarin.ActionbarSherlockBinding.App
 		public void SetHomeButtonEnabled(bool enabled) { bar.SetHomeButtonEnabled(enabled); }
 		public void SetBackgroundDrawable(Drawable d) { bar.SetBackgroundDrawable(d); }
 		public void SetIcon(Drawable icon) { bar.SetIcon(icon); }
-		public void SetIcon(int resId) { bar.SetIcon(resId); }
 	}
 
 	public class SherlockActivity : Android.App.Activity

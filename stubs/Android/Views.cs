@@ -69,40 +69,25 @@ namespace Android.Views
 		public IViewParent Parent { get; internal set; }
 		public virtual bool Enabled { get; set; }
 		public bool Focusable { get; set; }
-		public bool FocusableInTouchMode { get; set; }
-		public bool Clickable { get; set; }
 		public ViewGroup.LayoutParams LayoutParameters { get; set; }
-		public string ContentDescription { get; set; }
-		public Drawable Background { get; set; }
 		public int Left { get { return 0; } }
 		public int Top { get { return 0; } }
 		public int Right { get { return Width; } }
 		public int Bottom { get { return Height; } }
 		public int Width { get { return LayoutParameters != null && LayoutParameters.Width > 0 ? LayoutParameters.Width : 0; } }
 		public int Height { get { return LayoutParameters != null && LayoutParameters.Height > 0 ? LayoutParameters.Height : 0; } }
-		public int PaddingLeft { get; private set; }
 		public int PaddingTop { get; private set; }
-		public int PaddingRight { get; private set; }
 		public int PaddingBottom { get; private set; }
 		public int ScrollY { get; private set; }
-		public int MinimumWidth { get; private set; }
 		public IBinder WindowToken { get; } = new Binder();
-		public View RootView { get { View v = this; while (v.Parent is View) v = (View)v.Parent; return v; } }
-
-		public ViewStates Visibility
-		{
-			get { return visibility; }
-			set { visibility = value; }
-		}
+		internal View RootView { get { View v = this; while (v.Parent is View) v = (View)v.Parent; return v; } }
+		public ViewStates Visibility { get; set; }
 
 		public event EventHandler Click;
-		public event EventHandler<LongClickEventArgs> LongClick;
 		public event EventHandler<FocusChangeEventArgs> FocusChange;
-		public event EventHandler<TouchEventArgs> Touch;
 
-		public bool HasOnClickListeners { get { return Click != null; } }
+		internal bool HasOnClickListeners { get { return Click != null; } }
 		public bool HasFocus { get { return focused; } }
-		public bool IsFocused { get { return focused; } }
 
 		public virtual bool PerformClick()
 		{
@@ -111,24 +96,11 @@ namespace Android.Views
 			return true;
 		}
 
-		public bool PerformLongClick()
-		{
-			if (LongClick == null) return false;
-			var e = new LongClickEventArgs(true);
-			LongClick(this, e);
-			return e.Handled;
-		}
+		public void ClearFocus() { if (focused) { var w = FindWindow(); if (w != null) w.SetFocus(null); else SetFocused(false); } }
 
-		/// <summary>Touch listeners and OnTouchEvent first; a plain click when nobody consumed the touch.</summary>
+		/// <summary>A touch ends in a click (and focus) on an enabled view.</summary>
 		internal virtual bool DispatchTouch(MotionEvent e)
 		{
-			if (Touch != null)
-			{
-				var args = new TouchEventArgs(true, e);
-				Touch(this, args);
-				if (args.Handled) return true;
-			}
-			if (OnTouchEvent(e)) return true;
 			if (e.Action == MotionEventActions.Up && Enabled)
 			{
 				RequestFocus();
@@ -136,8 +108,6 @@ namespace Android.Views
 			}
 			return false;
 		}
-
-		public virtual bool OnTouchEvent(MotionEvent e) { return false; }
 
 		public bool RequestFocus()
 		{
@@ -147,8 +117,6 @@ namespace Android.Views
 			else SetFocused(true);
 			return true;
 		}
-
-		public void ClearFocus() { if (focused) { var w = FindWindow(); if (w != null) w.SetFocus(null); else SetFocused(false); } }
 
 		internal void SetFocused(bool value)
 		{
@@ -169,40 +137,19 @@ namespace Android.Views
 
 		internal virtual View FindViewTraversal(int id) { return Id == id ? this : null; }
 
-		public View FindViewWithTag(Java.Lang.Object tag) { return Descendants().FirstOrDefault(v => v.Tag == tag); }
-
 		internal virtual IEnumerable<View> Descendants() { yield return this; }
 
 		public void GetLocationOnScreen(int[] location) { location[0] = 0; location[1] = 0; }
-		public void SetPadding(int left, int top, int right, int bottom) { PaddingLeft = left; PaddingTop = top; PaddingRight = right; PaddingBottom = bottom; }
-		public void SetMinimumWidth(int minWidth) { MinimumWidth = minWidth; }
-		public void SetMinimumHeight(int minHeight) { }
-		public virtual void SetBackgroundColor(Android.Graphics.Color color) { Background = new ColorDrawable(color); }
-		public void SetBackgroundDrawable(Drawable d) { Background = d; }
-		public void SetBackgroundResource(int resid) { }
+		public void SetPadding(int left, int top, int right, int bottom) { PaddingTop = top; PaddingBottom = bottom; }
+		public void SetMinimumWidth(int minWidth) { }
+		public void SetBackgroundColor(Android.Graphics.Color color) { }
 		public void ScrollBy(int x, int y) { ScrollY += y; }
-		public void ScrollTo(int x, int y) { ScrollY = y; }
-		public void Invalidate() { }
-		public void RequestLayout() { }
 
 		public class FocusChangeEventArgs : EventArgs
 		{
 			public FocusChangeEventArgs(bool handled, bool hasFocus) { Handled = handled; HasFocus = hasFocus; }
 			public bool Handled { get; set; }
 			public bool HasFocus { get; private set; }
-		}
-
-		public class LongClickEventArgs : EventArgs
-		{
-			public LongClickEventArgs(bool handled) { Handled = handled; }
-			public bool Handled { get; set; }
-		}
-
-		public class TouchEventArgs : EventArgs
-		{
-			public TouchEventArgs(bool handled, MotionEvent e) { Handled = handled; Event = e; }
-			public bool Handled { get; set; }
-			public MotionEvent Event { get; private set; }
 		}
 	}
 
@@ -215,12 +162,11 @@ namespace Android.Views
 		public int ChildCount { get { return children.Count; } }
 		public DescendantFocusability DescendantFocusability { get; set; }
 		public View GetChildAt(int index) { return index >= 0 && index < children.Count ? children[index] : null; }
-		public int IndexOfChild(View child) { return children.IndexOf(child); }
+		internal int IndexOfChild(View child) { return children.IndexOf(child); }
 
 		public virtual void AddView(View child) { AddView(child, -1, child.LayoutParameters ?? GenerateDefaultLayoutParams()); }
 		public void AddView(View child, int index) { AddView(child, index, child.LayoutParameters ?? GenerateDefaultLayoutParams()); }
 		public void AddView(View child, LayoutParams @params) { AddView(child, -1, @params); }
-		public void AddView(View child, int width, int height) { AddView(child, -1, new LayoutParams(width, height)); }
 
 		public virtual void AddView(View child, int index, LayoutParams @params)
 		{
@@ -230,12 +176,12 @@ namespace Android.Views
 			if (index < 0 || index > children.Count) children.Add(child); else children.Insert(index, child);
 		}
 
-		public void RemoveView(View view)
+		internal void RemoveView(View view)
 		{
 			if (children.Remove(view)) view.Parent = null;
 		}
 
-		public void RemoveAllViews()
+		internal void RemoveAllViews()
 		{
 			foreach (var c in children) c.Parent = null;
 			children.Clear();
@@ -282,9 +228,7 @@ namespace Android.Views
 			public int LeftMargin { get; set; }
 			public int TopMargin { get; set; }
 			public int RightMargin { get; set; }
-			public int BottomMargin { get; set; }
 
-			public void SetMargins(int left, int top, int right, int bottom) { LeftMargin = left; TopMargin = top; RightMargin = right; BottomMargin = bottom; }
 		}
 	}
 
@@ -323,14 +267,9 @@ namespace Android.Views
 		internal DecorLayout Decor { get; private set; }
 		internal Android.Widget.FrameLayout Content { get; private set; }
 		internal View Focus { get; private set; }
-		public View DecorView { get { return Decor; } }
-		public View CurrentFocus { get { return Focus; } }
-		public SoftInput SoftInputMode { get; private set; }
-		public Drawable Background { get; private set; }
 
-		public void SetSoftInputMode(SoftInput mode) { SoftInputMode = mode; }
-		public void SetBackgroundDrawable(Drawable drawable) { Background = drawable; }
-		public void AddFlags(WindowManagerFlags flags) { }
+		public void SetSoftInputMode(SoftInput mode) { }
+		public void SetBackgroundDrawable(Drawable drawable) { }
 
 		internal void SetFocus(View v)
 		{
@@ -347,14 +286,9 @@ namespace Android.Views
 		}
 	}
 
-	[Flags]
-	public enum WindowManagerFlags { KeepScreenOn = 0x80, Fullscreen = 0x400 }
-
 	public interface IMenuItem : IJavaObject
 	{
 		int ItemId { get; }
-		int GroupId { get; }
-		string TitleFormatted { get; }
 		IMenuItem SetIcon(int iconRes);
 		IMenuItem SetEnabled(bool enabled);
 		IMenuItem SetVisible(bool visible);
@@ -364,28 +298,21 @@ namespace Android.Views
 	public interface IMenu : IJavaObject
 	{
 		IMenuItem Add(int groupId, int itemId, int order, string title);
-		IMenuItem Add(string title);
-		int Size();
-		IMenuItem GetItem(int index);
-		void Clear();
 	}
 
 	/// <summary>An options-menu item; it serves the platform menu and ActionBarSherlock's.</summary>
 	public sealed class MenuItem : Java.Lang.Object, IMenuItem, Xamarin.ActionbarSherlockBinding.Views.IMenuItem
 	{
-		internal MenuItem(int groupId, int itemId, int order, string title) { GroupId = groupId; ItemId = itemId; Order = order; TitleFormatted = title; Enabled = true; Visible = true; }
+		internal MenuItem(int itemId, int order, string title) { ItemId = itemId; Order = order; Title = title; Enabled = true; Visible = true; }
 
 		public int ItemId { get; private set; }
-		public int GroupId { get; private set; }
-		public int Order { get; private set; }
-		public string TitleFormatted { get; private set; }
-		public bool Enabled { get; private set; }
-		public bool Visible { get; private set; }
-		public int Icon { get; private set; }
-		public int ShowAsActionFlags { get; private set; }
+		internal int Order { get; private set; }
+		internal string Title { get; private set; }
+		internal bool Enabled { get; private set; }
+		internal bool Visible { get; private set; }
+		internal int ShowAsActionFlags { get; private set; }
 
-		public MenuItem SetIcon(int iconRes) { Icon = iconRes; return this; }
-		public MenuItem SetIcon(Drawable icon) { return this; }
+		public MenuItem SetIcon(int iconRes) { return this; }
 		public MenuItem SetEnabled(bool enabled) { Enabled = enabled; return this; }
 		public MenuItem SetVisible(bool visible) { Visible = visible; return this; }
 		public void SetShowAsAction(int actionEnum) { ShowAsActionFlags = actionEnum; }
@@ -395,7 +322,6 @@ namespace Android.Views
 		IMenuItem IMenuItem.SetEnabled(bool enabled) { return SetEnabled(enabled); }
 		IMenuItem IMenuItem.SetVisible(bool visible) { return SetVisible(visible); }
 		Xamarin.ActionbarSherlockBinding.Views.IMenuItem Xamarin.ActionbarSherlockBinding.Views.IMenuItem.SetIcon(int iconRes) { return SetIcon(iconRes); }
-		Xamarin.ActionbarSherlockBinding.Views.IMenuItem Xamarin.ActionbarSherlockBinding.Views.IMenuItem.SetIcon(Drawable icon) { return SetIcon(icon); }
 		Xamarin.ActionbarSherlockBinding.Views.IMenuItem Xamarin.ActionbarSherlockBinding.Views.IMenuItem.SetEnabled(bool enabled) { return SetEnabled(enabled); }
 		Xamarin.ActionbarSherlockBinding.Views.IMenuItem Xamarin.ActionbarSherlockBinding.Views.IMenuItem.SetVisible(bool visible) { return SetVisible(visible); }
 	}
@@ -407,22 +333,13 @@ namespace Android.Views
 
 		public MenuItem Add(int groupId, int itemId, int order, string title)
 		{
-			var item = new MenuItem(groupId, itemId, order, title);
+			var item = new MenuItem(itemId, order, title);
 			Items.Add(item);
 			return item;
 		}
 
-		public MenuItem Add(string title) { return Add(0, 0, 0, title); }
-		public int Size() { return Items.Count; }
-		public MenuItem GetItem(int index) { return Items[index]; }
-		public void Clear() { Items.Clear(); }
-
 		IMenuItem IMenu.Add(int groupId, int itemId, int order, string title) { return Add(groupId, itemId, order, title); }
-		IMenuItem IMenu.Add(string title) { return Add(title); }
-		IMenuItem IMenu.GetItem(int index) { return GetItem(index); }
 		Xamarin.ActionbarSherlockBinding.Views.IMenuItem Xamarin.ActionbarSherlockBinding.Views.IMenu.Add(int groupId, int itemId, int order, string title) { return Add(groupId, itemId, order, title); }
-		Xamarin.ActionbarSherlockBinding.Views.IMenuItem Xamarin.ActionbarSherlockBinding.Views.IMenu.Add(string title) { return Add(title); }
-		Xamarin.ActionbarSherlockBinding.Views.IMenuItem Xamarin.ActionbarSherlockBinding.Views.IMenu.GetItem(int index) { return GetItem(index); }
 	}
 }
 
@@ -434,7 +351,7 @@ namespace Android.Views.InputMethods
 	public enum ShowFlags { Implicit = 1, Forced = 2 }
 
 	[Flags]
-	public enum HideSoftInputFlags { None = 0, ImplicitOnly = 1 }
+	public enum HideSoftInputFlags { None = 0 }
 
 	/// <summary>The device has no soft keyboard; these calls only answer.</summary>
 	public class InputMethodManager : Java.Lang.Object

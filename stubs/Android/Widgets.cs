@@ -25,8 +25,6 @@ namespace Android.Widget
 		AlignParentRight = 11, AlignParentBottom = 12, CenterInParent = 13, CenterHorizontal = 14, CenterVertical = 15,
 	}
 
-	public enum ChoiceMode { None = 0, Single = 1, Multiple = 2 }
-
 	public class TextView : View
 	{
 		readonly SpannableStringBuilder text = new SpannableStringBuilder();
@@ -47,7 +45,6 @@ namespace Android.Widget
 			set { Text = value == null ? "" : value.ToString(); formatted = value; }
 		}
 
-		public IEditable EditableText { get { return text; } }
 		public string Hint { get; set; }
 		public InputTypes InputType { get; set; }
 		public GravityFlags Gravity { get; set; }
@@ -56,25 +53,16 @@ namespace Android.Widget
 		public int LineCount { get { return Text.Split('\n').Length; } }
 		public int LineHeight { get { return 16; } }
 		public bool HasSelection { get { return false; } }
-		public int MaxLines { get; private set; }
-		public Color CurrentTextColor { get; private set; }
-		public float TextSize { get; private set; }
-		public int SelectionStart { get; private set; }
-
-		public event EventHandler<TextChangedEventArgs> BeforeTextChanged;
-		public event EventHandler<TextChangedEventArgs> TextChanged;
-		public event EventHandler<AfterTextChangedEventArgs> AfterTextChanged;
 		public event EventHandler<EditorActionEventArgs> EditorAction;
 
-		public void SetText(string value, BufferType type) { Text = value; }
-		public void SetTextColor(Color color) { CurrentTextColor = color; }
-		public void SetTextColor(int color) { CurrentTextColor = new Color(color); }
-		public void SetTextSize(Android.Util.ComplexUnitType unit, float size) { TextSize = size; }
+		public void SetTextColor(Color color) { }
+		public void SetTextColor(int color) { }
+		public void SetTextSize(Android.Util.ComplexUnitType unit, float size) { }
 		public void SetTypeface(Typeface tf, TypefaceStyle style) { }
-		public void SetLines(int lines) { MaxLines = lines; }
-		public void SetMaxLines(int maxlines) { MaxLines = maxlines; }
+		public void SetLines(int lines) { }
+		public void SetMaxLines(int maxlines) { }
 		public void SetMinLines(int minlines) { }
-		public void SetSingleLine(bool singleLine) { if (singleLine) MaxLines = 1; }
+		public void SetSingleLine(bool singleLine) { }
 		public void SetCursorVisible(bool visible) { }
 		public bool MoveCursorToVisibleOffset() { return false; }
 		public int GetOffsetForPosition(float x, float y) { return Text.Length; }
@@ -87,19 +75,16 @@ namespace Android.Widget
 		internal void SendBeforeTextChanged(ICharSequence s, int start, int count, int after)
 		{
 			foreach (var w in watchers.ToList()) w.BeforeTextChanged(s, start, count, after);
-			BeforeTextChanged?.Invoke(this, new TextChangedEventArgs(s, start, count, after));
 		}
 
 		internal void SendOnTextChanged(ICharSequence s, int start, int before, int count)
 		{
 			foreach (var w in watchers.ToList()) w.OnTextChanged(s, start, before, count);
-			TextChanged?.Invoke(this, new TextChangedEventArgs(s, start, before, count));
 		}
 
 		internal void SendAfterTextChanged(IEditable s)
 		{
 			foreach (var w in watchers.ToList()) w.AfterTextChanged(s);
-			AfterTextChanged?.Invoke(this, new AfterTextChangedEventArgs(s));
 		}
 
 		/// <summary>The keyboard types text at the end, one key at a time, through the input filters.</summary>
@@ -122,20 +107,17 @@ namespace Android.Widget
 		{
 			var h = EditorAction;
 			if (h == null) return false;
-			var e = new EditorActionEventArgs(false, action, null);
+			var e = new EditorActionEventArgs(false, action);
 			h(this, e);
 			return e.Handled;
 		}
 
 		public class EditorActionEventArgs : EventArgs
 		{
-			public EditorActionEventArgs(bool handled, ImeAction actionId, KeyEvent e) { Handled = handled; ActionId = actionId; Event = e; }
+			public EditorActionEventArgs(bool handled, ImeAction actionId) { Handled = handled; ActionId = actionId; }
 			public bool Handled { get; set; }
 			public ImeAction ActionId { get; private set; }
-			public KeyEvent Event { get; private set; }
 		}
-
-		public enum BufferType { Normal = 0, Spannable = 1, Editable = 2 }
 
 		internal override bool DispatchTouch(MotionEvent e)
 		{
@@ -147,20 +129,15 @@ namespace Android.Widget
 
 	public class EditText : TextView
 	{
-		public EditText(Context context) : base(context) { Focusable = true; FocusableInTouchMode = true; }
+		public EditText(Context context) : base(context) { Focusable = true; }
 
 		public void SelectAll() { }
 		public void SetSelection(int index) { }
 	}
 
-	public class AutoCompleteTextView : EditText
-	{
-		public AutoCompleteTextView(Context context) : base(context) { }
-	}
-
 	public class Button : TextView
 	{
-		public Button(Context context) : base(context) { Clickable = true; }
+		public Button(Context context) : base(context) { }
 	}
 
 	public abstract class CompoundButton : Button
@@ -203,13 +180,6 @@ namespace Android.Widget
 		public CheckBox(Context context) : base(context) { }
 	}
 
-	public class RadioButton : CompoundButton
-	{
-		public RadioButton(Context context) : base(context) { }
-
-		public override void Toggle() { if (!Checked) Checked = true; }
-	}
-
 	public class ImageView : View
 	{
 		public ImageView(Context context) : base(context) { Focusable = false; }
@@ -219,20 +189,18 @@ namespace Android.Widget
 
 		public void SetImageBitmap(Bitmap bm) { Bitmap = bm; }
 		public void SetImageResource(int resId) { ImageResource = resId; }
-		public void SetImageDrawable(Drawable drawable) { }
 		public void SetScaleType(ScaleType scaleType) { }
 
 		public sealed class ScaleType : Java.Lang.Object
 		{
 			ScaleType() { }
 			public static readonly ScaleType CenterInside = new ScaleType();
-			public static readonly ScaleType FitCenter = new ScaleType();
 		}
 	}
 
 	public class ImageButton : ImageView
 	{
-		public ImageButton(Context context) : base(context) { Focusable = true; Clickable = true; }
+		public ImageButton(Context context) : base(context) { Focusable = true; }
 	}
 
 	public class ProgressBar : View
@@ -263,9 +231,7 @@ namespace Android.Widget
 		public new class LayoutParams : ViewGroup.MarginLayoutParams
 		{
 			public LayoutParams(int width, int height) : base(width, height) { }
-			public LayoutParams(int width, int height, float weight) : base(width, height) { Weight = weight; }
 			public GravityFlags Gravity { get; set; }
-			public float Weight { get; set; }
 		}
 	}
 
@@ -280,11 +246,6 @@ namespace Android.Widget
 			public LayoutParams(int width, int height) : base(width, height) { }
 			public GravityFlags Gravity { get; set; }
 		}
-	}
-
-	public class ScrollView : FrameLayout
-	{
-		public ScrollView(Context context) : base(context) { }
 	}
 
 	public class RelativeLayout : ViewGroup
@@ -327,9 +288,7 @@ namespace Android.Widget
 		bool IsEnabled(int position);
 	}
 
-	public interface ISpinnerAdapter : IAdapter { }
-
-	public abstract class BaseAdapter : Java.Lang.Object, IListAdapter, ISpinnerAdapter
+	public abstract class BaseAdapter : Java.Lang.Object, IListAdapter
 	{
 		internal event Action Changed;
 
@@ -338,12 +297,7 @@ namespace Android.Widget
 		public abstract long GetItemId(int position);
 		public abstract View GetView(int position, View convertView, ViewGroup parent);
 		public virtual bool IsEnabled(int position) { return true; }
-		public virtual bool AreAllItemsEnabled() { return true; }
-		public virtual int ViewTypeCount { get { return 1; } }
-		public virtual int GetItemViewType(int position) { return 0; }
-		public virtual bool HasStableIds { get { return false; } }
 		public virtual void NotifyDataSetChanged() { Changed?.Invoke(); }
-		public virtual void NotifyDataSetInvalidated() { Changed?.Invoke(); }
 	}
 
 	public abstract class BaseAdapter<T> : BaseAdapter
@@ -391,7 +345,6 @@ namespace Android.Widget
 		protected AdapterView(Context context) : base(context) { }
 
 		public event EventHandler<ItemClickEventArgs> ItemClick;
-		public event EventHandler<ItemLongClickEventArgs> ItemLongClick;
 
 		public bool PerformItemClick(View view, int position, long id)
 		{
@@ -400,27 +353,9 @@ namespace Android.Widget
 			return true;
 		}
 
-		internal bool PerformItemLongClick(View view, int position, long id)
-		{
-			if (ItemLongClick == null) return false;
-			var e = new ItemLongClickEventArgs(true, this, view, position, id);
-			ItemLongClick(this, e);
-			return e.Handled;
-		}
-
 		public class ItemClickEventArgs : EventArgs
 		{
 			public ItemClickEventArgs(AdapterView parent, View view, int position, long id) { Parent = parent; View = view; Position = position; Id = id; }
-			public AdapterView Parent { get; private set; }
-			public View View { get; private set; }
-			public int Position { get; private set; }
-			public long Id { get; private set; }
-		}
-
-		public class ItemLongClickEventArgs : EventArgs
-		{
-			public ItemLongClickEventArgs(bool handled, AdapterView parent, View view, int position, long id) { Handled = handled; Parent = parent; View = view; Position = position; Id = id; }
-			public bool Handled { get; set; }
 			public AdapterView Parent { get; private set; }
 			public View View { get; private set; }
 			public int Position { get; private set; }
@@ -444,17 +379,13 @@ namespace Android.Widget
 	{
 		IListAdapter adapter;
 		bool dirty;
-		readonly List<View> headers = new List<View>();
-		readonly List<View> footers = new List<View>();
+		int checkedPosition = -1;
 
 		public ListView(Context context) : base(context) { }
 
 		public Drawable Divider { get; set; }
 		public int DividerHeight { get; set; }
-		public ChoiceMode ChoiceMode { get; set; }
-		public int FooterViewsCount { get { return footers.Count; } }
-		public int HeaderViewsCount { get { return headers.Count; } }
-		public int CheckedItemPosition { get; private set; } = -1;
+		public int FooterViewsCount { get { return 0; } }
 
 		public override IListAdapter Adapter
 		{
@@ -477,9 +408,7 @@ namespace Android.Widget
 			Host.Post(Layout);
 		}
 
-		public void AddHeaderView(View v) { headers.Add(v); DataChanged(); }
-		public void AddFooterView(View v) { footers.Add(v); DataChanged(); }
-		public void SetItemChecked(int position, bool value) { if (value) CheckedItemPosition = position; }
+		public void SetItemChecked(int position, bool value) { if (value) checkedPosition = position; }
 
 		/// <summary>Asks the adapter for every row, as a list tall enough to show them all would.</summary>
 		internal void Layout()
@@ -487,17 +416,15 @@ namespace Android.Widget
 			if (!dirty) return;
 			dirty = false;
 			RemoveAllViews();
-			foreach (var h in headers) { if (h.Parent is ViewGroup) ((ViewGroup)h.Parent).RemoveView(h); AddView(h); }
-			if (adapter != null)
-				for (int i = 0; i < adapter.Count; i++)
-				{
-					var row = adapter.GetView(i, null, this);
-					if (row == null) continue;
-					if (row.Parent is ViewGroup) ((ViewGroup)row.Parent).RemoveView(row);
-					row.ListPosition = headers.Count + i;
-					AddView(row);
-				}
-			foreach (var f in footers) { if (f.Parent is ViewGroup) ((ViewGroup)f.Parent).RemoveView(f); AddView(f); }
+			if (adapter == null) return;
+			for (int i = 0; i < adapter.Count; i++)
+			{
+				var row = adapter.GetView(i, null, this);
+				if (row == null) continue;
+				if (row.Parent is ViewGroup) ((ViewGroup)row.Parent).RemoveView(row);
+				row.ListPosition = i;
+				AddView(row);
+			}
 		}
 
 		internal bool IsDirty { get { return dirty; } }
@@ -505,9 +432,8 @@ namespace Android.Widget
 		internal void ClickRow(View row)
 		{
 			int position = row.ListPosition;
-			if (adapter != null && position >= headers.Count && position - headers.Count < adapter.Count && !adapter.IsEnabled(position - headers.Count)) return;
-			if (ChoiceMode != ChoiceMode.None) CheckedItemPosition = position;
-			PerformItemClick(row, position, adapter == null ? position : position);
+			if (adapter != null && position < adapter.Count && !adapter.IsEnabled(position)) return;
+			PerformItemClick(row, position, adapter == null ? position : adapter.GetItemId(position));
 		}
 	}
 
@@ -524,7 +450,3 @@ namespace Android.Widget
 	}
 }
 
-namespace Android.Views
-{
-	public class KeyEvent : Java.Lang.Object { }
-}

@@ -32,7 +32,7 @@ namespace Device
 		{
 			var activity = Host.Current;
 			if (activity == null) return "(no activity: the app has ended)\n";
-			LayOut(activity.Window.DecorView);
+			LayOut(activity.Window.Decor);
 			foreach (var d in Host.Dialogs) LayOut(d.Content);
 			modal = Host.Dialogs.Count > 0;
 			text.AppendLine("== " + activity.GetType().Name + " ==");
@@ -43,14 +43,14 @@ namespace Device
 			var menu = activity.OptionsMenu;
 			var items = menu.Items.Where(i => i.Visible).OrderBy(i => i.Order).ToList();
 			foreach (var i in items.Where(i => i.ShowAsActionFlags != 0))
-				line.Append("   " + Tag(i) + i.TitleFormatted + (i.Enabled ? "" : " (disabled)"));
+				line.Append("   " + Tag(i) + i.Title + (i.Enabled ? "" : " (disabled)"));
 			if (items.Any(i => i.ShowAsActionFlags == 0)) line.Append("   (menu: more)");
 			text.AppendLine(line.ToString());
 			if (ShowOverflow)
 				foreach (var i in items.Where(i => i.ShowAsActionFlags == 0))
-					text.AppendLine("  menu " + Tag(i) + i.TitleFormatted + (i.Enabled ? "" : " (disabled)"));
+					text.AppendLine("  menu " + Tag(i) + i.Title + (i.Enabled ? "" : " (disabled)"));
 			text.AppendLine(new string('-', 60));
-			foreach (var v in Children(activity.Window.DecorView).Skip(1)) View(v, 0);
+			foreach (var v in Children(activity.Window.Decor).Skip(1)) View(v, 0);
 			modal = false;
 			foreach (var d in Host.Dialogs.ToList()) Dialog(d);
 			foreach (var t in Host.Toasts) text.AppendLine("toast: " + t);
@@ -133,7 +133,7 @@ namespace Device
 		void Row(ListView list, View row, string pad)
 		{
 			var adapter = list.Adapter;
-			int position = row.ListPosition - list.HeaderViewsCount;
+			int position = row.ListPosition;
 			bool enabled = adapter == null || position < 0 || position >= adapter.Count || adapter.IsEnabled(position);
 			var texts = Descendants(row).Where(d => Shown(d, row) && !Actionable(d) && !(d is ListView)).Select(Describe).Where(d => d != null);
 			var num = enabled && !row.HasOnClickListeners ? Tag(row) : Actionable(row) ? Tag(row) : "";
@@ -172,7 +172,7 @@ namespace Device
 				if (v is Button) return name + ": " + t + (v.Enabled ? "" : " (disabled)");
 				return string.IsNullOrEmpty(t) ? null : t.Replace("\n", " / ");
 			}
-			if (v is ImageButton) return name + ": " + (v.ContentDescription ?? Resource(((ImageView)v).ImageResource));
+			if (v is ImageButton) return name + ": " + Resource(((ImageView)v).ImageResource);
 			if (v is ImageView)
 			{
 				var i = (ImageView)v;

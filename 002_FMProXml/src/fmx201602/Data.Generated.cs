@@ -616,7 +616,6 @@ namespace FMProXml.fmx201602 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class SampleUnit : SampleUnitBase {
 
@@ -629,7 +628,6 @@ namespace FMProXml.fmx201602 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class SampleUnitOther : SampleUnitBase {
 
@@ -1085,7 +1083,6 @@ namespace FMProXml.fmx201602 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class OwnershipCustom : OwnershipType {
     }
@@ -1094,7 +1091,6 @@ namespace FMProXml.fmx201602 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class OwnershipLeased : OwnershipType {
     }
@@ -1103,7 +1099,6 @@ namespace FMProXml.fmx201602 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class OwnershipRented : OwnershipType {
     }
@@ -1112,7 +1107,6 @@ namespace FMProXml.fmx201602 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class OwnershipCropShared : OwnershipType {
 
@@ -1135,7 +1129,6 @@ namespace FMProXml.fmx201602 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class PurchaseAndApplicationUnit : PurchaseAndApplicationType {
 
@@ -1146,7 +1139,6 @@ namespace FMProXml.fmx201602 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class PurchaseAndApplicationWeight : PurchaseAndApplicationType {
 
@@ -1159,7 +1151,6 @@ namespace FMProXml.fmx201602 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class PurchaseAndApplicationVolume : PurchaseAndApplicationType {
 
@@ -1172,7 +1163,6 @@ namespace FMProXml.fmx201602 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class PurchaseAndApplicationAny : PurchaseAndApplicationType {
 
@@ -1549,7 +1539,6 @@ namespace FMProXml.fmx201602 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class Operation : OperationBase {
     }
@@ -1572,7 +1561,6 @@ namespace FMProXml.fmx201602 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class Fertilizing : OperationType {
 
@@ -1607,7 +1595,6 @@ namespace FMProXml.fmx201602 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class ManureSpreading : OperationType {
 
@@ -1640,7 +1627,6 @@ namespace FMProXml.fmx201602 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class Irrigating : OperationType {
 
@@ -1669,7 +1655,6 @@ namespace FMProXml.fmx201602 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class Tilling : OperationType {
 
@@ -1695,7 +1680,6 @@ namespace FMProXml.fmx201602 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class OtherOperation : OperationType {
 
@@ -1726,7 +1710,6 @@ namespace FMProXml.fmx201602 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class PestControl : OperationType {
 
@@ -1792,7 +1775,6 @@ namespace FMProXml.fmx201602 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class Seeding : OperationType {
 
@@ -1951,10 +1933,10 @@ namespace FMProXml.fmx201602 {
         [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
         public System.Nullable<decimal> OtherCosts;
 
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
-        public System.Nullable<decimal> CropMoisture;
+        public string CropMoisture;
 
-        public bool CropMoisturePercent;
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public System.Nullable<decimal> CropMoisturePercent;
 
         [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
         public System.Nullable<bool> AllGlassIntact;
@@ -1994,7 +1976,6 @@ namespace FMProXml.fmx201602 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class Harvest : HarvestBase {
     }
@@ -2075,7 +2056,6 @@ namespace FMProXml.fmx201602 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class ObservationPest : ObservationPestBase {
     }
@@ -2121,7 +2101,6 @@ namespace FMProXml.fmx201602 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class ObservationWeather : ObservationWeatherBase {
     }
@@ -2149,7 +2128,6 @@ namespace FMProXml.fmx201602 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class ObservationOther : ObservationOtherBase {
     }
@@ -2199,11 +2177,11 @@ namespace FMProXml.fmx201602 {
         [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
         public System.Nullable<decimal> AdjustmentPrice;
 
-        [System.Xml.Serialization.XmlArrayItemAttribute("Amount", IsNullable=false)]
-        public decimal[] DeductionAmount;
+        [System.Xml.Serialization.XmlArrayItemAttribute("Amount", IsNullable=true)]
+        public System.Nullable<decimal>[] DeductionAmount;
 
-        [System.Xml.Serialization.XmlArrayItemAttribute("Amount", IsNullable=false)]
-        public decimal[] RebateAmount;
+        [System.Xml.Serialization.XmlArrayItemAttribute("Amount", IsNullable=true)]
+        public System.Nullable<decimal>[] RebateAmount;
 
         [System.Xml.Serialization.XmlArrayItemAttribute("Lot", IsNullable=false)]
         public Lot[] Lots;
@@ -2220,7 +2198,6 @@ namespace FMProXml.fmx201602 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class Sale : SaleBase {
     }
@@ -2268,7 +2245,6 @@ namespace FMProXml.fmx201602 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class StorageTransfer : StorageTransferBase {
     }
@@ -2307,7 +2283,6 @@ namespace FMProXml.fmx201602 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class InventoryAdjustment : InventoryAdjustmentBase {
     }

@@ -140,6 +140,10 @@ namespace FMProXml.fmx201701 {
         
         [System.Xml.Serialization.XmlArrayItemAttribute("SeedTreatment", IsNullable=false)]
         public SeedTreatment[] SeedTreatments;
+        
+        public SeedingSeedBase() {
+            this.SeedTreatments = new SeedTreatment[0];
+        }
     }
 
     /// <remarks/>

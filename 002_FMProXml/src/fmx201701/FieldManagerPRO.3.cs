@@ -138,18 +138,20 @@ namespace FMProXml.fmx201701 {
         
         /// <summary>
         /// Yields, lazily, every activity in every field of every crop year that is an instance of
-        /// t, including subclasses. With onlylocal true, activities whose insert flag is false are
-        /// skipped.
+        /// t, including subclasses. With onlylocal true, activities of operations whose insert flag
+        /// is false are skipped.
         /// </summary>
         public System.Collections.Generic.IEnumerable<object> GetAllActivitesOfType(System.Type t, bool onlylocal = false) {
             foreach (var item in this.CropYears) {
                 foreach (var field in item.Fields) {
-                    foreach (var act in field.AllActivities) {
-                        if (t.IsInstanceOfType(act)) {
-                            if (onlylocal && !act.insert) {
-                                continue;
+                    foreach (var op in field.Operations) {
+                        foreach (var act in op.Items.EmptyIfNull()) {
+                            if (t.IsInstanceOfType(act)) {
+                                if (onlylocal && !op.insert) {
+                                    continue;
+                                }
+                                yield return act;
                             }
-                            yield return act;
                         }
                     }
                 }

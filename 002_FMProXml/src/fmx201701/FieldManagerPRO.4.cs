@@ -43,11 +43,11 @@ namespace FMProXml.fmx201701
             //On verifie que la ressource ne soit plus utilisée dans les operations
             foreach (CropYear c in this.CropYears)
             {
-                OtherInputAndCropYear[] op = c.PerYearSetup.OtherInputsAndCropYear;
+                PesticideAndCropYear[] op = c.PerYearSetup.PesticidesAndCropYear;
 
-                // One matching other-input reference in any crop year is enough to keep the
-                // pesticide, so the scan stops at the first hit.
-                if (op.Where(pys => pys.OtherInputNameRef == o.PesticideNameKey).Count() > 0)
+                // One matching pesticide link in any crop year is enough to keep the pesticide,
+                // so the scan stops at the first hit.
+                if (op.Where(pys => pys.PesticideNameRef == o.PesticideNameKey).Count() > 0)
                 {
                     switchObject = false;
                     break;
@@ -57,7 +57,7 @@ namespace FMProXml.fmx201701
             //On effectue la transaction..
             if (switchObject)
             {
-                // Reached only when no crop year's other inputs refer to the pesticide key.
+                // Reached only when no crop year's pesticide links refer to the pesticide key.
                 List<Pesticide> sl = this.Setup.Inputs.Pesticides.ToList();
                 // List.Remove drops only the first element equal to the pesticide and does nothing
                 // if it is absent.

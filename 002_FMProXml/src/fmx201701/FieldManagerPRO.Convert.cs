@@ -69,226 +69,43 @@ namespace FMProXml.fmx201701
         }
         public IEnumerable<Fertilizing> GetAllFertilizings(CropYear cy)
         {
-            foreach (var item in this.Setup.Groups)
-            {
-                foreach (var field in item.Fields)
-                {
-                    if (field.Operations != null)
-                    {
-                        foreach (var ops in field.Operations)
-                        {
-                            if (ops.YearRef == cy.Year)
-                            {
-                                if (ops.Item is Fertilizing)
-                                {
-                                    yield return (Fertilizing)ops.Item;
-                                }
-                                
-                            }
-                        }
-                    }
-                }
-            }
+            return IterateFertilizingOperationForCurrentCropYear(cy);
         }
         public IEnumerable<Seeding> GetAllSeedings(CropYear cy)
         {
-            foreach (var item in this.Setup.Groups)
-            {
-                foreach (var field in item.Fields)
-                {
-                    if (field.Operations != null)
-                    {
-                        foreach (var ops in field.Operations)
-                        {
-                            if (ops.YearRef == cy.Year)
-                            {
-                                if (ops.Item is Seeding)
-                                {
-                                    yield return (Seeding)ops.Item;
-                                }
-                                
-                            }
-                        }
-                    }
-                }
-            }
+            return IterateSeedingOperationForCurrentCropYear(cy);
         }
         public IEnumerable<ManureSpreading> GetAllManureSpreadings(CropYear cy)
         {
-            foreach (var item in this.Setup.Groups)
-            {
-                foreach (var field in item.Fields)
-                {
-                    if (field.Operations != null)
-                    {
-                        foreach (var ops in field.Operations)
-                        {
-                            if (ops.YearRef == cy.Year)
-                            {
-                                if (ops.Item is ManureSpreading)
-                                {
-                                    yield return (ManureSpreading)ops.Item;
-                                }
-                                
-                            }
-                        }
-                    }
-                }
-            }
+            return IterateManureSpreadingOperationForCurrentCropYear(cy);
         }
         public IEnumerable<PestControl> GetAllPestControls(CropYear cy)
         {
-            foreach (var item in this.Setup.Groups)
-            {
-                foreach (var field in item.Fields)
-                {
-                    if (field.Operations != null)
-                    {
-                        foreach (var ops in field.Operations)
-                        {
-                            if (ops.YearRef == cy.Year)
-                            {
-                                if (ops.Item is PestControl)
-                                {
-                                    yield return (PestControl)ops.Item;
-                                }
-                                
-                            }
-                        }
-                    }
-                }
-            }
+            return IterateSuplementalNControlForCurrentCropYear(cy);
         }
         public IEnumerable<Tilling> GetAllTillings(CropYear cy)
         {
-            foreach (var item in this.Setup.Groups)
-            {
-                foreach (var field in item.Fields)
-                {
-                    if (field.Operations != null)
-                    {
-                        foreach (var ops in field.Operations)
-                        {
-                            if (ops.YearRef == cy.Year)
-                            {
-                                if (ops.Item is Tilling)
-                                {
-                                    yield return ((Tilling)ops.Item);
-                                }
-                                
-                            }
-                        }
-                    }
-                }
-            }
+            return IterateTillingOperationForCurrentCropYear(cy);
         }
         public IEnumerable<OtherOperation> GetAllOtherOperations(CropYear cy)
         {
-            foreach (var item in this.Setup.Groups)
-            {
-                foreach (var field in item.Fields)
-                {
-                    if (field.Operations != null)
-                    {
-                        foreach (var ops in field.Operations)
-                        {
-                            if (ops.YearRef == cy.Year)
-                            {
-                                if (ops.Item is OtherOperation)
-                                {
-                                    yield return (OtherOperation)ops.Item;
-                                }
-                                
-                            }
-                        }
-                    }
-                }
-            }
+            return IterateOtherOperationForCurrentCropYear(cy);
         }
         public IEnumerable<Operation> GetAllOperations(CropYear cy)
         {
-            foreach (var item in this.Setup.Groups)
-            {
-                foreach (var field in item.Fields)
-                {
-                    if (field.Operations != null)
-                    {
-                        foreach (var ops in field.Operations)
-                        {
-                            if (ops.YearRef == cy.Year)
-                            {
-                                yield return ops;
-                            }
-                        }
-                    }
-                }
-            }
+            return GetListOfAllOperationTypes(cy);
         }
         public IEnumerable<Harvest> GetAllHarvests(CropYear cy)
         {
-            foreach (var item in this.Setup.Groups)
-            {
-                foreach (var field in item.Fields)
-                {
-                    if (field.Operations != null)
-                    {
-                        foreach (var ops in field.Operations)
-                        {
-                            if (ops.Item is Harvest)
-                            {
-                                if (ops.YearRef == cy.Year)
-                                {
-                                    yield return ((Harvest)ops.Item);
-                                }
-                            }
-                        }
-                    }
-                }
-            }
+            return GetListOfHarvests(cy);
         }
         public IEnumerable<ObservationPest> GetAllObservationPests(CropYear cy)
         {
-            foreach (var item in this.Setup.Groups)
-            {
-                foreach (var field in item.Fields)
-                {
-                    if (field.Observations != null)
-                    {
-                        foreach (var obs in field.Observations)
-                        {
-                            if (obs.YearRef == cy.Year)
-                            {
-                                if (obs.Item is ObservationPest)
-                                {
-                                    yield return ((ObservationPest)obs.Item);
-                                }
-                            }
-                        }
-                    }
-                }
-            }
+            return GetListOfPestObservations(cy);
         }
         public IEnumerable<ObservationSoilTest> GetAllObservationSoilTests(CropYear cy)
         {
-            foreach (var item in this.Setup.Groups)
-            {
-                foreach (var field in item.Fields)
-                {
-                    if (field.Observations != null)
-                    {
-                        foreach (var obs in field.Observations)
-                        {
-                            if (obs.YearRef == cy.Year)
-                            {
-                                if (obs.Item is ObservationSoilTest)
-                                {
-                                    yield return ((ObservationSoilTest)obs.Item);
-                                }
-                            }
-                        }
-                    }
-                }
-            }
+            return GetSoilTestObservations(cy);
         }
         #endregion
         public bool Defines(object o)

@@ -455,10 +455,10 @@ namespace FMProXml.fmx201701 {
                 Notes = objOld.Notes,
                 Seeds = objOld.Seeds.EmptyIfNull().Select(x => x.Convert()).ToArray(),
                 PlantDensity = objOld.PlantDensity.Convert(),
-                RowSpacing = objOld.SeedSpacing,
-                RowSpacingUnit = objOld.SeedSpacingUnit.Convert(),
-                SeedSpacing = 0m,
-                SeedSpacingUnit = null
+                RowSpacing = objOld.RowSpacing,
+                RowSpacingUnit = objOld.RowSpacingUnit.Convert(),
+                SeedSpacing = objOld.SeedSpacing,
+                SeedSpacingUnit = objOld.SeedSpacingUnit.Convert()
             };
         }
 

@@ -1482,7 +1482,6 @@ namespace FMProXml.fmx201602 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(Operation))]
     public abstract partial class OperationBase : EditableType {
 
         public System.DateTime StartDate;
@@ -1904,7 +1903,6 @@ namespace FMProXml.fmx201602 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(Harvest))]
     public abstract partial class HarvestBase : EditableType {
 
         public System.DateTime StartDate;
@@ -2034,7 +2032,6 @@ namespace FMProXml.fmx201602 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(ObservationPest))]
     public abstract partial class ObservationPestBase : EditableType {
 
         public System.DateTime Date;
@@ -2077,7 +2074,6 @@ namespace FMProXml.fmx201602 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(ObservationWeather))]
     public abstract partial class ObservationWeatherBase : EditableType {
 
         public System.DateTime Date;
@@ -2109,7 +2105,6 @@ namespace FMProXml.fmx201602 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(ObservationOther))]
     public abstract partial class ObservationOtherBase : EditableType {
 
         public System.DateTime Date;
@@ -2136,7 +2131,6 @@ namespace FMProXml.fmx201602 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(Sale))]
     public abstract partial class SaleBase : EditableType {
 
         public System.DateTime DateCreated;
@@ -2177,10 +2171,10 @@ namespace FMProXml.fmx201602 {
         [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
         public System.Nullable<decimal> AdjustmentPrice;
 
-        [System.Xml.Serialization.XmlArrayItemAttribute("Amount", IsNullable=true)]
+        [System.Xml.Serialization.XmlArrayItemAttribute("Amount", IsNullable=false)]
         public System.Nullable<decimal>[] DeductionAmount;
 
-        [System.Xml.Serialization.XmlArrayItemAttribute("Amount", IsNullable=true)]
+        [System.Xml.Serialization.XmlArrayItemAttribute("Amount", IsNullable=false)]
         public System.Nullable<decimal>[] RebateAmount;
 
         [System.Xml.Serialization.XmlArrayItemAttribute("Lot", IsNullable=false)]
@@ -2219,7 +2213,6 @@ namespace FMProXml.fmx201602 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(StorageTransfer))]
     public abstract partial class StorageTransferBase : CreatableType {
 
         public System.DateTime Date;
@@ -2253,7 +2246,6 @@ namespace FMProXml.fmx201602 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(InventoryAdjustment))]
     public abstract partial class InventoryAdjustmentBase : CreatableType {
 
         public System.DateTime Date;

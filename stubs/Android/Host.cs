@@ -116,13 +116,15 @@ namespace Android.Runtime
 			public override SynchronizationContext CreateCopy() { return this; }
 		}
 
-		public static Type FindType(string name)
+		/// <summary>The app's activity of that name (full, simple, or any case).</summary>
+		public static Type FindActivity(string name)
 		{
 			foreach (var asm in AppAssemblies)
 			{
 				Type[] types;
 				try { types = asm.GetTypes(); }
 				catch (ReflectionTypeLoadException e) { types = e.Types.Where(t => t != null).ToArray(); }
+				types = types.Where(x => typeof(Activity).IsAssignableFrom(x)).ToArray();
 				var t = types.FirstOrDefault(x => x.FullName == name) ?? types.FirstOrDefault(x => x.Name == name)
 					?? types.FirstOrDefault(x => string.Equals(x.Name, name, StringComparison.OrdinalIgnoreCase));
 				if (t != null) return t;

@@ -44,12 +44,13 @@ namespace Device
 			Type launcher = null;
 			if (File.Exists(manifest)) launcher = ReadManifest(manifest);
 			else Host.PackageName = main.GetName().Name.ToLowerInvariant();
-			if (start != null) launcher = Host.FindType(start);
+			if (start != null) launcher = Host.FindActivity(start);
 			else if (launcher == null) launcher = Host.FindLauncher();
 			if (launcher == null) { Console.WriteLine(start == null ? "no launcher activity in " + main.GetName().Name : "no activity " + start); return 1; }
 
 			Host.Start();
-			Run(() => Host.Launch(launcher));
+			try { Run(() => Host.Launch(launcher)); }
+			catch (Exception e) { Console.WriteLine("! " + e); }
 			var screen = Show(new Screen(), 5000);
 			string line;
 			bool echo = Console.IsInputRedirected;
@@ -79,7 +80,7 @@ namespace Device
 				{
 					var name = (string)a.Attribute(android + "name");
 					if (name.StartsWith(".")) name = Host.PackageName + name;
-					return Host.FindType(name) ?? Host.FindType(name.Substring(name.LastIndexOf('.') + 1));
+					return Host.FindActivity(name) ?? Host.FindActivity(name.Substring(name.LastIndexOf('.') + 1));
 				}
 			return null;
 		}
@@ -136,8 +137,8 @@ namespace Device
 					return 5000;
 				case "start":
 					if (parts.Length < 2) throw new InvalidOperationException("start Activity");
-					var type = Host.FindType(parts[1]);
-					if (type == null || !typeof(Activity).IsAssignableFrom(type)) throw new InvalidOperationException("no activity " + parts[1]);
+					var type = Host.FindActivity(parts[1]);
+					if (type == null) throw new InvalidOperationException("no activity " + parts[1]);
 					Host.Launch(type);
 					return 5000;
 				case "geo":

@@ -22,7 +22,7 @@ namespace FMProXml.fmx201401
             // The crop is stored as a name reference, which Crop.ConvertCropName translates for
             // the new schema.
             obj.Item = Crop.ConvertCropName(objOld.Item);
-            obj.TotalArea = (decimal?)objOld.TotalArea;
+            obj.TotalArea = objOld.TotalArea;
             obj.TotalAreaUnit = objOld.TotalAreaUnit.Convert();
             obj.Duration = (decimal?)objOld.Duration;
             obj.Status = objOld.Status.Convert();

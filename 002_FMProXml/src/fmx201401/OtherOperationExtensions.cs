@@ -32,8 +32,8 @@ namespace FMProXml.fmx201401
             // The old input name reference now points to the per-year input entry rather than to
             // the input itself.
             obj.OtherInputAndCropYearNameRef = objOld.OtherInputNameRef;
-            obj.Area = (decimal?)objOld.Area;
-            obj.Amount = (decimal?)objOld.Amount;
+            obj.Area = objOld.Area;
+            obj.Amount = objOld.Amount;
             obj.AmountUnit = objOld.AmountUnit.Convert();
 
             return obj;

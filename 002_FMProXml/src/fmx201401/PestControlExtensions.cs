@@ -38,8 +38,8 @@ namespace FMProXml.fmx201401
 
             // The old pesticide name reference now points to the per-year pesticide entry.
             obj.PesticideAndCropYearNameRef = objOld.PesticideNameRef;
-            obj.Area = (decimal?)objOld.Area;
-            obj.Amount = (decimal?)objOld.Amount;
+            obj.Area = objOld.Area;
+            obj.Amount = objOld.Amount;
             obj.AmountUnit = objOld.AmountUnit.Convert();
             obj.LotNumber = objOld.LotNumber;
             obj.Pests = objOld.PesticidePest.EmptyIfNull().Select(x => x.Convert()).ToArray<PestControlPest>();

@@ -28,25 +28,25 @@ namespace FMProXml.fmx201401
 				if ((index = Array.IndexOf(lstItemNames, ItemsChoiceType.PurchaseAndApplicationUnit)) >= 0)
 					pat = new PurchaseAndApplicationUnit()
 						{
-							Unit = ((AnyWeightVolumeOrOther)lstItems[index]).Convert()
+							Unit = ((fmx201303.AnyWeightVolumeOrOther)lstItems[index]).Convert()
 						};
 				else if ((index = Array.IndexOf(lstItemNames, ItemsChoiceType.PurchaseUnitWeight)) >= 0)
 					pat = new PurchaseAndApplicationWeight()
 						{
-							PurchaseUnit = ((AnyWeight)lstItems[index]).Convert(),
-							ApplicationUnit = ((AnyWeight)lstItems[Array.IndexOf(lstItemNames, ItemsChoiceType.ApplicationUnitWeight)]).Convert()
+							PurchaseUnit = ((fmx201303.AnyWeight)lstItems[index]).Convert(),
+							ApplicationUnit = ((fmx201303.AnyWeight)lstItems[Array.IndexOf(lstItemNames, ItemsChoiceType.ApplicationUnitWeight)]).Convert()
 						};
 				else if ((index = Array.IndexOf(lstItemNames, ItemsChoiceType.PurchaseUnitVolume)) >= 0)
 					pat = new PurchaseAndApplicationVolume()
 						{
-							PurchaseUnit = ((AnyVolume)lstItems[index]).Convert(),
-							ApplicationUnit = ((AnyVolume)lstItems[Array.IndexOf(lstItemNames, ItemsChoiceType.ApplicationUnitVolume)]).Convert(),
+							PurchaseUnit = ((fmx201303.AnyVolume)lstItems[index]).Convert(),
+							ApplicationUnit = ((fmx201303.AnyVolume)lstItems[Array.IndexOf(lstItemNames, ItemsChoiceType.ApplicationUnitVolume)]).Convert(),
 						};
 				else if ((index = Array.IndexOf(lstItemNames, ItemsChoiceType.PurchaseUnitAny)) >= 0)
 					pat = new PurchaseAndApplicationAny()
 						{
-							PurchaseUnit = ((AnyWeightVolumeOrOther)lstItems[index]).Convert(),
-							ApplicationUnit = ((AnyWeightVolumeOrOther)lstItems[Array.IndexOf(lstItemNames, ItemsChoiceType.ApplicationUnitAny)]).Convert(),
+							PurchaseUnit = ((fmx201303.AnyWeightVolumeOrOther)lstItems[index]).Convert(),
+							ApplicationUnit = ((fmx201303.AnyWeightVolumeOrOther)lstItems[Array.IndexOf(lstItemNames, ItemsChoiceType.ApplicationUnitAny)]).Convert(),
 							ConversionFactor = (decimal)lstItems[Array.IndexOf(lstItemNames, ItemsChoiceType.ConversionFactor)]
 						};
 			}
@@ -66,25 +66,25 @@ namespace FMProXml.fmx201401
 				if ((index = Array.IndexOf(lstItemNames, ItemsChoiceType1.PurchaseAndApplicationUnit)) >= 0)
 					pat = new PurchaseAndApplicationUnit()
 					{
-						Unit = ((AnyWeightVolumeOrOther)lstItems[index]).Convert(),
+						Unit = ((fmx201303.AnyWeightVolumeOrOther)lstItems[index]).Convert(),
 					};
 				else if ((index = Array.IndexOf(lstItemNames, ItemsChoiceType1.PurchaseUnitWeight)) >= 0)
 					pat = new PurchaseAndApplicationWeight()
 					{
-						PurchaseUnit = ((AnyWeight)lstItems[index]).Convert(),
-						ApplicationUnit = ((AnyWeight)lstItems[Array.IndexOf(lstItemNames, ItemsChoiceType1.ApplicationUnitWeight)]).Convert(),
+						PurchaseUnit = ((fmx201303.AnyWeight)lstItems[index]).Convert(),
+						ApplicationUnit = ((fmx201303.AnyWeight)lstItems[Array.IndexOf(lstItemNames, ItemsChoiceType1.ApplicationUnitWeight)]).Convert(),
 					};
 				else if ((index = Array.IndexOf(lstItemNames, ItemsChoiceType1.PurchaseUnitVolume)) >= 0)
 					pat = new PurchaseAndApplicationVolume()
 					{
-						PurchaseUnit = ((AnyVolume)lstItems[index]).Convert(),
-						ApplicationUnit = ((AnyVolume)lstItems[Array.IndexOf(lstItemNames, ItemsChoiceType1.ApplicationUnitVolume)]).Convert(),
+						PurchaseUnit = ((fmx201303.AnyVolume)lstItems[index]).Convert(),
+						ApplicationUnit = ((fmx201303.AnyVolume)lstItems[Array.IndexOf(lstItemNames, ItemsChoiceType1.ApplicationUnitVolume)]).Convert(),
 					};
 				else if ((index = Array.IndexOf(lstItemNames, ItemsChoiceType1.PurchaseUnitAny)) >= 0)
 					pat = new PurchaseAndApplicationAny()
 					{
-						PurchaseUnit = ((AnyWeightVolumeOrOther)lstItems[index]).Convert(),
-						ApplicationUnit = ((AnyWeightVolumeOrOther)lstItems[Array.IndexOf(lstItemNames, ItemsChoiceType1.ApplicationUnitAny)]).Convert(),
+						PurchaseUnit = ((fmx201303.AnyWeightVolumeOrOther)lstItems[index]).Convert(),
+						ApplicationUnit = ((fmx201303.AnyWeightVolumeOrOther)lstItems[Array.IndexOf(lstItemNames, ItemsChoiceType1.ApplicationUnitAny)]).Convert(),
 						ConversionFactor = (decimal)lstItems[Array.IndexOf(lstItemNames, ItemsChoiceType1.ConversionFactor)]
 					};
 			}
@@ -104,25 +104,25 @@ namespace FMProXml.fmx201401
 				if ((index = Array.IndexOf(lstItemNames, ItemsChoiceType2.PurchaseAndApplicationUnit)) >= 0)
 					pat = new PurchaseAndApplicationUnit()
 					{
-						Unit = ((AnyWeightVolumeOrOther)lstItems[index]).Convert(),
+						Unit = ((fmx201303.AnyWeightVolumeOrOther)lstItems[index]).Convert(),
 					};
 				else if ((index = Array.IndexOf(lstItemNames, ItemsChoiceType2.PurchaseUnitWeight)) >= 0)
 					pat = new PurchaseAndApplicationWeight()
 					{
-						PurchaseUnit = ((AnyWeight)lstItems[index]).Convert(),
-						ApplicationUnit = ((AnyWeight)lstItems[Array.IndexOf(lstItemNames, ItemsChoiceType2.ApplicationUnitWeight)]).Convert(),
+						PurchaseUnit = ((fmx201303.AnyWeight)lstItems[index]).Convert(),
+						ApplicationUnit = ((fmx201303.AnyWeight)lstItems[Array.IndexOf(lstItemNames, ItemsChoiceType2.ApplicationUnitWeight)]).Convert(),
 					};
 				else if ((index = Array.IndexOf(lstItemNames, ItemsChoiceType2.PurchaseUnitVolume)) >= 0)
 					pat = new PurchaseAndApplicationVolume()
 					{
-						PurchaseUnit = ((AnyVolume)lstItems[index]).Convert(),
-						ApplicationUnit = ((AnyVolume)lstItems[Array.IndexOf(lstItemNames, ItemsChoiceType2.ApplicationUnitVolume)]).Convert(),
+						PurchaseUnit = ((fmx201303.AnyVolume)lstItems[index]).Convert(),
+						ApplicationUnit = ((fmx201303.AnyVolume)lstItems[Array.IndexOf(lstItemNames, ItemsChoiceType2.ApplicationUnitVolume)]).Convert(),
 					};
 				else if ((index = Array.IndexOf(lstItemNames, ItemsChoiceType2.PurchaseUnitAny)) >= 0)
 					pat = new PurchaseAndApplicationAny()
 					{
-						PurchaseUnit = ((AnyWeightVolumeOrOther)lstItems[index]).Convert(),
-						ApplicationUnit = ((AnyWeightVolumeOrOther)lstItems[Array.IndexOf(lstItemNames, ItemsChoiceType2.ApplicationUnitAny)]).Convert(),
+						PurchaseUnit = ((fmx201303.AnyWeightVolumeOrOther)lstItems[index]).Convert(),
+						ApplicationUnit = ((fmx201303.AnyWeightVolumeOrOther)lstItems[Array.IndexOf(lstItemNames, ItemsChoiceType2.ApplicationUnitAny)]).Convert(),
 						ConversionFactor = (decimal)lstItems[Array.IndexOf(lstItemNames, ItemsChoiceType2.ConversionFactor)]
 					};
 			}

@@ -644,7 +644,6 @@ namespace FMProXml.fmx201403
 			obj.Drainage		= obj.Drainage.TrimString();
 			obj.SurfaceTexture	= obj.SurfaceTexture.TrimString();
 			obj.HydrologicSoilGroup=obj.HydrologicSoilGroup.TrimString();
-			obj.SlopePercent	= obj.SlopePercent.TrimString();
 			obj.SlopeDescription= obj.SlopeDescription.TrimString();
 			obj.Notes			= obj.Notes.TrimString();
 		}

@@ -22,7 +22,7 @@ namespace FMProXml.fmx201403
                 Description = objOld.Description,
                 Notes = objOld.Notes,
                 GISOverlayData = objOld.GISOverlayData.Convert(),
-                Image = objOld.Image.Convert(),
+                Image = Images.Convert(objOld.Image),
             };
             // Each flag is paired with its Specified field, which decides whether the flag is
             // written at all. Copying one without the other would drop the flag or write a default

@@ -24,7 +24,7 @@ namespace FMProXml.fmx201403
                 Notes = objOld.Notes,
                 Pests = objOld.Pests.EmptyIfNull().Select(x => x.Convert()).ToArray(),
                 GISOverlayData = objOld.GISOverlayData.Convert(),
-                Image = objOld.Image.Convert(),
+                Image = Images.Convert(objOld.Image),
             };
             result.insert = objOld.insert;
             result.insertSpecified = objOld.insertSpecified;

@@ -33,7 +33,7 @@ namespace FMProXml.fmx201403
                 SamplePH3 = objOld.SamplePH3,
                 Nutrients = objOld.Nutrients.EmptyIfNull().Select(x => x.Convert()).ToArray(),
                 GISOverlayData = objOld.GISOverlayData.Convert(),
-                Image = objOld.Image.Convert(),
+                Image = Images.Convert(objOld.Image),
             };
             result.insert = objOld.insert;
             result.insertSpecified = objOld.insertSpecified;

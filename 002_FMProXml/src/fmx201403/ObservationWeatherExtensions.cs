@@ -24,7 +24,7 @@ namespace FMProXml.fmx201403
                 AmountUnit = objOld.AmountUnit.Convert(),
                 Notes = objOld.Notes,
                 GISOverlayData = objOld.GISOverlayData.Convert(),
-                Image = objOld.Image.Convert(),
+                Image = Images.Convert(objOld.Image),
             };
             result.insert = objOld.insert;
             result.insertSpecified = objOld.insertSpecified;

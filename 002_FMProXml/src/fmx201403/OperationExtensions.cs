@@ -36,7 +36,7 @@ namespace FMProXml.fmx201403
                 Labour = objOld.Labour.EmptyIfNull().ToArray(),
                 LandAllocations = objOld.LandAllocations.EmptyIfNull().ToArray(),
                 GISOverlayData = null,
-                Image = objOld.Image.Convert(),
+                Image = Images.Convert(objOld.Image),
             };
             result.insert = objOld.insert;
             result.insertSpecified = objOld.insertSpecified;

@@ -50,7 +50,7 @@ namespace Android.App
 		string title;
 
 		public Intent Intent { get; set; }
-		public bool IsFinishing { get; private set; }
+		public bool IsFinishing { get; internal set; }
 		public Window Window { get { return window; } }
 		public ActionBar ActionBar { get { return actionBar; } }
 		public IWindowManager WindowManager { get { return WindowManagerImpl.Instance; } }

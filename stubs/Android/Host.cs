@@ -179,10 +179,19 @@ namespace Android.Runtime
 				});
 				return;
 			}
+			var attribute = intent.Component.GetCustomAttribute<ActivityAttribute>(false);
+			if (attribute != null && attribute.LaunchMode == Android.Content.PM.LaunchMode.SingleTop && Current != null && Current.GetType() == intent.Component)
+				return;
+			if ((intent.Flags & ActivityFlags.ClearTop) != 0)
+			{
+				int i = Activities.FindLastIndex(x => x.GetType() == intent.Component);
+				if (i >= 0)
+					foreach (var above in Activities.Skip(i).Reverse().ToList()) Finish(above, false);
+			}
 			var activity = (Activity)Activator.CreateInstance(intent.Component);
 			activity.Attach(intent, from, requestCode);
 			var previous = Current;
-			if (previous != null) previous.PerformPause();
+			if (previous != null && previous.State == Activity.Lifecycle.Resumed) previous.PerformPause();
 			Activities.Add(activity);
 			activity.PerformCreate(null);
 			if (activity.IsFinishing) return;
@@ -190,15 +199,17 @@ namespace Android.Runtime
 			activity.PerformResume();
 			if (previous != null && Activities.Contains(previous))
 			{
-				previous.PerformStop();
+				if (previous.State == Activity.Lifecycle.Paused) previous.PerformStop();
 				if (previous.NoHistory) Finish(previous);
 			}
 		}
 
-		internal static void Finish(Activity activity)
+		/// <summary>Takes the activity off the stack; the one below comes back when it was on top.</summary>
+		internal static void Finish(Activity activity, bool resumeNext = true)
 		{
 			int i = Activities.IndexOf(activity);
 			if (i < 0) return;
+			activity.IsFinishing = true;
 			bool top = i == Activities.Count - 1;
 			if (activity.State == Activity.Lifecycle.Created)
 			{
@@ -209,7 +220,7 @@ namespace Android.Runtime
 			if (activity.State == Activity.Lifecycle.Resumed) activity.PerformPause();
 			Activities.RemoveAt(i);
 			foreach (var d in Dialogs.Where(d => d.Context == activity).ToList()) Dialogs.Remove(d);
-			if (top && Current != null)
+			if (top && resumeNext && Current != null)
 			{
 				var next = Current;
 				if (activity.RequestCode >= 0 && activity.Caller == next)

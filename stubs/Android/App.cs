@@ -110,6 +110,11 @@ namespace Android.App
 			OnResume();
 			State = Lifecycle.Resumed;
 			StateChanged();
+			if (window.Focus == null)
+			{
+				var first = window.Decor.Descendants().FirstOrDefault(v => v.Focusable && v.Enabled && v.Visibility == ViewStates.Visible);
+				if (first != null) window.SetFocus(first);
+			}
 		}
 
 		internal void PerformPause()

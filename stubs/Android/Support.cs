@@ -241,7 +241,7 @@ namespace Android.Support.V4.Widget
 		readonly HashSet<View> open = new HashSet<View>();
 		IDrawerListener listener;
 
-		public DrawerLayout(Android.Content.Context context) : base(context) { Focusable = false; }
+		public DrawerLayout(Android.Content.Context context) : base(context) { }
 
 		public interface IDrawerListener : IJavaObject
 		{

@@ -61,7 +61,7 @@ namespace Android.Views
 		bool focused;
 		internal int ListPosition = -1;
 
-		public View(Context context) { Context = context; Enabled = true; Focusable = true; }
+		public View(Context context) { Context = context; Enabled = true; }
 
 		public Context Context { get; private set; }
 		public virtual int Id { get; set; } = -1;

@@ -31,7 +31,7 @@ namespace Android.Widget
 		ICharSequence formatted;
 		readonly List<ITextWatcher> watchers = new List<ITextWatcher>();
 
-		public TextView(Context context) : base(context) { text.Owner = this; Focusable = false; }
+		public TextView(Context context) : base(context) { text.Owner = this; }
 
 		public string Text
 		{
@@ -182,7 +182,7 @@ namespace Android.Widget
 
 	public class ImageView : View
 	{
-		public ImageView(Context context) : base(context) { Focusable = false; }
+		public ImageView(Context context) : base(context) { }
 
 		public Bitmap Bitmap { get; private set; }
 		public int ImageResource { get; private set; }
@@ -200,7 +200,7 @@ namespace Android.Widget
 
 	public class ImageButton : ImageView
 	{
-		public ImageButton(Context context) : base(context) { Focusable = true; }
+		public ImageButton(Context context) : base(context) { }
 	}
 
 	public class ProgressBar : View
@@ -220,7 +220,7 @@ namespace Android.Widget
 
 	public class LinearLayout : ViewGroup
 	{
-		public LinearLayout(Context context) : base(context) { Focusable = false; }
+		public LinearLayout(Context context) : base(context) { }
 
 		public Orientation Orientation { get; set; }
 		public GravityFlags Gravity { get; private set; }
@@ -237,7 +237,7 @@ namespace Android.Widget
 
 	public class FrameLayout : ViewGroup
 	{
-		public FrameLayout(Context context) : base(context) { Focusable = false; }
+		public FrameLayout(Context context) : base(context) { }
 
 		protected override ViewGroup.LayoutParams GenerateDefaultLayoutParams() { return new LayoutParams(LayoutParams.MatchParent, LayoutParams.MatchParent); }
 
@@ -250,7 +250,7 @@ namespace Android.Widget
 
 	public class RelativeLayout : ViewGroup
 	{
-		public RelativeLayout(Context context) : base(context) { Focusable = false; }
+		public RelativeLayout(Context context) : base(context) { }
 
 		public new class LayoutParams : ViewGroup.MarginLayoutParams
 		{
@@ -265,7 +265,7 @@ namespace Android.Widget
 
 	public class AbsoluteLayout : ViewGroup
 	{
-		public AbsoluteLayout(Context context) : base(context) { Focusable = false; }
+		public AbsoluteLayout(Context context) : base(context) { }
 
 		public new class LayoutParams : ViewGroup.LayoutParams
 		{

@@ -13,6 +13,14 @@ namespace FMProMobileLibrairie
 		/// <summary>
 		/// Dialog with a text entry plus OK and Cancel.
 		/// </summary>
-		EntryOkCancel=5
+		EntryOkCancel=5,
+		/// <summary>
+		/// A toast: the text shows for a while, with no button.
+		/// </summary>
+		Toast=6,
+		/// <summary>
+		/// Yes and No, as YesNo.
+		/// </summary>
+		YESNOONELINE=7
 	}
 }

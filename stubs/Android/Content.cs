@@ -72,6 +72,24 @@ namespace Android.Net
 
 		public override string ToString() { return text; }
 	}
+
+	public enum ConnectivityType { Mobile = 0, Wifi = 1 }
+
+	public class NetworkInfo : Java.Lang.Object
+	{
+		internal NetworkInfo(ConnectivityType type, bool connected) { Type = type; IsConnected = connected; }
+
+		public ConnectivityType Type { get; private set; }
+		public bool IsConnected { get; private set; }
+	}
+
+	/// <summary>The device's network: on Wi-Fi unless a test sets Active (null: no network).</summary>
+	public class ConnectivityManager : Java.Lang.Object
+	{
+		internal static NetworkInfo Active = new NetworkInfo(ConnectivityType.Wifi, true);
+
+		public NetworkInfo ActiveNetworkInfo { get { return Active; } }
+	}
 }
 
 namespace Android.Provider
@@ -106,6 +124,7 @@ namespace Android.Content
 
 	public abstract class Context : Java.Lang.Object
 	{
+		public const string ConnectivityService = "connectivity";
 		public const string InputMethodService = "input_method";
 		public const string LayoutInflaterService = "layout_inflater";
 		public const string LocationService = "location";
@@ -122,6 +141,7 @@ namespace Android.Content
 		{
 			switch (name)
 			{
+				case ConnectivityService: return new Android.Net.ConnectivityManager();
 				case InputMethodService: return new Android.Views.InputMethods.InputMethodManager();
 				case LayoutInflaterService: return new Android.Views.LayoutInflater(this);
 				case LocationService: return Android.Locations.LocationManager.Instance;

@@ -46,7 +46,7 @@ namespace Com.Lorlemex.Rplusm.App
 				}
 				else
 				{
-					if (buttonType == MessageBoxButton.OKCANCEL)
+					if (buttonType == MessageBoxButton.OKCancel)
 					{
 						// OKCANCEL always opens a text-entry dialog, even when ee is null.
 						button1 = OK;
@@ -57,7 +57,7 @@ namespace Com.Lorlemex.Rplusm.App
 					{
 						// Any other button type falls through to a confirm dialog with whatever
 						// labels the last call left in button1 and button2.
-						if (buttonType == MessageBoxButton.YESNO || buttonType == MessageBoxButton.YESNOONELINE)
+						if (buttonType == MessageBoxButton.YesNo || buttonType == MessageBoxButton.YESNOONELINE)
 						{
 							button1 = YES;
 							button2 = NO;
@@ -265,6 +265,6 @@ namespace Com.Lorlemex.Rplusm.App
 		protected static string button1 = OK;
         protected static string button2 = CANCEL;
 		protected static bool IsDisplayed=false;
-        protected static FMProMobileLibrairie.MessageBoxResult result = FMProMobileLibrairie.MessageBoxResult.Cancel;
+        protected static MessageBoxResult result = MessageBoxResult.Cancel;
     }
 }

@@ -16,7 +16,7 @@ namespace FMProXml.fmx201701
 		public static string fmx {
 			get {
 				string fname = Config.sampleFilename;
-				string sdcard = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
+				string sdcard = System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments);
 				string dbpath = System.IO.Path.Combine(sdcard, fname);
 				Log.Info ("sample fmx file: "+dbpath);				
 				if(System.IO.File.Exists(dbpath))

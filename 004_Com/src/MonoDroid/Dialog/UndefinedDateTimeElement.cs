@@ -222,8 +222,8 @@ namespace MonoDroid.Dialog
         /// </summary>
         public DateTime DateValue
         {
-            get { return base.DateValue.ToUnspecifiedTime(); }
-            set { base.DateValue = value.ToUnspecifiedTime(); }
+            get { return FMPRODateTime.ToUnspecifiedTime(base.DateValue); }
+            set { base.DateValue = FMPRODateTime.ToUnspecifiedTime(value); }
         }
 
         Section IUndefinedDateTimeElement<DateTimeElement, PortableViewController, Section>.GetSection()

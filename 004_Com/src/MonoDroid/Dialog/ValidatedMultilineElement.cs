@@ -231,7 +231,7 @@ namespace MonoDroid.Dialog
 
                         if (ShowMessage)
                         {
-							Com.Lorlemex.Rplusm.App.MessageBox.Show(FMProMobileLibrairie.strings.Get("StringValueMandatoryError"), FMProMobileLibrairie.strings.Get("Warning"), MessageBoxButton.Ok );
+							Com.Lorlemex.Rplusm.App.MessageBox.Show(FMProMobileLibrairie.strings.Get("StringValueMandatoryError"), FMProMobileLibrairie.strings.Get("Warning"), MessageBoxButton.OK );
                         }
 						base.Value = original;
                     }
@@ -245,7 +245,7 @@ namespace MonoDroid.Dialog
 
                             if (ShowMessage)
                             {	
-								Com.Lorlemex.Rplusm.App.MessageBox.Show(String.Format(FMProMobileLibrairie.strings.Get("StringValueError"), mins, maxs), FMProMobileLibrairie.strings.Get("Warning"), MessageBoxButton.Ok );
+								Com.Lorlemex.Rplusm.App.MessageBox.Show(String.Format(FMProMobileLibrairie.strings.Get("StringValueError"), mins, maxs), FMProMobileLibrairie.strings.Get("Warning"), MessageBoxButton.OK );
                             }
                             if (base.Value.Length > maxs)
 							{

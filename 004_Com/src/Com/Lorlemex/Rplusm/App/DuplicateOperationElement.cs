@@ -25,9 +25,23 @@ namespace Com.Lorlemex.Rplusm.App
         public DuplicateOperationElement () : base (strings.Get ("DuplicateOperation")) {
         	createOnSelected = r => { 
         		BuildTable();
-				myViewController.LaunchActivity(this, Caption) ;
+				myViewController.LaunchActivity(this, Caption, false) ;
                 return null;
             };
+        }
+
+        /// <summary>
+        /// Adds a copy of o, as a new record, to the operations of field l in the latest crop year.
+        /// </summary>
+        public void DuplicateOperation(Level2Land l, Operation o)
+        {
+            Operation copy = Clone.DeepClone(o);
+            copy.RowID = Guid.NewGuid().ToString();
+            copy.insert = true;
+            copy.insertSpecified = true;
+            Field f = Settings.currentFarm.CropYears.First(cy => cy.Year == Settings.latestCropYear).Fields.First(fi => fi.Level2LandAndCropYearNameRef == l.Level2LandNameKey);
+            f.Operations = (f.Operations ?? new Operation[0]).Concat(new[] { copy }).ToArray();
+            Settings.Save_commun(null, null);
         }
 
         // deep clone of an object through serialization

@@ -32,14 +32,14 @@ namespace Com.Lorlemex.Rplusm.App
 			// case.
 			base.GetRootElement().type = RootElementType.Main;
 			((RootElementAndroid)base.GetRootElement()).createOnSelected = delegate {
-                base.BuildTable();
+                base.BuildTable(null);
 				
 				// Nouveau() and BuildTableDelete() are evaluated on each selection; the inline
 				// delegate rebuilds the table and returns the same root for reloading.
 				this.myViewController.LaunchActivity(base.GetRootElement(), ""
 				                                     ,false, typeMenu.CreationDeletionValidation,
 				                                     base.Nouveau(),
-				                                     delegate { base.BuildTable(); return base.GetRootElement(); },
+				                                     delegate { base.BuildTable(null); return base.GetRootElement(); },
 				                                     null, null,
 				                                     base.BuildTableDelete()
 				                                     , null

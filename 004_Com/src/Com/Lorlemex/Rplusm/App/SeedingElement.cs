@@ -15,7 +15,7 @@ using Int = System.Int32;
 using View = Android.Views.View;
 
 using BaseElement = MonoDroid.Dialog.Element;
-using Section = MonoDroid.Dialog.MultilineSectionAndroid;
+using Section = MonoDroid.Dialog.Section;
 
 using PortableViewController = Com.Lorlemex.Rplusm.App.PortableViewController;
 using Entry = MonoDroid.Dialog.StringElementAndroid;
@@ -40,7 +40,7 @@ namespace Com.Lorlemex.Rplusm.App
 	/// to a MonoDroid.Dialog element type, so their order must match the base class's parameter
 	/// list.
 	/// </summary>
-	public class SeedingElement : PortableSeedingElement<RootElement, BaseElement, View, Section, PortableViewController, Entry, Attach, Type, Radio, Numeric, Date, RootElement, RadioGroup, Edit, Button, Msg, SeedElement, Check, Section>, ISeedingElement<RootElement, PortableViewController>
+	public class SeedingElement : PortableSeedingElement<RootElement, BaseElement, View, Section, PortableViewController, Entry, Attach, Type, Radio, Numeric, Date, RootElement, RadioGroup, Edit, Button, Msg, SeedElement, Check, MonoDroid.Dialog.MultilineSectionAndroid>, ISeedingElement<RootElement, PortableViewController>
 	{
 		public SeedingElement (Seeding se, Operation parent) : base (se, parent)
 		{

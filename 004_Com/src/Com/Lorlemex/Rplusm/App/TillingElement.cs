@@ -10,7 +10,7 @@ using Int = System.Int32;
 using View = Android.Views.View;
 
 using BaseElement = MonoDroid.Dialog.Element;
-using Section = MonoDroid.Dialog.MultilineSectionAndroid;
+using Section = MonoDroid.Dialog.Section;
 
 using PortableViewController = Com.Lorlemex.Rplusm.App.PortableViewController;
 using Entry = MonoDroid.Dialog.StringElementAndroid;
@@ -30,7 +30,7 @@ namespace Com.Lorlemex.Rplusm.App
     /// Android binding of the portable tilling editor. The generic arguments must follow the base
     /// class's parameter order.
     /// </summary>
-    public class TillingElement : PortableTillingElement<RootElement, BaseElement, View, Section, PortableViewController, Entry, Type, Edit, Numeric, RootElement, RadioGroup, Radio, Section, Button>, ITillingElement<RootElement, PortableViewController>
+    public class TillingElement : PortableTillingElement<RootElement, BaseElement, View, Section, PortableViewController, Entry, Type, Edit, Numeric, RootElement, RadioGroup, Radio, MonoDroid.Dialog.MultilineSectionAndroid, Button>, ITillingElement<RootElement, PortableViewController>
 	{
 		public TillingElement(FMProXml.fmx201701.Tilling fe, FMProXml.fmx201701.Operation parent) : base(fe, parent)
 		{

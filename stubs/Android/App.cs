@@ -50,7 +50,7 @@ namespace Android.App
 		string title;
 
 		public Intent Intent { get; set; }
-		public bool IsFinishing { get; private set; }
+		public bool IsFinishing { get; internal set; }
 		public Window Window { get { return window; } }
 		public ActionBar ActionBar { get { return actionBar; } }
 		public IWindowManager WindowManager { get { return WindowManagerImpl.Instance; } }
@@ -110,6 +110,11 @@ namespace Android.App
 			OnResume();
 			State = Lifecycle.Resumed;
 			StateChanged();
+			if (window.Focus == null)
+			{
+				var first = window.Decor.Descendants().FirstOrDefault(v => v.Focusable && v.Enabled && v.Visibility == ViewStates.Visible);
+				if (first != null) window.SetFocus(first);
+			}
 		}
 
 		internal void PerformPause()

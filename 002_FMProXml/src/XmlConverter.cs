@@ -28,6 +28,26 @@ namespace FMProXml
             {
                 switch (version)
                 {
+                    case 201302:
+                        fmp = fmx201303.FieldManagerPRO.ConvertFrom(Read<fmx201302.FieldManagerPRO>(xml, fmp));
+                        version = 201303;
+                        break;
+                    case 201303:
+                        fmp = fmx201401.FieldManagerPRO.ConvertFrom(Read<fmx201303.FieldManagerPRO>(xml, fmp));
+                        version = 201401;
+                        break;
+                    case 201401:
+                        fmp = fmx201402.FieldManagerPRO.ConvertFrom(Read<fmx201401.FieldManagerPRO>(xml, fmp));
+                        version = 201402;
+                        break;
+                    case 201402:
+                        fmp = fmx201403.FieldManagerPRO.ConvertFrom(Read<fmx201402.FieldManagerPRO>(xml, fmp));
+                        version = 201403;
+                        break;
+                    case 201403:
+                        fmp = fmx201501.FieldManagerPRO.ConvertFrom(Read<fmx201403.FieldManagerPRO>(xml, fmp));
+                        version = 201501;
+                        break;
                     default:
                         throw new NotSupportedException("The farm file version " + version + " cannot be read.");
                 }
@@ -36,7 +56,7 @@ namespace FMProXml
         }
 
         /// <summary>
-        /// The 2013-03 stamp is a date (YYYYMMDD); later ones are YYYYMM.
+        /// The 2013 stamps are dates (YYYYMMDD); later ones are YYYYMM.
         /// </summary>
         public static int GetVersion(string xml)
         {

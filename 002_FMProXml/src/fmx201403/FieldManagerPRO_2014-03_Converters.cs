@@ -259,7 +259,7 @@ namespace FMProXml.fmx201403
 			Inputs			objBadInputs = new Inputs();
 			objRet.Version			= objOld.Version.Convert();
 			objRet.BusinessInfo     = objOld.BusinessInfo.Convert();
-			objRet.Preferences      = null;
+			objRet.Preferences      = objOld.Preferences.Convert();
 			objRet.Setup            = objOld.Setup.Convert(objBadInputs);
 			objRet.CropYears        = objOld.CropYears.EmptyIfNull().Select(x => x.Convert(objBadInputs)).ToArray();
 			objRet.timestamp        = objOld.timestamp;

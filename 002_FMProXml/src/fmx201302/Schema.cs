@@ -1087,7 +1087,6 @@ namespace FMProXml.fmx201302 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(CropSharedOwnershipType))]
     public partial class OwnershipType {
         
         /// <remarks/>
@@ -1248,7 +1247,6 @@ namespace FMProXml.fmx201302 {
         public AnyVolume Unit2;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlTextAttribute()]
         public decimal Value;
     }
 
@@ -1737,10 +1735,6 @@ namespace FMProXml.fmx201302 {
         public OwnershipType Item;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool TotalAreaSpecified;
-        
-        /// <remarks/>
         public AnyArea TotalAreaUnit;
         
         /// <remarks/>
@@ -1748,7 +1742,11 @@ namespace FMProXml.fmx201302 {
         public ItemChoiceType4 ItemElementName;
         
         /// <remarks/>
-        public decimal? TotalArea;
+        public decimal TotalArea;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool TotalAreaSpecified;
     }
 
     /// <remarks/>
@@ -1841,10 +1839,6 @@ namespace FMProXml.fmx201302 {
         public Level2LandLevel2LandAndCropYearLandAllocation[] LandAllocation;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool TotalAreaSpecified;
-        
-        /// <remarks/>
         public AnyArea TotalAreaUnit;
         
         /// <remarks/>
@@ -1852,7 +1846,11 @@ namespace FMProXml.fmx201302 {
         public ItemChoiceType5 ItemElementName;
         
         /// <remarks/>
-        public decimal? TotalArea;
+        public decimal TotalArea;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool TotalAreaSpecified;
     }
 
     /// <remarks/>
@@ -2088,9 +2086,18 @@ namespace FMProXml.fmx201302 {
         public GISOverlay GISOverlayData;
         
         /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("CropNameRef", typeof(string))]
+        [System.Xml.Serialization.XmlElementAttribute("CropNameAndVarietyRef", typeof(CropNameAndVarietyType))]
         public object Item;
         
         /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("Seeding", typeof(Seeding))]
+        [System.Xml.Serialization.XmlElementAttribute("Fertilizing", typeof(Fertilizing))]
+        [System.Xml.Serialization.XmlElementAttribute("ManureSpreading", typeof(ManureSpreading))]
+        [System.Xml.Serialization.XmlElementAttribute("PestControl", typeof(PestControl))]
+        [System.Xml.Serialization.XmlElementAttribute("Irrigating", typeof(Irrigating))]
+        [System.Xml.Serialization.XmlElementAttribute("Tilling", typeof(Tilling))]
+        [System.Xml.Serialization.XmlElementAttribute("OtherOperation", typeof(OtherOperation))]
         public object[] Items;
         
         /// <remarks/>
@@ -2686,6 +2693,8 @@ namespace FMProXml.fmx201302 {
     public partial class Seeding {
         
         /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("Transplanted", typeof(bool))]
+        [System.Xml.Serialization.XmlElementAttribute("TransplantedFromRef", typeof(string))]
         public object Item;
         
         /// <remarks/>
@@ -2847,6 +2856,8 @@ namespace FMProXml.fmx201302 {
         public string CertificationNumber;
         
         /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("SeedNameRef", typeof(string))]
+        [System.Xml.Serialization.XmlElementAttribute("SeedNameAndVarietyRef", typeof(SeedNameAndVarietyType))]
         public object Item;
         
         /// <remarks/>

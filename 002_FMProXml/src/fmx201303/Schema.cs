@@ -584,7 +584,6 @@ namespace FMProXml.fmx201303 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(CropSharedOwnershipType))]
     public partial class OwnershipType {
         
         /// <remarks/>
@@ -745,7 +744,6 @@ namespace FMProXml.fmx201303 {
         public AnyVolume Unit2;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlTextAttribute()]
         public decimal Value;
     }
 
@@ -1246,10 +1244,6 @@ namespace FMProXml.fmx201303 {
         public OwnershipType Item;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool TotalAreaSpecified;
-        
-        /// <remarks/>
         public AnyArea TotalAreaUnit;
         
         /// <remarks/>
@@ -1257,7 +1251,11 @@ namespace FMProXml.fmx201303 {
         public ItemChoiceType4 ItemElementName;
         
         /// <remarks/>
-        public decimal? TotalArea;
+        public decimal TotalArea;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool TotalAreaSpecified;
     }
 
     /// <remarks/>
@@ -1350,10 +1348,6 @@ namespace FMProXml.fmx201303 {
         public Level2LandLevel2LandAndCropYearLandAllocation[] LandAllocation;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool TotalAreaSpecified;
-        
-        /// <remarks/>
         public AnyArea TotalAreaUnit;
         
         /// <remarks/>
@@ -1361,7 +1355,11 @@ namespace FMProXml.fmx201303 {
         public ItemChoiceType5 ItemElementName;
         
         /// <remarks/>
-        public decimal? TotalArea;
+        public decimal TotalArea;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool TotalAreaSpecified;
     }
 
     /// <remarks/>
@@ -1597,9 +1595,18 @@ namespace FMProXml.fmx201303 {
         public GISOverlay GISOverlayData;
         
         /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("CropNameRef", typeof(string))]
+        [System.Xml.Serialization.XmlElementAttribute("CropNameAndVarietyRef", typeof(CropNameAndVarietyType))]
         public object Item;
         
         /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("Seeding", typeof(Seeding))]
+        [System.Xml.Serialization.XmlElementAttribute("Fertilizing", typeof(Fertilizing))]
+        [System.Xml.Serialization.XmlElementAttribute("ManureSpreading", typeof(ManureSpreading))]
+        [System.Xml.Serialization.XmlElementAttribute("PestControl", typeof(PestControl))]
+        [System.Xml.Serialization.XmlElementAttribute("Irrigating", typeof(Irrigating))]
+        [System.Xml.Serialization.XmlElementAttribute("Tilling", typeof(Tilling))]
+        [System.Xml.Serialization.XmlElementAttribute("OtherOperation", typeof(OtherOperation))]
         public object[] Items;
         
         /// <remarks/>
@@ -2390,6 +2397,8 @@ namespace FMProXml.fmx201303 {
     public partial class Seeding {
         
         /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("Transplanted", typeof(bool))]
+        [System.Xml.Serialization.XmlElementAttribute("TransplantedFromRef", typeof(string))]
         public object Item;
         
         /// <remarks/>
@@ -2551,6 +2560,8 @@ namespace FMProXml.fmx201303 {
         public string CertificationNumber;
         
         /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("SeedNameRef", typeof(string))]
+        [System.Xml.Serialization.XmlElementAttribute("SeedNameAndVarietyRef", typeof(SeedNameAndVarietyType))]
         public object Item;
         
         /// <remarks/>
@@ -2672,6 +2683,8 @@ namespace FMProXml.fmx201303 {
         public decimal Amount;
         
         /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("CropNameRef", typeof(string))]
+        [System.Xml.Serialization.XmlElementAttribute("CropNameAndVarietyRef", typeof(CropNameAndVarietyType))]
         public object Item;
     }
 

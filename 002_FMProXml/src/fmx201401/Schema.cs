@@ -207,7 +207,6 @@ namespace FMProXml.fmx201401 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(AreaCustom))]
     [System.Xml.Serialization.XmlRootAttribute("AreaUnit", Namespace="", IsNullable=false)]
     public partial class AreaType : UnitType {
     }
@@ -245,7 +244,6 @@ namespace FMProXml.fmx201401 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(DistanceCustom))]
     [System.Xml.Serialization.XmlRootAttribute("DistanceUnit", Namespace="", IsNullable=false)]
     public partial class DistanceType : UnitType {
     }
@@ -283,7 +281,6 @@ namespace FMProXml.fmx201401 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(PressureCustom))]
     [System.Xml.Serialization.XmlRootAttribute("PressureUnit", Namespace="", IsNullable=false)]
     public partial class PressureType : UnitType {
     }
@@ -321,7 +318,6 @@ namespace FMProXml.fmx201401 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(SpeedCustom))]
     [System.Xml.Serialization.XmlRootAttribute("SpeedUnit", Namespace="", IsNullable=false)]
     public partial class SpeedType : UnitType {
     }
@@ -359,7 +355,6 @@ namespace FMProXml.fmx201401 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(TemperatureCustom))]
     [System.Xml.Serialization.XmlRootAttribute("TemperatureUnit", Namespace="", IsNullable=false)]
     public partial class TemperatureType : UnitType {
     }
@@ -385,7 +380,6 @@ namespace FMProXml.fmx201401 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(TimeCustom))]
     [System.Xml.Serialization.XmlRootAttribute("TimeUnit", Namespace="", IsNullable=false)]
     public partial class TimeType : UnitType {
     }
@@ -423,7 +417,6 @@ namespace FMProXml.fmx201401 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(VolumeCustom))]
     [System.Xml.Serialization.XmlRootAttribute("VolumeUnit", Namespace="", IsNullable=false)]
     public partial class VolumeType : UnitType {
     }
@@ -461,7 +454,6 @@ namespace FMProXml.fmx201401 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(WeightCustom))]
     [System.Xml.Serialization.XmlRootAttribute("WeightUnit", Namespace="", IsNullable=false)]
     public partial class WeightType : UnitType {
     }
@@ -670,7 +662,6 @@ namespace FMProXml.fmx201401 {
         public AnyVolume Unit2;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlTextAttribute()]
         public decimal Value;
     }
 

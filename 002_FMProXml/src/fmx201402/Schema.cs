@@ -178,7 +178,6 @@ namespace FMProXml.fmx201402 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(AreaCustom))]
     [System.Xml.Serialization.XmlRootAttribute("AreaUnit", Namespace="", IsNullable=false)]
     public partial class AreaType : UnitType {
     }
@@ -216,7 +215,6 @@ namespace FMProXml.fmx201402 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(DistanceCustom))]
     [System.Xml.Serialization.XmlRootAttribute("DistanceUnit", Namespace="", IsNullable=false)]
     public partial class DistanceType : UnitType {
     }
@@ -254,7 +252,6 @@ namespace FMProXml.fmx201402 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(PressureCustom))]
     [System.Xml.Serialization.XmlRootAttribute("PressureUnit", Namespace="", IsNullable=false)]
     public partial class PressureType : UnitType {
     }
@@ -292,7 +289,6 @@ namespace FMProXml.fmx201402 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(SpeedCustom))]
     [System.Xml.Serialization.XmlRootAttribute("SpeedUnit", Namespace="", IsNullable=false)]
     public partial class SpeedType : UnitType {
     }
@@ -330,7 +326,6 @@ namespace FMProXml.fmx201402 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(TemperatureCustom))]
     [System.Xml.Serialization.XmlRootAttribute("TemperatureUnit", Namespace="", IsNullable=false)]
     public partial class TemperatureType : UnitType {
     }
@@ -368,7 +363,6 @@ namespace FMProXml.fmx201402 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(TimeCustom))]
     [System.Xml.Serialization.XmlRootAttribute("TimeUnit", Namespace="", IsNullable=false)]
     public partial class TimeType : UnitType {
     }
@@ -406,7 +400,6 @@ namespace FMProXml.fmx201402 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(VolumeCustom))]
     [System.Xml.Serialization.XmlRootAttribute("VolumeUnit", Namespace="", IsNullable=false)]
     public partial class VolumeType : UnitType {
     }
@@ -444,7 +437,6 @@ namespace FMProXml.fmx201402 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(WeightCustom))]
     [System.Xml.Serialization.XmlRootAttribute("WeightUnit", Namespace="", IsNullable=false)]
     public partial class WeightType : UnitType {
     }
@@ -683,7 +675,6 @@ namespace FMProXml.fmx201402 {
         public AnyVolume Unit2;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlTextAttribute()]
         public decimal Value;
     }
 
@@ -1183,11 +1174,6 @@ namespace FMProXml.fmx201402 {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class InventoryUnitType : AnyWeightOrVolume {
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute("WeightAbbrev", typeof(WeightAbbreviation))]
-        [System.Xml.Serialization.XmlElementAttribute("VolumeAbbrev", typeof(VolumeAbbreviation))]
-        public AbbreviationType Item;
     }
 
     /// <remarks/>

@@ -241,7 +241,6 @@ namespace FMProXml.fmx201403 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(AreaCustom))]
     [System.Xml.Serialization.XmlRootAttribute("AreaUnit", Namespace="", IsNullable=false)]
     public partial class AreaType : UnitType {
     }
@@ -279,7 +278,6 @@ namespace FMProXml.fmx201403 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(DistanceCustom))]
     [System.Xml.Serialization.XmlRootAttribute("DistanceUnit", Namespace="", IsNullable=false)]
     public partial class DistanceType : UnitType {
     }
@@ -317,7 +315,6 @@ namespace FMProXml.fmx201403 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(PressureCustom))]
     [System.Xml.Serialization.XmlRootAttribute("PressureUnit", Namespace="", IsNullable=false)]
     public partial class PressureType : UnitType {
     }
@@ -355,7 +352,6 @@ namespace FMProXml.fmx201403 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(SpeedCustom))]
     [System.Xml.Serialization.XmlRootAttribute("SpeedUnit", Namespace="", IsNullable=false)]
     public partial class SpeedType : UnitType {
     }
@@ -393,7 +389,6 @@ namespace FMProXml.fmx201403 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(TemperatureCustom))]
     [System.Xml.Serialization.XmlRootAttribute("TemperatureUnit", Namespace="", IsNullable=false)]
     public partial class TemperatureType : UnitType {
     }
@@ -403,7 +398,6 @@ namespace FMProXml.fmx201403 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(TimeCustom))]
     [System.Xml.Serialization.XmlRootAttribute("TimeUnit", Namespace="", IsNullable=false)]
     public partial class TimeType : UnitType {
     }
@@ -441,7 +435,6 @@ namespace FMProXml.fmx201403 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(VolumeCustom))]
     [System.Xml.Serialization.XmlRootAttribute("VolumeUnit", Namespace="", IsNullable=false)]
     public partial class VolumeType : UnitType {
     }
@@ -479,7 +472,6 @@ namespace FMProXml.fmx201403 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(WeightCustom))]
     [System.Xml.Serialization.XmlRootAttribute("WeightUnit", Namespace="", IsNullable=false)]
     public partial class WeightType : UnitType {
     }
@@ -712,7 +704,6 @@ namespace FMProXml.fmx201403 {
         public AnyVolume Unit2;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlTextAttribute()]
         public decimal Value;
     }
 
@@ -1160,11 +1151,6 @@ namespace FMProXml.fmx201403 {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class InventoryUnitType : AnyWeightOrVolume {
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute("WeightAbbrev", typeof(WeightAbbreviation))]
-        [System.Xml.Serialization.XmlElementAttribute("VolumeAbbrev", typeof(VolumeAbbreviation))]
-        public AbbreviationType Item;
     }
 
     /// <remarks/>

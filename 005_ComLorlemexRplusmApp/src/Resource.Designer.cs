@@ -959,6 +959,9 @@ namespace Com.Lorlemex.Rplusm.App {
 			// aapt resource value: 0x7f02006f
 			public const int action_menu = 2130837615;
 			
+			// aapt resource value: 0x7f0200be
+			public const int AddSml_32x32 = 2130837694;
+			
 			// aapt resource value: 0x7f020070
 			public const int background_brun_fcc = 2130837616;
 			
@@ -1019,6 +1022,12 @@ namespace Com.Lorlemex.Rplusm.App {
 			// aapt resource value: 0x7f020083
 			public const int camera_86_2x = 2130837635;
 			
+			// aapt resource value: 0x7f0200bf
+			public const int cameraSml = 2130837695;
+			
+			// aapt resource value: 0x7f0200c0
+			public const int center = 2130837696;
+			
 			// aapt resource value: 0x7f020084
 			public const int cloud_56 = 2130837636;
 			
@@ -1040,11 +1049,20 @@ namespace Com.Lorlemex.Rplusm.App {
 			// aapt resource value: 0x7f02008a
 			public const int dialog_expander_ic_minimizede = 2130837642;
 			
+			// aapt resource value: 0x7f0200c1
+			public const int drawer_shadow = 2130837697;
+			
 			// aapt resource value: 0x7f02008b
 			public const int drawer_shadow_dark = 2130837643;
 			
 			// aapt resource value: 0x7f02008c
 			public const int drawer_shadow_light = 2130837644;
+			
+			// aapt resource value: 0x7f0200c3
+			public const int duppliquer_inactifSml = 2130837699;
+			
+			// aapt resource value: 0x7f0200c2
+			public const int duppliquerSml = 2130837698;
 			
 			// aapt resource value: 0x7f02008d
 			public const int fac320 = 2130837645;
@@ -1054,6 +1072,9 @@ namespace Com.Lorlemex.Rplusm.App {
 			
 			// aapt resource value: 0x7f02008f
 			public const int fac960 = 2130837647;
+			
+			// aapt resource value: 0x7f0200c4
+			public const int farmfieldicon = 2130837700;
 			
 			// aapt resource value: 0x7f020090
 			public const int fields = 2130837648;
@@ -1107,7 +1128,10 @@ namespace Com.Lorlemex.Rplusm.App {
 			public const int green_circle = 2130837663;
 			
 			// aapt resource value: 0x7f0200a0
-			public const int harvests = 2130837664;
+			public const int harvestsicon = 2130837664;
+			
+			// aapt resource value: 0x7f0200c5
+			public const int helpicon = 2130837701;
 			
 			// aapt resource value: 0x7f0200a1
 			public const int ic_search = 2130837665;
@@ -1115,26 +1139,50 @@ namespace Com.Lorlemex.Rplusm.App {
 			// aapt resource value: 0x7f0200a2
 			public const int icon = 2130837666;
 			
+			// aapt resource value: 0x7f0200c6
+			public const int iconadd = 2130837702;
+			
+			// aapt resource value: 0x7f0200c7
+			public const int icondelete = 2130837703;
+			
+			// aapt resource value: 0x7f0200c8
+			public const int iconsave = 2130837704;
+			
 			// aapt resource value: 0x7f0200a3
 			public const int info_42 = 2130837667;
 			
+			// aapt resource value: 0x7f0200c9
+			public const int inner_radius = 2130837705;
+			
 			// aapt resource value: 0x7f0200a4
-			public const int inputs = 2130837668;
+			public const int inputsicon = 2130837668;
 			
 			// aapt resource value: 0x7f0200a5
 			public const int layers = 2130837669;
 			
+			// aapt resource value: 0x7f0200ca
+			public const int localisation = 2130837706;
+			
 			// aapt resource value: 0x7f0200a6
 			public const int location_place = 2130837670;
+			
+			// aapt resource value: 0x7f0200cb
+			public const int menu_icon = 2130837707;
 			
 			// aapt resource value: 0x7f0200a7
 			public const int observations = 2130837671;
 			
 			// aapt resource value: 0x7f0200a8
-			public const int operations = 2130837672;
+			public const int operationsicon = 2130837672;
+			
+			// aapt resource value: 0x7f0200cc
+			public const int otherobservationicon = 2130837708;
 			
 			// aapt resource value: 0x7f0200a9
 			public const int pencil = 2130837673;
+			
+			// aapt resource value: 0x7f0200cd
+			public const int pestobservationicon = 2130837709;
 			
 			// aapt resource value: 0x7f0200aa
 			public const int photos_42 = 2130837674;
@@ -1163,11 +1211,56 @@ namespace Com.Lorlemex.Rplusm.App {
 			// aapt resource value: 0x7f0200b2
 			public const int red_circle = 2130837682;
 			
+			// aapt resource value: 0x7f0200ce
+			public const int salesicon = 2130837710;
+			
+			// aapt resource value: 0x7f0200cf
+			public const int sampleimage = 2130837711;
+			
+			// aapt resource value: 0x7f0200d0
+			public const int sampling = 2130837712;
+			
 			// aapt resource value: 0x7f0200bd
 			public const int selected = 2130837693;
 			
 			// aapt resource value: 0x7f0200b3
 			public const int settings = 2130837683;
+			
+			// aapt resource value: 0x7f0200d1
+			public const int silo0 = 2130837713;
+			
+			// aapt resource value: 0x7f0200dc
+			public const int silo100 = 2130837724;
+			
+			// aapt resource value: 0x7f0200d3
+			public const int silo15 = 2130837715;
+			
+			// aapt resource value: 0x7f0200d4
+			public const int silo25 = 2130837716;
+			
+			// aapt resource value: 0x7f0200d5
+			public const int silo35 = 2130837717;
+			
+			// aapt resource value: 0x7f0200d6
+			public const int silo45 = 2130837718;
+			
+			// aapt resource value: 0x7f0200d2
+			public const int silo5 = 2130837714;
+			
+			// aapt resource value: 0x7f0200d7
+			public const int silo55 = 2130837719;
+			
+			// aapt resource value: 0x7f0200d8
+			public const int silo65 = 2130837720;
+			
+			// aapt resource value: 0x7f0200d9
+			public const int silo75 = 2130837721;
+			
+			// aapt resource value: 0x7f0200da
+			public const int silo85 = 2130837722;
+			
+			// aapt resource value: 0x7f0200db
+			public const int silo95 = 2130837723;
 			
 			// aapt resource value: 0x7f0200b4
 			public const int silo_bleu = 2130837684;
@@ -1175,8 +1268,26 @@ namespace Com.Lorlemex.Rplusm.App {
 			// aapt resource value: 0x7f0200b5
 			public const int silo_overlay = 2130837685;
 			
+			// aapt resource value: 0x7f0200dd
+			public const int siloempty0 = 2130837725;
+			
+			// aapt resource value: 0x7f0200de
+			public const int siloempty20 = 2130837726;
+			
+			// aapt resource value: 0x7f0200df
+			public const int siloempty25 = 2130837727;
+			
+			// aapt resource value: 0x7f0200e0
+			public const int soilobservationicon = 2130837728;
+			
 			// aapt resource value: 0x7f0200b6
 			public const int splash = 2130837686;
+			
+			// aapt resource value: 0x7f0200e1
+			public const int storageicon = 2130837729;
+			
+			// aapt resource value: 0x7f0200e2
+			public const int suppressionsml_32x32 = 2130837730;
 			
 			// aapt resource value: 0x7f0200b7
 			public const int trash2_218 = 2130837687;
@@ -1186,6 +1297,12 @@ namespace Com.Lorlemex.Rplusm.App {
 			
 			// aapt resource value: 0x7f0200b9
 			public const int weather_25 = 2130837689;
+			
+			// aapt resource value: 0x7f0200e3
+			public const int weatherobservationicon = 2130837731;
+			
+			// aapt resource value: 0x7f0200e4
+			public const int world = 2130837732;
 			
 			// aapt resource value: 0x7f0200ba
 			public const int yellow_circle = 2130837690;
@@ -1320,8 +1437,11 @@ namespace Com.Lorlemex.Rplusm.App {
 			// aapt resource value: 0x7f0a0001
 			public const int abs__up = 2131361793;
 			
+			// aapt resource value: 0x7f0a0073
+			public const int action_bar_title = 2131361907;
+			
 			// aapt resource value: 0x7f0a0070
-			public const int alertButton = 2131361904;
+			public const int MessageBoxAlert1_button = 2131361904;
 			
 			// aapt resource value: 0x7f0a0055
 			public const int btnReset = 2131361877;
@@ -1333,7 +1453,7 @@ namespace Com.Lorlemex.Rplusm.App {
 			public const int cancelPositionButton = 2131361880;
 			
 			// aapt resource value: 0x7f0a006f
-			public const int compassButton = 2131361903;
+			public const int Compassbutton = 2131361903;
 			
 			// aapt resource value: 0x7f0a004e
 			public const int content_frame = 2131361870;
@@ -1405,13 +1525,13 @@ namespace Com.Lorlemex.Rplusm.App {
 			public const int edit_query = 2131361835;
 			
 			// aapt resource value: 0x7f0a0069
-			public const int emailButton = 2131361897;
+			public const int SendButton = 2131361897;
 			
 			// aapt resource value: 0x7f0a006e
-			public const int fileButton = 2131361902;
+			public const int Filebutton = 2131361902;
 			
 			// aapt resource value: 0x7f0a006c
-			public const int geolocButton = 2131361900;
+			public const int Geolocbutton = 2131361900;
 			
 			// aapt resource value: 0x7f0a0057
 			public const int getPositionButton = 2131361879;
@@ -1477,16 +1597,16 @@ namespace Com.Lorlemex.Rplusm.App {
 			public const int path = 2131361873;
 			
 			// aapt resource value: 0x7f0a006a
-			public const int phoneButton = 2131361898;
+			public const int CallButton = 2131361898;
 			
 			// aapt resource value: 0x7f0a0064
-			public const int pickPhotoButton = 2131361892;
+			public const int PickPhotoButton = 2131361892;
 			
 			// aapt resource value: 0x7f0a0065
-			public const int pickVideoButton = 2131361893;
+			public const int PickVideoButton = 2131361893;
 			
 			// aapt resource value: 0x7f0a0068
-			public const int playButton = 2131361896;
+			public const int PlayButton = 2131361896;
 			
 			// aapt resource value: 0x7f0a0009
 			public const int satellite = 2131361801;
@@ -1501,13 +1621,13 @@ namespace Com.Lorlemex.Rplusm.App {
 			public const int showTitle = 2131361810;
 			
 			// aapt resource value: 0x7f0a0066
-			public const int startButton = 2131361894;
+			public const int start = 2131361894;
 			
 			// aapt resource value: 0x7f0a0059
 			public const int status = 2131361881;
 			
 			// aapt resource value: 0x7f0a0067
-			public const int stopButton = 2131361895;
+			public const int stop = 2131361895;
 			
 			// aapt resource value: 0x7f0a0052
 			public const int stored = 2131361874;
@@ -1519,28 +1639,28 @@ namespace Com.Lorlemex.Rplusm.App {
 			public const int text = 2131361906;
 			
 			// aapt resource value: 0x7f0a0062
-			public const int takePhotoButton = 2131361890;
+			public const int TakePhotoButton = 2131361890;
 			
 			// aapt resource value: 0x7f0a0063
-			public const int takeVideoButton = 2131361891;
+			public const int TakeVideoButton = 2131361891;
 			
 			// aapt resource value: 0x7f0a000a
 			public const int terrain = 2131361802;
 			
 			// aapt resource value: 0x7f0a0071
-			public const int testButton = 2131361905;
+			public const int messagebox_button = 2131361905;
 			
 			// aapt resource value: 0x7f0a005d
 			public const int toggleListeningButton = 2131361885;
 			
 			// aapt resource value: 0x7f0a006d
-			public const int uiButton = 2131361901;
+			public const int Monodialogbutton = 2131361901;
 			
 			// aapt resource value: 0x7f0a0013
 			public const int useLogo = 2131361811;
 			
 			// aapt resource value: 0x7f0a006b
-			public const int vibButton = 2131361899;
+			public const int VibrateButton = 2131361899;
 			
 			// aapt resource value: 0x7f0a000b
 			public const int wrap_content = 2131361803;
@@ -1808,11 +1928,17 @@ namespace Com.Lorlemex.Rplusm.App {
 			// aapt resource value: 0x7f03004e
 			public const int dialog_validatedentryelement_fcc = 2130903118;
 			
+			// aapt resource value: 0x7f030059
+			public const int DrawerItem = 2130903129;
+			
 			// aapt resource value: 0x7f03004f
 			public const int fragment_browse = 2130903119;
 			
 			// aapt resource value: 0x7f030050
 			public const int item_menu = 2130903120;
+			
+			// aapt resource value: 0x7f03005a
+			public const int MainDrawer = 2130903130;
 			
 			// aapt resource value: 0x7f030051
 			public const int page_home_view = 2130903121;
@@ -1833,7 +1959,7 @@ namespace Com.Lorlemex.Rplusm.App {
 			public const int Testgeoloc = 2130903126;
 			
 			// aapt resource value: 0x7f030057
-			public const int Tests = 2130903127;
+			public const int tests = 2130903127;
 			
 			// aapt resource value: 0x7f030058
 			public const int text = 2130903128;
@@ -1849,7 +1975,7 @@ namespace Com.Lorlemex.Rplusm.App {
 		public class Raw {
 			
 			// aapt resource value: 0x7f040000
-			public const int test = 2130968576;
+			public const int Chimes = 2130968576;
 			
 			static Raw() {
 				Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -1963,6 +2089,12 @@ namespace Com.Lorlemex.Rplusm.App {
 			// aapt resource value: 0x7f05000d
 			public const int common_signin_button_text_long = 2131034125;
 			
+			// aapt resource value: 0x7f050022
+			public const int DrawerClosed = 2131034146;
+			
+			// aapt resource value: 0x7f050023
+			public const int DrawerOpen = 2131034147;
+			
 			static String() {
 				Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -1972,6 +2104,9 @@ namespace Com.Lorlemex.Rplusm.App {
 		}
 		
 		public class Style {
+			
+			// aapt resource value: 0x7f0b005d
+			public const int CustomAlert = 2131427421;
 			
 			// aapt resource value: 0x7f0b0036
 			public const int DialogWindowTitle_Sherlock = 2131427382;
@@ -2079,7 +2214,10 @@ namespace Com.Lorlemex.Rplusm.App {
 			public const int TextAppearance_Sherlock_Widget_TextView_SpinnerItem = 2131427398;
 			
 			// aapt resource value: 0x7f0b005a
-			public const int Theme_MyDialog = 2131427418;
+			public const int MyThemeDialog = 2131427418;
+			
+			// aapt resource value: 0x7f0b005e
+			public const int Theme_Dialog = 2131427422;
 			
 			// aapt resource value: 0x7f0b0052
 			public const int Theme_Sherlock = 2131427410;

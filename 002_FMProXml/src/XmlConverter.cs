@@ -48,6 +48,14 @@ namespace FMProXml
                         fmp = fmx201501.FieldManagerPRO.ConvertFrom(Read<fmx201403.FieldManagerPRO>(xml, fmp));
                         version = 201501;
                         break;
+                    case 201501:
+                        fmp = fmx201502.FieldManagerPRO.ConvertFrom(Read<fmx201501.FieldManagerPRO>(xml, fmp));
+                        version = 201502;
+                        break;
+                    case 201502:
+                        fmp = fmx201503.FieldManagerPRO.ConvertFrom(Read<fmx201502.FieldManagerPRO>(xml, fmp));
+                        version = 201503;
+                        break;
                     default:
                         throw new NotSupportedException("The farm file version " + version + " cannot be read.");
                 }

@@ -252,12 +252,12 @@ namespace FMProMobileLibrairie
         }
 
 
-        public rootelement GetRootElement()
+        public virtual rootelement GetRootElement()
         {
             return r;
         }
 
-        public portableviewcontroller myViewController
+        public virtual portableviewcontroller myViewController
         {
             get
             {

@@ -295,12 +295,12 @@ namespace FMProMobileLibrairie
             this.otherOperation = parent;
         }
 
-        public rootelement GetRootElement()
+        public virtual rootelement GetRootElement()
         {
             return r;
         }
 
-        public portableviewcontroller myViewController
+        public virtual portableviewcontroller myViewController
         {
             get
             {

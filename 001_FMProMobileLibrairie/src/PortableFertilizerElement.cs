@@ -293,7 +293,7 @@ namespace FMProMobileLibrairie
             mb = new messagebox();
         }
 
-        public rootelement GetRootElement()
+        public virtual rootelement GetRootElement()
         {
             return r;
         }
@@ -323,7 +323,7 @@ namespace FMProMobileLibrairie
 
         private UpdateAFertilizer WhenUpdateAFertilizer;
 
-        public portableviewcontroller myViewController
+        public virtual portableviewcontroller myViewController
         {
             get
             {

@@ -236,12 +236,12 @@ namespace FMProMobileLibrairie
 			observationpest = parent;
 		}
 
-		public rootelement GetRootElement()
+		public virtual rootelement GetRootElement()
 		{
 			return r;
 		}
 
-		public portableviewcontroller myViewController
+		public virtual portableviewcontroller myViewController
 		{ 
 			get
 			{ 

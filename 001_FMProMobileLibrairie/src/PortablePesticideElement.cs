@@ -329,12 +329,12 @@ namespace FMProMobileLibrairie
 		}
 
 
-		public rootelement GetRootElement()
+		public virtual rootelement GetRootElement()
 		{
 			return r;
 		}
 
-		public portableviewcontroller myViewController
+		public virtual portableviewcontroller myViewController
 		{ 
 			get
 			{ 

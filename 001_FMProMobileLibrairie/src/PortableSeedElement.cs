@@ -260,10 +260,10 @@ namespace FMProMobileLibrairie
         }
         
         // Getters Setters
-        public rootelement GetRootElement() {
+        public virtual rootelement GetRootElement() {
             return r;
         }
-        public portableviewcontroller myViewController
+        public virtual portableviewcontroller myViewController
         {
             get { return r.myViewController; }
             set { r.myViewController = value; }

@@ -9,6 +9,7 @@ using Xunit;
 
 namespace FMPro.Tests.Com
 {
+	[Collection("MessageBox")]
 	public class MessageBoxTests
 	{
 		readonly Activity activity = new Activity();

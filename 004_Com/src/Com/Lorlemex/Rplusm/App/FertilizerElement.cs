@@ -73,23 +73,6 @@ namespace Com.Lorlemex.Rplusm.App
 		}
 
 
-		/// <summary>
-		/// Explicit interface implementation that forwards to the base GetRootElement, letting
-		/// shared code reach the Android root element through the interface.
-		/// </summary>
-		RootElementAndroid IFertilizerElement<RootElementAndroid, UpdateAFertilizer, RemoveAFertilizer, PortableViewController>.GetRootElement()
-		{return GetRootElement();			}
-		/// <summary>
-		/// Gets or sets my view controller.
-		/// </summary>
-		/// <value>My view controller.</value>
-		PortableViewController IFertilizerElement<RootElementAndroid, UpdateAFertilizer, RemoveAFertilizer, PortableViewController>.myViewController
-		{
-			// Forwards to the base field so a controller set through the interface is the same one
-			// the selection callbacks use.
-			get { return base.myViewController; }
-			set { base.myViewController = value; }
-		}
 
 
 	}

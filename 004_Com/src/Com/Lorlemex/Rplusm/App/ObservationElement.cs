@@ -209,22 +209,7 @@ namespace Com.Lorlemex.Rplusm.App
 
         #region IPestElement<RootElementAndroid,PortablePestElement<...>,PortableViewController> Implementation
 
-        RootElementAndroid IPestElement<RootElementAndroid, PortablePestElement<RootElementAndroid, Element, View, Section, PortableViewController, StringElementAndroid, View, InputNameRefElement, RadioElement, ValidatedEntryElement, MessageBox, ButtonElement, RootElementAndroid>.UpdateAPest, PortablePestElement<RootElementAndroid, Element, View, Section, PortableViewController, StringElementAndroid, View, InputNameRefElement, RadioElement, ValidatedEntryElement, MessageBox, ButtonElement, RootElementAndroid>.RemoveAPest, PortableViewController>.GetRootElement()
-        {
- 	         return GetRootElement();
-        }
 
-        PortableViewController IPestElement<RootElementAndroid, PortablePestElement<RootElementAndroid, Element, View, Section, PortableViewController, StringElementAndroid, View, InputNameRefElement, RadioElement, ValidatedEntryElement, MessageBox, ButtonElement, RootElementAndroid>.UpdateAPest, PortablePestElement<RootElementAndroid, Element, View, Section, PortableViewController, StringElementAndroid, View, InputNameRefElement, RadioElement, ValidatedEntryElement, MessageBox, ButtonElement, RootElementAndroid>.RemoveAPest, PortableViewController>.myViewController
-        {
-            get
-            {
-                return myViewController;
-            }
-            set
-            {
-                myViewController = value;
-            }
-        }
 
 		#endregion
     }

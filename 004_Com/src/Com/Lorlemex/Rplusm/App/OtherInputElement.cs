@@ -64,32 +64,5 @@ namespace Com.Lorlemex.Rplusm.App
 			};
 		}
 		
-		/// <summary>
-		/// Explicit interface member that only forwards to the class's own GetRootElement, so
-		/// callers typed on the interface get the same root.
-		/// </summary>
-		RootElementAndroid IOtherInputElement<RootElementAndroid, POtherInputE<RootElementAndroid, Element, Android.Views.View, Section, PortableViewController, StringElementAndroid, 
-			InputNameRefElement, Android.Views.View, RadioElement, NumericElement, CalculatedStringElement, RootElementAndroid, RadioGroup, ButtonElement, MessageBox>.UpdateAOtherInput, 
-			POtherInputE<RootElementAndroid, Element, Android.Views.View, Section, PortableViewController, StringElementAndroid, InputNameRefElement, Android.Views.View, RadioElement, 
-			NumericElement, CalculatedStringElement, RootElementAndroid, RadioGroup, ButtonElement, MessageBox>.RemoveAOtherInput, PortableViewController>.GetRootElement ()
-		{
-			return GetRootElement();
-		}
-		
-		/// <summary>
-		/// Interface view of the public myViewController field. Setting either one sets the same
-		/// value.
-		/// </summary>
-		PortableViewController IOtherInputElement<RootElementAndroid, POtherInputE<RootElementAndroid, Element, Android.Views.View, Section, PortableViewController, StringElementAndroid, 
-			InputNameRefElement, Android.Views.View, RadioElement, NumericElement, CalculatedStringElement, RootElementAndroid, RadioGroup, ButtonElement, MessageBox>.UpdateAOtherInput, 
-			POtherInputE<RootElementAndroid, Element, Android.Views.View, Section, PortableViewController, StringElementAndroid, InputNameRefElement, Android.Views.View, RadioElement, 
-			NumericElement, CalculatedStringElement, RootElementAndroid, RadioGroup, ButtonElement, MessageBox>.RemoveAOtherInput, PortableViewController>.myViewController {
-			get {
-				return myViewController;
-			}
-			set {
-				myViewController = value;
-			}
-		}
 	}
 }

@@ -64,19 +64,6 @@ namespace Com.Lorlemex.Rplusm.App
 			};
 		}
 
-		/// <summary>
-		/// Explicit interface members forward to the inherited root and controller so shared code
-		/// can drive this element.
-		/// </summary>
-		RootElementAndroid IPesticideElement<RootElementAndroid,PortablePesticideElement<RootElementAndroid,Element,View,Section,PortableViewController,StringElementAndroid,InputNameRefElement,View,RadioElement,NumericElement,CalculatedStringElement,RootElementAndroid,RadioGroup,ValidatedEntryElement,ButtonElement,MessageBox>.UpdateAPesticide,PortablePesticideElement<RootElementAndroid,Element,View,Section,PortableViewController,StringElementAndroid,InputNameRefElement,View,RadioElement,NumericElement,CalculatedStringElement,RootElementAndroid,RadioGroup,ValidatedEntryElement,ButtonElement,MessageBox>.RemoveAPesticide,PortableViewController>.GetRootElement()
-		{
-			return GetRootElement();
-		}
 
-		PortableViewController 
-		IPesticideElement<RootElementAndroid,PortablePesticideElement<RootElementAndroid,Element,View,Section,PortableViewController,StringElementAndroid,InputNameRefElement,View,RadioElement,NumericElement,CalculatedStringElement,RootElementAndroid,RadioGroup,ValidatedEntryElement,ButtonElement,MessageBox>.UpdateAPesticide,PortablePesticideElement<RootElementAndroid,Element,View,Section,PortableViewController,StringElementAndroid,InputNameRefElement,View,RadioElement,NumericElement,CalculatedStringElement,RootElementAndroid,RadioGroup,ValidatedEntryElement,ButtonElement,MessageBox>.RemoveAPesticide,PortableViewController>.myViewController {
-			get { return myViewController; } 
-			set { myViewController = value; }
-		}
 	}
 }

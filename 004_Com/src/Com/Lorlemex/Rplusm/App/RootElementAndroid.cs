@@ -367,21 +367,6 @@ namespace Com.Lorlemex.Rplusm.App
 			
 			
 		}
-		/// <summary>
-		/// This returns the same root element the constructor and Init attach the form handler to.
-		/// </summary>
-		RootElementAndroid IManureElement<RootElementAndroid,PManureE<RootElementAndroid,Element,View,Section,PortableViewController,StringElementAndroid,InputNameRefElement,View,RadioElement,NumericElement,CalculatedStringElement,RootElementAndroid, RadioGroup,ButtonElement,MessageBox>.UpdateAManure,PManureE<RootElementAndroid,Element,View,Section,PortableViewController,StringElementAndroid,InputNameRefElement,View,RadioElement,NumericElement,CalculatedStringElement, RootElementAndroid, RadioGroup,ButtonElement,MessageBox>.RemoveAManure,PortableViewController>.GetRootElement ()
-		{
-			return base.GetRootElement ();
-		}
-		PortableViewController IManureElement<RootElementAndroid,PManureE<RootElementAndroid,Element,View,Section,PortableViewController,StringElementAndroid,InputNameRefElement,View,RadioElement,NumericElement,CalculatedStringElement,RootElementAndroid, RadioGroup,ButtonElement,MessageBox>.UpdateAManure,PManureE<RootElementAndroid,Element,View,Section,PortableViewController,StringElementAndroid,InputNameRefElement,View,RadioElement,NumericElement,CalculatedStringElement, RootElementAndroid, RadioGroup,ButtonElement,MessageBox>.RemoveAManure,PortableViewController>.myViewController {
-			get {
-				return base.myViewController;
-			}
-			set {
-				base.myViewController = value;
-			}
-		}
 	}
 	
 }

@@ -65,18 +65,6 @@ namespace Com.Lorlemex.Rplusm.App
 			};
 		}
 
-		/// <summary>
-		/// Explicit interface members forward to the inherited root element and view controller.
-		/// </summary>
-		RootElementAndroid ISeedElement<RootElementAndroid,PortableSeedElement<RootElementAndroid,Element,View,Section,PortableViewController,StringElementAndroid,InputNameRefElement,View,RadioElement,NumericElement,CalculatedStringElement,RootElementAndroid,RadioGroup,ValidatedEntryElement,ButtonElement,MessageBox>.UpdateASeed,PortableSeedElement<RootElementAndroid,Element,View,Section,PortableViewController,StringElementAndroid,InputNameRefElement,View,RadioElement,NumericElement,CalculatedStringElement,RootElementAndroid,RadioGroup,ValidatedEntryElement,ButtonElement,MessageBox>.RemoveASeed,PortableViewController>.GetRootElement()
-		{
-			return GetRootElement();
-		}
-		PortableViewController 
-		ISeedElement<RootElementAndroid,PortableSeedElement<RootElementAndroid,Element,View,Section,PortableViewController,StringElementAndroid,InputNameRefElement,View,RadioElement,NumericElement,CalculatedStringElement,RootElementAndroid,RadioGroup,ValidatedEntryElement,ButtonElement,MessageBox>.UpdateASeed,PortableSeedElement<RootElementAndroid,Element,View,Section,PortableViewController,StringElementAndroid,InputNameRefElement,View,RadioElement,NumericElement,CalculatedStringElement,RootElementAndroid,RadioGroup,ValidatedEntryElement,ButtonElement,MessageBox>.RemoveASeed,PortableViewController>.myViewController {
-			get { return myViewController; } 
-			set { myViewController = value; }
-		}
 	}
 
 }

@@ -2014,9 +2014,6 @@ namespace FMProXml.fmx201401 {
     public partial class OwnershipCropShared : OwnershipType {
         
         /// <remarks/>
-        public string Supplier;
-        
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
         public decimal? SupplierShare;
     }
@@ -2029,9 +2026,6 @@ namespace FMProXml.fmx201401 {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class OwnershipCustom : OwnershipType {
-        
-        /// <remarks/>
-        public string Supplier;
     }
 
     /// <remarks/>
@@ -2042,9 +2036,6 @@ namespace FMProXml.fmx201401 {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class OwnershipLeased : OwnershipType {
-        
-        /// <remarks/>
-        public string Supplier;
     }
 
     /// <remarks/>
@@ -2055,9 +2046,6 @@ namespace FMProXml.fmx201401 {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public partial class OwnershipRented : OwnershipType {
-        
-        /// <remarks/>
-        public string Supplier;
     }
 
     /// <remarks/>

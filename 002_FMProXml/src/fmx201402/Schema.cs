@@ -838,9 +838,6 @@ namespace FMProXml.fmx201402 {
         /// <remarks/>
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool insertSpecified;
-        
-        /// <remarks/>
-        public bool localSpecified;
     }
 
     /// <remarks/>
@@ -1457,9 +1454,6 @@ namespace FMProXml.fmx201402 {
         /// <remarks/>
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool insertSpecified;
-        
-        /// <remarks/>
-        public bool localSpecified;
     }
 
     /// <remarks/>
@@ -1986,9 +1980,6 @@ namespace FMProXml.fmx201402 {
         /// <remarks/>
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool insertSpecified;
-        
-        /// <remarks/>
-        public bool localSpecified;
     }
 
     /// <remarks/>
@@ -2344,9 +2335,6 @@ namespace FMProXml.fmx201402 {
         
         /// <remarks/>
         public int? GISColour;
-        
-        /// <remarks/>
-        public bool localSpecified;
     }
 
     /// <remarks/>

@@ -1114,10 +1114,9 @@ namespace FMProXml.fmx201403 {
         public string Description;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute("OtherAbbrev", typeof(OtherAbbreviation))]
-        [System.Xml.Serialization.XmlElementAttribute("WeightAbbrev", typeof(WeightAbbreviation))]
-        [System.Xml.Serialization.XmlElementAttribute("VolumeAbbrev", typeof(VolumeAbbreviation))]
-        public AbbreviationType Item;
+        [System.Xml.Serialization.XmlElementAttribute("CropNameRef", typeof(string))]
+        [System.Xml.Serialization.XmlElementAttribute("CropNameAndVarietyRef", typeof(CropNameAndVarietyType))]
+        public object Item;
         
         /// <remarks/>
         [System.Xml.Serialization.XmlArrayItemAttribute("Lot", IsNullable=false)]
@@ -2785,10 +2784,9 @@ namespace FMProXml.fmx201403 {
         public decimal? InitialPrice;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute("OtherAbbrev", typeof(OtherAbbreviation))]
-        [System.Xml.Serialization.XmlElementAttribute("WeightAbbrev", typeof(WeightAbbreviation))]
-        [System.Xml.Serialization.XmlElementAttribute("VolumeAbbrev", typeof(VolumeAbbreviation))]
-        public AbbreviationType Item;
+        [System.Xml.Serialization.XmlElementAttribute("CropNameRef", typeof(string))]
+        [System.Xml.Serialization.XmlElementAttribute("CropNameAndVarietyRef", typeof(CropNameAndVarietyType))]
+        public object Item;
         
         /// <remarks/>
         [System.Xml.Serialization.XmlArrayItemAttribute("Lot", IsNullable=false)]
@@ -3132,10 +3130,9 @@ namespace FMProXml.fmx201403 {
         public string Description;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute("OtherAbbrev", typeof(OtherAbbreviation))]
-        [System.Xml.Serialization.XmlElementAttribute("WeightAbbrev", typeof(WeightAbbreviation))]
-        [System.Xml.Serialization.XmlElementAttribute("VolumeAbbrev", typeof(VolumeAbbreviation))]
-        public AbbreviationType Item;
+        [System.Xml.Serialization.XmlElementAttribute("CropNameRef", typeof(string))]
+        [System.Xml.Serialization.XmlElementAttribute("CropNameAndVarietyRef", typeof(CropNameAndVarietyType))]
+        public object Item;
         
         /// <remarks/>
         public string Notes;

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace FMPro.Tests.Com
 {
-	[Collection("MessageBox")]
+	[Collection("Settings")]
 	public class MessageBoxTests
 	{
 		readonly Activity activity = new Activity();

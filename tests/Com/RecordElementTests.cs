@@ -10,7 +10,7 @@ using Xunit;
 
 namespace FMPro.Tests.Com
 {
-	[Collection("MessageBox")]
+	[Collection("Settings")]
 	public class RecordElementTests
 	{
 		readonly Field field = new Field { Level2LandAndCropYearNameRef = "North", ObservationsOther = new ObservationOther[0] };

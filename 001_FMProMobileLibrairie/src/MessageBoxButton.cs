@@ -21,6 +21,10 @@ namespace FMProMobileLibrairie
 		/// <summary>
 		/// Yes and No, as YesNo.
 		/// </summary>
-		YESNOONELINE=7
+		YESNOONELINE=7,
+		Ok=OK,
+		AlertOk=OK,
+		OkCancel=OKCancel,
+		ActionCancel=OKCancel
 	}
 }

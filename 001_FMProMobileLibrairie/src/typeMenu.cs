@@ -25,7 +25,31 @@ namespace FMProMobileLibrairie
         doneDelete = 13,
         changePassword = 14,
         okSansTabBar = 15,
-        meteo = 16
+        meteo = 16,
+        /// <summary>
+        /// The app's screens: the main screen's drawer pages, then the record screens.
+        /// </summary>
+        TypeMenu_Defaut,
+        TypeMenu_Liste,
+        TypeMenu_Suppression,
+        TypeMenu_Aucun,
+        TypeMenu_Grid,
+        typeMenu_ChangePasswordVew,
+        menuArborescence,
+        menuOperation,
+        menuEditMultipleOperation,
+        menuChampsSuppOp,
+        menuMeteo,
+        menuTravail,
+        menuOperationEdition,
+        menuParcelleEdition,
+        menuPhotoOperation,
+        menuDeletePhoto,
+        menuLongitudeLatitude,
+        menuPhoto,
+        menuColonne,
+        dependOnList,
+        rightelement4
 
     }
 

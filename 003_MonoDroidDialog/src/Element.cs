@@ -40,6 +40,8 @@ namespace MonoDroid.Dialog
 
 		public SyncState InputOperationState { get; set; }
 
+		public Context GetContext() { return _context; }
+
 		public virtual View GetView(Context context, View convertView, ViewGroup parent)
 		{
 			_context = context;

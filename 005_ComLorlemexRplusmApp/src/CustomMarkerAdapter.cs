@@ -46,7 +46,7 @@ namespace Com.Lorlemex.Rplusm.App
 			// Point segments get a title with an icon; any other segment type, or a marker with no
 			// matching segment, gets a plain title.
 			FMProXml.fmx201701.GISSegment selsegment =activity_.GetGISSegementByMarker(marker);
-			if (selsegment != null && selsegment.type == FMProXml.fmx201701.GISFeatureTypeEnum.Point)
+			if (selsegment != null && selsegment.type == FMProXml.fmx201701.GISFeatureTypeEnum.P)
 			{
 				stringEl = new StringElement(marker.Title,34);			
 				Bitmap bmp = BitmapFactory.DecodeResource(activity_.Resources, Resource.Drawable.inner_radius);

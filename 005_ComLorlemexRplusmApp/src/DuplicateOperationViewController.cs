@@ -57,7 +57,7 @@ namespace Com.Lorlemex.Rplusm.App
             {
                 // Serializes with the runtime type and preserveObjectReferences on, so shared
                 // references and cycles survive the copy.
-                var serializer = new DataContractSerializer(obj.GetType(), null, int.MaxValue, false, true, null);
+                var serializer = new DataContractSerializer(obj.GetType(), new DataContractSerializerSettings { MaxItemsInObjectGraph = int.MaxValue, PreserveObjectReferences = true });
                 serializer.WriteObject(ms, obj);
                 ms.Position = 0;
 
@@ -111,6 +111,14 @@ namespace Com.Lorlemex.Rplusm.App
 			Root = root;	
 			return Root;
 		}	
+        /// <summary>
+        /// Adds a copy of the operation being edited to the field l.
+        /// </summary>
+        void DuplicateOperation(Level2Land l)
+        {
+            new DuplicateOperationElement().DuplicateOperation(l, AppDelegate.CurrentOperation);
+        }
+
         private void unselect(){
             foreach(CheckboxElement ce in radEle)
             ce.Value=false;

@@ -168,14 +168,14 @@ namespace Com.Lorlemex.Rplusm.App
 
             if (result.errorCode)
             {
-                FMProMobileLibrairie.MessageBox.Show(result.errorMessage);
+                MessageBox.Show(result.errorMessage);
             }
             else
             {
                 try
                 {
                     // The farm name shown in the message is looked up by GUID in Settings.farms.
-                    FMProMobileLibrairie.MessageBox.Show(string.Format(FMProMobileLibrairie.strings.Get("FarmDownloaded"), Settings.farms[FarmGuidValue]));
+                    MessageBox.Show(string.Format(FMProMobileLibrairie.strings.Get("FarmDownloaded"), Settings.farms[FarmGuidValue]));
                     Settings.Save_commun(null, null);
                     Settings.signedIn = true;
                     strings_local.ResetUI(Settings.english);
@@ -186,11 +186,11 @@ namespace Com.Lorlemex.Rplusm.App
                     // fall to the generic cloud error.
                     if (e.GetType() == typeof(FMProXml.FutureVersionException))
                     {
-                        FMProMobileLibrairie.MessageBox.Show(string.Format(FMProMobileLibrairie.strings.Get("FuturVersionException"), Settings.farms[FarmGuidValue]));
+                        MessageBox.Show(string.Format(FMProMobileLibrairie.strings.Get("FuturVersionException"), Settings.farms[FarmGuidValue]));
                     }
                     else
                     {
-                        FMProMobileLibrairie.MessageBox.Show(string.Format(FMProMobileLibrairie.strings.Get("CloudOperationErrorFMX"), Settings.farms[FarmGuidValue]));
+                        MessageBox.Show(string.Format(FMProMobileLibrairie.strings.Get("CloudOperationErrorFMX"), Settings.farms[FarmGuidValue]));
                     }
                 }
             }

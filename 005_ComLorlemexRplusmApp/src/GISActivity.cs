@@ -475,7 +475,7 @@ namespace Com.Lorlemex.Rplusm.App
                     // dictionary entry below come from the unfiltered list by the same index, so
                     // they only pair up while every segment before the last point is itself a
                     // point.
-                    Coord[] points = reg.LRPGISOverlay.l.Where((GISSegment l) => l.type == GISFeatureTypeEnum.Point).Cast<GISSegment>().Select((GISSegment s) => new Coord(s.s[0].Y, s.s[0].X)).ToArray();
+                    Coord[] points = reg.LRPGISOverlay.l.Where((GISSegment l) => l.type == GISFeatureTypeEnum.P).Cast<GISSegment>().Select((GISSegment s) => new Coord(s.s[0].Y, s.s[0].X)).ToArray();
                     for (int i = 0; i < points.Length; i++)
                     {
                         string name = reg.LRPGISOverlay.l[i].id;
@@ -494,7 +494,7 @@ namespace Com.Lorlemex.Rplusm.App
 
                 if (reg.LRPGISOverlay.l != null)
                 {
-                    Coord[] points = reg.LRPGISOverlay.l.Where((GISSegment l) => l.type == GISFeatureTypeEnum.Point).Cast<GISSegment>().Select((GISSegment s) => new Coord(s.s[0].Y, s.s[0].X)).ToArray();
+                    Coord[] points = reg.LRPGISOverlay.l.Where((GISSegment l) => l.type == GISFeatureTypeEnum.P).Cast<GISSegment>().Select((GISSegment s) => new Coord(s.s[0].Y, s.s[0].X)).ToArray();
                     for (int i = 0; i < points.Length; i++)
                     {
                         string name = reg.LRPGISOverlay.l[i].id;
@@ -521,7 +521,7 @@ namespace Com.Lorlemex.Rplusm.App
                 GISOverlay reg = storage.GISOverlayData;
                 if (reg.LRPGISOverlay.l != null)
                 {
-                    Coord[] points = reg.LRPGISOverlay.l.Where((GISSegment l) => l.type == GISFeatureTypeEnum.Point).Cast<GISSegment>().Select((GISSegment s) => new Coord(s.s[0].Y, s.s[0].X)).ToArray();
+                    Coord[] points = reg.LRPGISOverlay.l.Where((GISSegment l) => l.type == GISFeatureTypeEnum.P).Cast<GISSegment>().Select((GISSegment s) => new Coord(s.s[0].Y, s.s[0].X)).ToArray();
                     for (int i = 0; i < points.Length; i++)
                     {
                         string name = reg.LRPGISOverlay.l[i].id;
@@ -545,7 +545,7 @@ namespace Com.Lorlemex.Rplusm.App
                 GISOverlay reg = other.GISOverlayData;
                 if (reg.LRPGISOverlay.l != null)
                 {
-                    Coord[] points = reg.LRPGISOverlay.l.Where((GISSegment l) => l.type == GISFeatureTypeEnum.Point).Cast<GISSegment>().Select((GISSegment s) => new Coord(s.s[0].Y, s.s[0].X)).ToArray();
+                    Coord[] points = reg.LRPGISOverlay.l.Where((GISSegment l) => l.type == GISFeatureTypeEnum.P).Cast<GISSegment>().Select((GISSegment s) => new Coord(s.s[0].Y, s.s[0].X)).ToArray();
                     for (int i = 0; i < points.Length; i++)
                     {
                         string name = reg.LRPGISOverlay.l[i].id;
@@ -563,7 +563,7 @@ namespace Com.Lorlemex.Rplusm.App
                 GISOverlay reg = weather.GISOverlayData;
                 if (reg.LRPGISOverlay.l != null)
                 {
-                    Coord[] points = reg.LRPGISOverlay.l.Where((GISSegment l) => l.type == GISFeatureTypeEnum.Point).Cast<GISSegment>().Select((GISSegment s) => new Coord(s.s[0].Y, s.s[0].X)).ToArray();
+                    Coord[] points = reg.LRPGISOverlay.l.Where((GISSegment l) => l.type == GISFeatureTypeEnum.P).Cast<GISSegment>().Select((GISSegment s) => new Coord(s.s[0].Y, s.s[0].X)).ToArray();
                     for (int i = 0; i < points.Length; i++)
                     {
                         string name = reg.LRPGISOverlay.l[i].id;
@@ -585,7 +585,7 @@ namespace Com.Lorlemex.Rplusm.App
                 GISOverlay reg = storage.GISOverlayData;
                 if (reg.LRPGISOverlay.l != null)
                 {
-                    Line[] lines = reg.LRPGISOverlay.l.Where((GISSegment l) => l.type == GISFeatureTypeEnum.Line).Cast<GISSegment>().Select((GISSegment s) => new Line(s)).ToArray();
+                    Line[] lines = reg.LRPGISOverlay.l.Where((GISSegment l) => l.type == GISFeatureTypeEnum.L).Cast<GISSegment>().Select((GISSegment s) => new Line(s)).ToArray();
 
                     for (int i = 0; i < lines.Length; i++)
                     {
@@ -707,7 +707,7 @@ namespace Com.Lorlemex.Rplusm.App
                 // again below or the new point is lost.
                 Array.Resize(ref l, num + 1);
                 l[num] = new GISSegment();
-                l[num].type = GISFeatureTypeEnum.Point;
+                l[num].type = GISFeatureTypeEnum.P;
                 l[num].s = new GISCoord[1];
                 l[num].s[0] = new GISCoord();
                 l[num].s[0].X = loc.Longitude;
@@ -724,7 +724,7 @@ namespace Com.Lorlemex.Rplusm.App
                 int num = reg.LRPGISOverlay.l.Length;
                 Array.Resize(ref l, num + 1);
                 l[num] = new GISSegment();
-                l[num].type = GISFeatureTypeEnum.Point;
+                l[num].type = GISFeatureTypeEnum.P;
                 l[num].s = new GISCoord[1];
                 l[num].s[0] = new GISCoord();
                 l[num].s[0].X = loc.Longitude;
@@ -741,7 +741,7 @@ namespace Com.Lorlemex.Rplusm.App
                 int num = reg.LRPGISOverlay.l.Length;
                 Array.Resize(ref l, num + 1);
                 l[num] = new GISSegment();
-                l[num].type = GISFeatureTypeEnum.Point;
+                l[num].type = GISFeatureTypeEnum.P;
                 l[num].s = new GISCoord[1];
                 l[num].s[0] = new GISCoord();
                 l[num].s[0].X = loc.Longitude;
@@ -760,7 +760,7 @@ namespace Com.Lorlemex.Rplusm.App
                 // point goes in at index 3.
                 Array.Resize(ref l, num + 1);
                 l[num] = new GISSegment();
-                l[num].type = GISFeatureTypeEnum.Point;
+                l[num].type = GISFeatureTypeEnum.P;
                 l[num].s = new GISCoord[1];
                 l[num].s[0] = new GISCoord();
                 l[num].s[0].X = loc.Longitude;

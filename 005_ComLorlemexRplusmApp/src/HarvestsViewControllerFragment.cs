@@ -105,6 +105,19 @@ namespace Com.Lorlemex.Rplusm.App
 			dv.ReloadData();
 
 		}
+		public void CreateNewHarvest()
+		{
+			Harvest harvest = new Harvest { RowID = Guid.NewGuid().ToString(), insert = true, insertSpecified = true, StartDate = FMPRODateTime.Now() };
+			var cy = Settings.currentFarm.CropYears.Where(y => y.Year == Settings.latestCropYear).First();
+			var l2land = cy.Fields.Where(l => l.Level2LandAndCropYearNameRef == Settings.currentField.Level2LandNameKey).First();
+			if(l2land.Harvests == null)
+				l2land.Harvests = new Harvest[0];
+			BuildTable(harvest);
+			var ei = new HarvestElement(harvest, () => { BuildTable(); }, true);
+			ei.myViewController = myViewController;
+			myViewController.Activated(r, ei.GetRootElement());
+		}
+
 		/// <summary>
 		/// Gets the delete count.
 		/// </summary>

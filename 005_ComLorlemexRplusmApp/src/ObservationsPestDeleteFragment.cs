@@ -12,13 +12,6 @@ using Android.Graphics;
 using Android.Support.V4.App;
 using FMProMobileLibrairie;
 
-using PortableViewController = FMProMobileLibrairie.AndroidViewController<Android.Views.View, MonoDroid.Dialog.RootElement,
-MonoDroid.Dialog.Element, MonoDroid.Dialog.StringElementAndroid, ImageCustomElement, PestElement,
-InputNameRefElement, MonoDroid.Dialog.UndefinedDateTimeElement, MonoDroid.Dialog.DateTimeElement,
-MonoDroid.Dialog.RadioElement, MonoDroid.Dialog.ButtonElement, FragmentActivity, SectionImage,
-MonoDroid.Dialog.ValidatedEntryElement, MonoDroid.Dialog.Section, MessageBox, StringElementImage,
-MonoDroid.Dialog.CheckboxElement, MonoDroid.Dialog.MultilineSectionAndroid>;
-
 namespace Com.Lorlemex.Rplusm.App
 {
 	public class ObservationsPestDeleteFragment : Android.Support.V4.App.DialogFragment

@@ -101,6 +101,15 @@ namespace Com.Lorlemex.Rplusm.App
 			}
 
 		}
+		public void CreateNewOperation ()
+		{
+			Operation o = new Operation { RowID = Guid.NewGuid ().ToString (), insert = true, insertSpecified = true, StartDate = FMPRODateTime.Now (), Items = new OperationType[0] };
+			BuildTable (o);
+			var oe = new OperationElement (o, () => { BuildTable (); }, true);
+			oe.myViewController = myViewController;
+			myViewController.Activated (r, oe.GetRootElement ());
+		}
+
 		static string ToString (object obj)
 		{
 			if (obj == null) 

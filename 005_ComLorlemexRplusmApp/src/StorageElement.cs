@@ -37,6 +37,20 @@ namespace Com.Lorlemex.Rplusm.App
 			};
 		}
 
+		/// <summary>
+		/// The bin's screen: one row per crop stored, with its amount.
+		/// </summary>
+		void BuildTable()
+		{
+			var sy = FMProMobileLibrairie.Settings.currentFarm.CropYears.Where (cy => cy.Year == FMProMobileLibrairie.Settings.latestCropYear).First ().PerYearSetup.StorageAndCropYear.Where (scy => scy.StorageNameRef == s.StorageNameKey).First ();
+			Clear();
+			var section = new MonoDroid.Dialog.Section();
+			if(sy.Usage != null)
+				foreach(var su in sy.Usage)
+					section.Add(new MonoDroid.Dialog.StringElement(FieldManagerPRO.GetCropName(su.Item), su.Amount + " " + sy.CapacityUnit));
+			Add(section);
+		}
+
 		public void SetImage()
 		{
 			// First() throws if the latest crop year or a matching StorageAndCropYear entry is
@@ -82,38 +96,38 @@ namespace Com.Lorlemex.Rplusm.App
 			paint.SetStyle(Paint.Style.Stroke);
 			// Layers are drawn in order: base picture, one fill layer picked by percentage, then
 			// the silo100 overlay on top, so the overlay must stay last.
-			canvas.DrawBitmap(Bitmap.CreateScaledBitmap(BitmapFactory.DecodeResource(myViewController.Resources, FMProMobileLibrairie.Resource.Drawable.silo0), width, height, true), 0, 0, paint);
+			canvas.DrawBitmap(Bitmap.CreateScaledBitmap(BitmapFactory.DecodeResource(myViewController.Resources, Resource.Drawable.silo0), width, height, true), 0, 0, paint);
 			// Each branch covers up to the next band edge, for example 30% draws silo35; above 100
 			// gets its own layer.
 			if(iFillLevel <= 0)
-				canvas.DrawBitmap(Bitmap.CreateScaledBitmap(BitmapFactory.DecodeResource(myViewController.Resources, FMProMobileLibrairie.Resource.Drawable.siloempty0), width, height, true), 0, 0, paint);
+				canvas.DrawBitmap(Bitmap.CreateScaledBitmap(BitmapFactory.DecodeResource(myViewController.Resources, Resource.Drawable.siloempty0), width, height, true), 0, 0, paint);
 			else if(iFillLevel <= 5)
-				canvas.DrawBitmap(Bitmap.CreateScaledBitmap(BitmapFactory.DecodeResource(myViewController.Resources,FMProMobileLibrairie.Resource.Drawable.silo5), width, height, true), 0, 0, paint);
+				canvas.DrawBitmap(Bitmap.CreateScaledBitmap(BitmapFactory.DecodeResource(myViewController.Resources,Resource.Drawable.silo5), width, height, true), 0, 0, paint);
 			else if(iFillLevel <= 15)
-				canvas.DrawBitmap(Bitmap.CreateScaledBitmap(BitmapFactory.DecodeResource(myViewController.Resources, FMProMobileLibrairie.Resource.Drawable.silo15), width, height, true), 0, 0, paint);
+				canvas.DrawBitmap(Bitmap.CreateScaledBitmap(BitmapFactory.DecodeResource(myViewController.Resources, Resource.Drawable.silo15), width, height, true), 0, 0, paint);
 			else if(iFillLevel <= 25)
-				canvas.DrawBitmap(Bitmap.CreateScaledBitmap(BitmapFactory.DecodeResource(myViewController.Resources, FMProMobileLibrairie.Resource.Drawable.silo25), width, height, true), 0, 0, paint);
+				canvas.DrawBitmap(Bitmap.CreateScaledBitmap(BitmapFactory.DecodeResource(myViewController.Resources, Resource.Drawable.silo25), width, height, true), 0, 0, paint);
 			else if(iFillLevel <= 35)
-				canvas.DrawBitmap(Bitmap.CreateScaledBitmap(BitmapFactory.DecodeResource(myViewController.Resources, FMProMobileLibrairie.Resource.Drawable.silo35), width, height, true), 0, 0, paint);
+				canvas.DrawBitmap(Bitmap.CreateScaledBitmap(BitmapFactory.DecodeResource(myViewController.Resources, Resource.Drawable.silo35), width, height, true), 0, 0, paint);
 			else if(iFillLevel <= 45)
-				canvas.DrawBitmap(Bitmap.CreateScaledBitmap(BitmapFactory.DecodeResource(myViewController.Resources, FMProMobileLibrairie.Resource.Drawable.silo45), width, height, true), 0, 0, paint);
+				canvas.DrawBitmap(Bitmap.CreateScaledBitmap(BitmapFactory.DecodeResource(myViewController.Resources, Resource.Drawable.silo45), width, height, true), 0, 0, paint);
 			else if(iFillLevel <= 55)
-				canvas.DrawBitmap(Bitmap.CreateScaledBitmap(BitmapFactory.DecodeResource(myViewController.Resources, FMProMobileLibrairie.Resource.Drawable.silo55), width, height, true), 0, 0, paint);
+				canvas.DrawBitmap(Bitmap.CreateScaledBitmap(BitmapFactory.DecodeResource(myViewController.Resources, Resource.Drawable.silo55), width, height, true), 0, 0, paint);
 			else if(iFillLevel <= 65)
-				canvas.DrawBitmap(Bitmap.CreateScaledBitmap(BitmapFactory.DecodeResource(myViewController.Resources, FMProMobileLibrairie.Resource.Drawable.silo65), width, height, true), 0, 0, paint);
+				canvas.DrawBitmap(Bitmap.CreateScaledBitmap(BitmapFactory.DecodeResource(myViewController.Resources, Resource.Drawable.silo65), width, height, true), 0, 0, paint);
 			else if(iFillLevel <= 75)
-				canvas.DrawBitmap(Bitmap.CreateScaledBitmap(BitmapFactory.DecodeResource(myViewController.Resources, FMProMobileLibrairie.Resource.Drawable.silo75), width, height, true), 0, 0, paint);
+				canvas.DrawBitmap(Bitmap.CreateScaledBitmap(BitmapFactory.DecodeResource(myViewController.Resources, Resource.Drawable.silo75), width, height, true), 0, 0, paint);
 			else if(iFillLevel <= 85)
-				canvas.DrawBitmap(Bitmap.CreateScaledBitmap(BitmapFactory.DecodeResource(myViewController.Resources, FMProMobileLibrairie.Resource.Drawable.silo85), width, height, true), 0, 0, paint);
+				canvas.DrawBitmap(Bitmap.CreateScaledBitmap(BitmapFactory.DecodeResource(myViewController.Resources, Resource.Drawable.silo85), width, height, true), 0, 0, paint);
 			else if(iFillLevel <= 95)
-				canvas.DrawBitmap(Bitmap.CreateScaledBitmap(BitmapFactory.DecodeResource(myViewController.Resources, FMProMobileLibrairie.Resource.Drawable.silo95), width, height, true), 0, 0, paint);
+				canvas.DrawBitmap(Bitmap.CreateScaledBitmap(BitmapFactory.DecodeResource(myViewController.Resources, Resource.Drawable.silo95), width, height, true), 0, 0, paint);
 			else if(iFillLevel <= 100)
-				canvas.DrawBitmap(Bitmap.CreateScaledBitmap(BitmapFactory.DecodeResource(myViewController.Resources, FMProMobileLibrairie.Resource.Drawable.siloempty20), width, height, true), 0, 0, paint);
+				canvas.DrawBitmap(Bitmap.CreateScaledBitmap(BitmapFactory.DecodeResource(myViewController.Resources, Resource.Drawable.siloempty20), width, height, true), 0, 0, paint);
 			else 
-				canvas.DrawBitmap(Bitmap.CreateScaledBitmap(BitmapFactory.DecodeResource(myViewController.Resources, FMProMobileLibrairie.Resource.Drawable.siloempty25), width, height, true), 0, 0, paint);
+				canvas.DrawBitmap(Bitmap.CreateScaledBitmap(BitmapFactory.DecodeResource(myViewController.Resources, Resource.Drawable.siloempty25), width, height, true), 0, 0, paint);
 
 
-			canvas.DrawBitmap(Bitmap.CreateScaledBitmap(BitmapFactory.DecodeResource(myViewController.Resources, FMProMobileLibrairie.Resource.Drawable.silo100), width ,  height , true), 0 ,  0, paint);
+			canvas.DrawBitmap(Bitmap.CreateScaledBitmap(BitmapFactory.DecodeResource(myViewController.Resources, Resource.Drawable.silo100), width ,  height , true), 0 ,  0, paint);
 
 			int i = this.myViewController.Resources.GetDimensionPixelSize(this.myViewController.Resources.GetIdentifier("silot", "dimen", this.myViewController.PackageName));
 
@@ -172,11 +186,11 @@ namespace Com.Lorlemex.Rplusm.App
 			{
 					if(first)
 					{
-						s1 = GetCropName(su.Item) + " " + su.Amount + " " + s.CapacityUnit;
+						s1 = FieldManagerPRO.GetCropName(su.Item) + " " + su.Amount + " " + s.CapacityUnit;
 						first = false;
 					}
 					else
-						s1 = s1 +", " + GetCropName(su.Item) + " " + su.Amount + " " + s.CapacityUnit;
+						s1 = s1 +", " + FieldManagerPRO.GetCropName(su.Item) + " " + su.Amount + " " + s.CapacityUnit;
 			}
 			return s1;
 

@@ -89,7 +89,7 @@ namespace Com.Lorlemex.Rplusm.App
 		/// mythis must stay a live context for as long as dialogs, toasts or progress use it; the
 		/// labels here replace the built-in defaults.
 		/// </summary>
-		public static void Init(Context mythis, int mytheme, string myok, string mycancel, string myyes, string myno, EventHandler e)
+		public static void Init(Context mythis, int mytheme, string myok, string mycancel, string myyes, string myno, EventHandler e = null)
 		{
 			_mythis = mythis;
 			_mytheme = mytheme;

@@ -578,6 +578,30 @@ namespace Com.Lorlemex.Rplusm.App
             }
         }
 
+        /// <summary>
+        /// Draws the fields of the latest crop year that have a boundary. The field named by
+        /// level2LandNameKey is outlined in red and kept as currentArea, where samples may be taken.
+        /// </summary>
+        void DrawFields(string level2LandNameKey)
+        {
+            foreach (Polygon p in polygons)
+                p.Remove();
+            polygons.Clear();
+            CropYear cy = Settings.currentFarm.CropYears.Where(y => y.Year == Settings.latestCropYear).First();
+            foreach (Level2LandAndCropYear l in cy.PerYearSetup.Level2LandAndCropYear.Where(f => f.GISBoundary != null))
+            {
+                Area a = new Area();
+                a.Init(l.GISBoundary, l.Level2LandNameRef, l.Level2LandNameRef == level2LandNameKey);
+                a.SetStrokeWidth(2);
+                a.SetStrokeColor(a.selected ? (int)Color.Red : (int)Color.Yellow);
+                polygons.Add(_map.AddPolygon(a.rect));
+                foreach (PolygonOptions part in a.rects)
+                    polygons.Add(_map.AddPolygon(part));
+                if (a.selected)
+                    currentArea = a;
+            }
+        }
+
         protected void AddLinesToMap()
         {
             if (storage != null)

@@ -60,6 +60,7 @@ namespace Android.Gms.Maps
 
 		internal readonly List<Marker> Markers = new List<Marker>();
 		internal readonly List<Polyline> Polylines = new List<Polyline>();
+		internal readonly List<Polygon> Polygons = new List<Polygon>();
 		IOnCameraChangeListener cameraListener;
 		IOnMyLocationChangeListener locationListener;
 		bool myLocation;
@@ -110,6 +111,13 @@ namespace Android.Gms.Maps
 		{
 			var p = new Polyline(this, options);
 			Polylines.Add(p);
+			return p;
+		}
+
+		public Polygon AddPolygon(PolygonOptions options)
+		{
+			var p = new Polygon(this, options);
+			Polygons.Add(p);
 			return p;
 		}
 
@@ -318,7 +326,16 @@ namespace Android.Gms.Maps.Model
 		public void Remove() { map.Polylines.Remove(this); }
 	}
 
-	public sealed class Polygon : Java.Lang.Object { }
+	public sealed class Polygon : Java.Lang.Object
+	{
+		readonly GoogleMap map;
+
+		internal Polygon(GoogleMap map, PolygonOptions options) { this.map = map; Points = options.Points.ToList(); }
+
+		public IList<LatLng> Points { get; private set; }
+
+		public void Remove() { map.Polygons.Remove(this); }
+	}
 
 	public sealed class PolygonOptions : Java.Lang.Object
 	{

@@ -1431,8 +1431,7 @@ namespace FMProXml.fmx201302 {
         public FertilizerIsLiquid IsLiquid;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
-        public System.Nullable<bool> IsOrganic;
+        public bool IsOrganic;
         
         /// <remarks/>
         [System.Xml.Serialization.XmlIgnoreAttribute()]
@@ -2351,8 +2350,7 @@ namespace FMProXml.fmx201302 {
         public string Carrier;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
-        public System.Nullable<bool> LabelInstructionsFollowed;
+        public bool LabelInstructionsFollowed;
         
         /// <remarks/>
         [System.Xml.Serialization.XmlIgnoreAttribute()]
@@ -2878,8 +2876,7 @@ namespace FMProXml.fmx201302 {
     public partial class SeedingSeedingSeedSeedTreatment {
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
-        public System.Nullable<bool> LabelInstructionsFollowed;
+        public bool LabelInstructionsFollowed;
         
         /// <remarks/>
         [System.Xml.Serialization.XmlIgnoreAttribute()]

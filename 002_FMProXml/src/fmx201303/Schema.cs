@@ -940,8 +940,7 @@ namespace FMProXml.fmx201303 {
         public FertilizerIsLiquid IsLiquid;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
-        public System.Nullable<bool> IsOrganic;
+        public bool IsOrganic;
         
         /// <remarks/>
         [System.Xml.Serialization.XmlIgnoreAttribute()]
@@ -1860,8 +1859,7 @@ namespace FMProXml.fmx201303 {
         public string Carrier;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
-        public System.Nullable<bool> LabelInstructionsFollowed;
+        public bool LabelInstructionsFollowed;
         
         /// <remarks/>
         [System.Xml.Serialization.XmlIgnoreAttribute()]
@@ -2582,8 +2580,7 @@ namespace FMProXml.fmx201303 {
     public partial class SeedingSeedingSeedSeedTreatment {
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
-        public System.Nullable<bool> LabelInstructionsFollowed;
+        public bool LabelInstructionsFollowed;
         
         /// <remarks/>
         [System.Xml.Serialization.XmlIgnoreAttribute()]

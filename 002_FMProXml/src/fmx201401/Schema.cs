@@ -570,10 +570,6 @@ namespace FMProXml.fmx201401 {
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
         public System.Nullable<ProvinceEnum201401> Province;
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool ProvinceSpecified;
     }
 
     /// <remarks/>

@@ -588,10 +588,6 @@ namespace FMProXml.fmx201402 {
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
         public System.Nullable<ProvinceEnum201402> Province;
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool ProvinceSpecified;
     }
 
     /// <remarks/>

@@ -56,6 +56,18 @@ namespace FMProXml
                         fmp = fmx201503.FieldManagerPRO.ConvertFrom(Read<fmx201502.FieldManagerPRO>(xml, fmp));
                         version = 201503;
                         break;
+                    case 201503:
+                        fmp = fmx201601.FieldManagerPRO.ConvertFrom(Read<fmx201503.FieldManagerPRO>(xml, fmp));
+                        version = 201601;
+                        break;
+                    case 201601:
+                        fmp = fmx201602.FieldManagerPRO.ConvertFrom(Read<fmx201601.FieldManagerPRO>(xml, fmp));
+                        version = 201602;
+                        break;
+                    case 201602:
+                        fmp = fmx201701.FieldManagerPRO.ConvertFrom(Read<fmx201602.FieldManagerPRO>(xml, fmp));
+                        version = 201701;
+                        break;
                     default:
                         throw new NotSupportedException("The farm file version " + version + " cannot be read.");
                 }

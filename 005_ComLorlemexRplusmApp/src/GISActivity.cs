@@ -475,7 +475,7 @@ namespace Com.Lorlemex.Rplusm.App
                     // dictionary entry below come from the unfiltered list by the same index, so
                     // they only pair up while every segment before the last point is itself a
                     // point.
-                    Coord[] points = reg.LRPGISOverlay.l.Where((GISSegment l) => l.type == GISFeatureTypeEnum.Point).Cast<GISSegment>().Select((GISSegment s) => new Coord(s.s[0].Y, s.s[0].X)).ToArray();
+                    Coord[] points = reg.LRPGISOverlay.l.Where((GISSegment l) => l.type == GISFeatureTypeEnum.P).Cast<GISSegment>().Select((GISSegment s) => new Coord(s.s[0].Y, s.s[0].X)).ToArray();
                     for (int i = 0; i < points.Length; i++)
                     {
                         string name = reg.LRPGISOverlay.l[i].id;
@@ -494,7 +494,7 @@ namespace Com.Lorlemex.Rplusm.App
 
                 if (reg.LRPGISOverlay.l != null)
                 {
-                    Coord[] points = reg.LRPGISOverlay.l.Where((GISSegment l) => l.type == GISFeatureTypeEnum.Point).Cast<GISSegment>().Select((GISSegment s) => new Coord(s.s[0].Y, s.s[0].X)).ToArray();
+                    Coord[] points = reg.LRPGISOverlay.l.Where((GISSegment l) => l.type == GISFeatureTypeEnum.P).Cast<GISSegment>().Select((GISSegment s) => new Coord(s.s[0].Y, s.s[0].X)).ToArray();
                     for (int i = 0; i < points.Length; i++)
                     {
                         string name = reg.LRPGISOverlay.l[i].id;
@@ -521,7 +521,7 @@ namespace Com.Lorlemex.Rplusm.App
                 GISOverlay reg = storage.GISOverlayData;
                 if (reg.LRPGISOverlay.l != null)
                 {
-                    Coord[] points = reg.LRPGISOverlay.l.Where((GISSegment l) => l.type == GISFeatureTypeEnum.Point).Cast<GISSegment>().Select((GISSegment s) => new Coord(s.s[0].Y, s.s[0].X)).ToArray();
+                    Coord[] points = reg.LRPGISOverlay.l.Where((GISSegment l) => l.type == GISFeatureTypeEnum.P).Cast<GISSegment>().Select((GISSegment s) => new Coord(s.s[0].Y, s.s[0].X)).ToArray();
                     for (int i = 0; i < points.Length; i++)
                     {
                         string name = reg.LRPGISOverlay.l[i].id;
@@ -545,7 +545,7 @@ namespace Com.Lorlemex.Rplusm.App
                 GISOverlay reg = other.GISOverlayData;
                 if (reg.LRPGISOverlay.l != null)
                 {
-                    Coord[] points = reg.LRPGISOverlay.l.Where((GISSegment l) => l.type == GISFeatureTypeEnum.Point).Cast<GISSegment>().Select((GISSegment s) => new Coord(s.s[0].Y, s.s[0].X)).ToArray();
+                    Coord[] points = reg.LRPGISOverlay.l.Where((GISSegment l) => l.type == GISFeatureTypeEnum.P).Cast<GISSegment>().Select((GISSegment s) => new Coord(s.s[0].Y, s.s[0].X)).ToArray();
                     for (int i = 0; i < points.Length; i++)
                     {
                         string name = reg.LRPGISOverlay.l[i].id;
@@ -563,7 +563,7 @@ namespace Com.Lorlemex.Rplusm.App
                 GISOverlay reg = weather.GISOverlayData;
                 if (reg.LRPGISOverlay.l != null)
                 {
-                    Coord[] points = reg.LRPGISOverlay.l.Where((GISSegment l) => l.type == GISFeatureTypeEnum.Point).Cast<GISSegment>().Select((GISSegment s) => new Coord(s.s[0].Y, s.s[0].X)).ToArray();
+                    Coord[] points = reg.LRPGISOverlay.l.Where((GISSegment l) => l.type == GISFeatureTypeEnum.P).Cast<GISSegment>().Select((GISSegment s) => new Coord(s.s[0].Y, s.s[0].X)).ToArray();
                     for (int i = 0; i < points.Length; i++)
                     {
                         string name = reg.LRPGISOverlay.l[i].id;
@@ -578,6 +578,30 @@ namespace Com.Lorlemex.Rplusm.App
             }
         }
 
+        /// <summary>
+        /// Draws the fields of the latest crop year that have a boundary. The field named by
+        /// level2LandNameKey is outlined in red and kept as currentArea, where samples may be taken.
+        /// </summary>
+        void DrawFields(string level2LandNameKey)
+        {
+            foreach (Polygon p in polygons)
+                p.Remove();
+            polygons.Clear();
+            CropYear cy = Settings.currentFarm.CropYears.Where(y => y.Year == Settings.latestCropYear).First();
+            foreach (Level2LandAndCropYear l in cy.PerYearSetup.Level2LandAndCropYear.Where(f => f.GISBoundary != null))
+            {
+                Area a = new Area();
+                a.Init(l.GISBoundary, l.Level2LandNameRef, l.Level2LandNameRef == level2LandNameKey);
+                a.SetStrokeWidth(2);
+                a.SetStrokeColor(a.selected ? (int)Color.Red : (int)Color.Yellow);
+                polygons.Add(_map.AddPolygon(a.rect));
+                foreach (PolygonOptions part in a.rects)
+                    polygons.Add(_map.AddPolygon(part));
+                if (a.selected)
+                    currentArea = a;
+            }
+        }
+
         protected void AddLinesToMap()
         {
             if (storage != null)
@@ -585,7 +609,7 @@ namespace Com.Lorlemex.Rplusm.App
                 GISOverlay reg = storage.GISOverlayData;
                 if (reg.LRPGISOverlay.l != null)
                 {
-                    Line[] lines = reg.LRPGISOverlay.l.Where((GISSegment l) => l.type == GISFeatureTypeEnum.Line).Cast<GISSegment>().Select((GISSegment s) => new Line(s)).ToArray();
+                    Line[] lines = reg.LRPGISOverlay.l.Where((GISSegment l) => l.type == GISFeatureTypeEnum.L).Cast<GISSegment>().Select((GISSegment s) => new Line(s)).ToArray();
 
                     for (int i = 0; i < lines.Length; i++)
                     {
@@ -707,7 +731,7 @@ namespace Com.Lorlemex.Rplusm.App
                 // again below or the new point is lost.
                 Array.Resize(ref l, num + 1);
                 l[num] = new GISSegment();
-                l[num].type = GISFeatureTypeEnum.Point;
+                l[num].type = GISFeatureTypeEnum.P;
                 l[num].s = new GISCoord[1];
                 l[num].s[0] = new GISCoord();
                 l[num].s[0].X = loc.Longitude;
@@ -724,7 +748,7 @@ namespace Com.Lorlemex.Rplusm.App
                 int num = reg.LRPGISOverlay.l.Length;
                 Array.Resize(ref l, num + 1);
                 l[num] = new GISSegment();
-                l[num].type = GISFeatureTypeEnum.Point;
+                l[num].type = GISFeatureTypeEnum.P;
                 l[num].s = new GISCoord[1];
                 l[num].s[0] = new GISCoord();
                 l[num].s[0].X = loc.Longitude;
@@ -741,7 +765,7 @@ namespace Com.Lorlemex.Rplusm.App
                 int num = reg.LRPGISOverlay.l.Length;
                 Array.Resize(ref l, num + 1);
                 l[num] = new GISSegment();
-                l[num].type = GISFeatureTypeEnum.Point;
+                l[num].type = GISFeatureTypeEnum.P;
                 l[num].s = new GISCoord[1];
                 l[num].s[0] = new GISCoord();
                 l[num].s[0].X = loc.Longitude;
@@ -760,7 +784,7 @@ namespace Com.Lorlemex.Rplusm.App
                 // point goes in at index 3.
                 Array.Resize(ref l, num + 1);
                 l[num] = new GISSegment();
-                l[num].type = GISFeatureTypeEnum.Point;
+                l[num].type = GISFeatureTypeEnum.P;
                 l[num].s = new GISCoord[1];
                 l[num].s[0] = new GISCoord();
                 l[num].s[0].X = loc.Longitude;

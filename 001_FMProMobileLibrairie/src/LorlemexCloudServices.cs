@@ -17,7 +17,7 @@ namespace FMProMobileLibrairie
 {
     public static class LorlemexCloudServices
     {
-        internal static string webservice_url = "https://services.farmcloud.example:8444/fieldsync/rplus";
+        internal static string webservice_url = System.Environment.GetEnvironmentVariable("FMPRO_CLOUD_URL") ?? "https://services.farmcloud.example:8444/fieldsync/rplus";
         internal static string webservice_lg = webservice_url + "?a=lg&u={0}&p={1}&pg=1";
         internal static string webservice_d = webservice_url + "?a=m&u={0}&p={1}&pr={2}&v=1&pg=1";
         internal static string webservice_up = webservice_url + "?a=um&u={0}&p={1}&pr={2}&n=0&v=1&pg=1";

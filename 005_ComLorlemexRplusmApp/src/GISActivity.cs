@@ -593,7 +593,7 @@ namespace Com.Lorlemex.Rplusm.App
                 Area a = new Area();
                 a.Init(l.GISBoundary, l.Level2LandNameRef, l.Level2LandNameRef == level2LandNameKey);
                 a.SetStrokeWidth(2);
-                a.SetStrokeColor(a.selected ? (int)Color.Red : (int)Color.Yellow);
+                a.SetStrokeColor(a.selected ? (int)Color.Red : (int)Color.White);
                 polygons.Add(_map.AddPolygon(a.rect));
                 foreach (PolygonOptions part in a.rects)
                     polygons.Add(_map.AddPolygon(part));

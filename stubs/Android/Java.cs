@@ -87,7 +87,7 @@ namespace Java.Util
 {
 	public class Locale : Java.Lang.Object
 	{
-		static Locale current = new Locale(System.Globalization.CultureInfo.CurrentCulture.TwoLetterISOLanguageName);
+		static Locale current = new Locale(System.Globalization.CultureInfo.CurrentCulture.Name == "" ? "en" : System.Globalization.CultureInfo.CurrentCulture.TwoLetterISOLanguageName);
 
 		public Locale(string language) { Language = language; }
 

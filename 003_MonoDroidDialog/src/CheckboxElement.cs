@@ -2,18 +2,21 @@ using System;
 using Android.Content;
 using Android.Views;
 using Android.Widget;
+using FMProMobileLibrairie;
+using FMProXml.fmx201701;
 
 namespace MonoDroid.Dialog
 {
 	/// <summary>
 	/// A caption with a check box; a tap on the row or on the box turns Value over.
 	/// </summary>
-	public class CheckboxElement : Element
+	public class CheckboxElement : Element, ICheckboxElement<Section>
 	{
 		public string Group;
 		protected string status, text;
 		CheckBox _checkbox;
 		bool value;
+		object input;
 
 		public CheckboxElement() : base("")
 		{
@@ -69,6 +72,40 @@ namespace MonoDroid.Dialog
 			section.Add(this);
 			return section;
 		}
+
+		/// <summary>
+		/// The input or record line the box stands for, given to the matching Init and returned by
+		/// the matching getter.
+		/// </summary>
+		void Init(string caption, bool value, object input)
+		{
+			Init(caption, value);
+			this.input = input;
+		}
+
+		public void Init(string caption, bool value, Seed s) { Init(caption, value, (object)s); }
+		public void Init(string caption, bool value, Fertilizer s) { Init(caption, value, (object)s); }
+		public void Init(string caption, bool value, Pesticide s) { Init(caption, value, (object)s); }
+		public void Init(string caption, bool value, Manure s) { Init(caption, value, (object)s); }
+		public void Init(string caption, bool value, OtherInput s) { Init(caption, value, (object)s); }
+		public void Init(string caption, bool value, SeedingSeed s) { Init(caption, value, (object)s); }
+		public void Init(string caption, bool value, FertilizingFertilizer s) { Init(caption, value, (object)s); }
+		public void Init(string caption, bool value, PestControlPesticide s) { Init(caption, value, (object)s); }
+		public void Init(string caption, bool value, ManureSpreadingManure s) { Init(caption, value, (object)s); }
+		public void Init(string caption, bool value, OtherOperationInput s) { Init(caption, value, (object)s); }
+		public void Init(string caption, bool value, PestObserved s) { Init(caption, value, (object)s); }
+
+		public Seed GetSeed() { return input as Seed; }
+		public Fertilizer GetFertilizer() { return input as Fertilizer; }
+		public Pesticide GetPesticide() { return input as Pesticide; }
+		public Manure GetManure() { return input as Manure; }
+		public OtherInput GetOtherInput() { return input as OtherInput; }
+		public SeedingSeed GetSeedingSeed() { return input as SeedingSeed; }
+		public FertilizingFertilizer GetFertilizingFertilizer() { return input as FertilizingFertilizer; }
+		public PestControlPesticide GetPestControlPesticide() { return input as PestControlPesticide; }
+		public ManureSpreadingManure GetManureSpreadingManure() { return input as ManureSpreadingManure; }
+		public OtherOperationInput GetOtherOperationInput() { return input as OtherOperationInput; }
+		public PestObserved GetPestObserved() { return input as PestObserved; }
 
 		public override View GetView(Context context, View convertView, ViewGroup parent)
 		{

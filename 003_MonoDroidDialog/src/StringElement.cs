@@ -3,13 +3,15 @@ using Android.Content;
 using Android.Graphics;
 using Android.Views;
 using Android.Widget;
+using FMProMobileLibrairie;
+using FMProXml.fmx201701;
 
 namespace MonoDroid.Dialog
 {
 	/// <summary>
 	/// A caption with a value beside it; a tap runs Click.
 	/// </summary>
-	public class StringElement : Element
+	public class StringElement : Element, IGISFarmViewElement
 	{
 		public enum KeyType { Default, Telephone }
 
@@ -115,6 +117,34 @@ namespace MonoDroid.Dialog
 			Caption = caption;
 			this.unit1 = unit1;
 			this.unit2 = unit2;
+		}
+
+		/// <summary>
+		/// A link to the map: a tap runs the action given with the observation.
+		/// </summary>
+		public void Init(string aCaption, GISOverlay overlay)
+		{
+			Caption = aCaption;
+		}
+
+		public void Init(string aCaption, GISOverlay overlay, ObservationSoilTest obs, Action Click)
+		{
+			Init(aCaption, Click);
+		}
+
+		public void Init(string aCaption, GISOverlay overlay, ObservationPest obs, Action Click)
+		{
+			Init(aCaption, Click);
+		}
+
+		public void Init(string aCaption, GISOverlay overlay, ObservationOther obs, Action Click)
+		{
+			Init(aCaption, Click);
+		}
+
+		public void Init(string aCaption, GISOverlay overlay, ObservationWeather obs, Action Click)
+		{
+			Init(aCaption, Click);
 		}
 
 		public Element GetElement()

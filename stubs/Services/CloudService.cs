@@ -1,3 +1,6 @@
+// Stand-in for the farm cloud service that LorlemexCloudServices (001) calls: one address, the
+// action in the parameter a. It keeps accounts and each account's farms with their farm files in
+// cloud.xml of the data folder, and writes the password-recovery mail it would send to mail/.
 using System;
 using System.Globalization;
 using System.IO;
@@ -8,9 +11,6 @@ using Microsoft.AspNetCore.Http;
 
 namespace Stubs.Services
 {
-	// Stand-in for the farm cloud service that LorlemexCloudServices (001) calls: one address, the
-	// action in the parameter a. It keeps accounts and each account's farms with their farm files in
-	// cloud.xml of the data folder, and writes the password-recovery mail it would send to mail/.
 	public class CloudService
 	{
 		public const string Path = "/fieldsync/rplus";
@@ -32,6 +32,7 @@ namespace Stubs.Services
 			lock (this)
 			{
 				XDocument cloud = XDocument.Load(file);
+				// A null body marks an answer that changed the accounts: they are saved before answering.
 				status = Answer(cloud, arg, out body);
 				if (status == 200 && body == null)
 					cloud.Save(file);

@@ -1,9 +1,9 @@
+// Serves the project's stand-in services on 127.0.0.1 until stopped (Ctrl-C or SIGTERM):
+//   Services [port] [data folder]   (port also from FMPRO_SERVICES_PORT; defaults 8765 and ./data-run)
 using System;
 
 namespace Stubs.Services
 {
-	// Serves the project's stand-in services on 127.0.0.1 until stopped (Ctrl-C or SIGTERM):
-	//   Services [port] [data folder]   (port also from FMPRO_SERVICES_PORT; defaults 8765 and ./data-run)
 	public static class Program
 	{
 		public static void Main(string[] args)

@@ -1,3 +1,5 @@
+// Hosts the stand-ins of the cloud service, the web service and the weather service on 127.0.0.1.
+// The data folder keeps their state; files missing there are first copied from seed/.
 using System;
 using System.IO;
 using System.Linq;
@@ -8,8 +10,6 @@ using Microsoft.Extensions.Logging;
 
 namespace Stubs.Services
 {
-	// Hosts the stand-ins of the cloud service, the web service and the weather service on 127.0.0.1.
-	// The data folder keeps their state; files missing there are first copied from seed/.
 	public class ServiceHost
 	{
 		WebApplication app;

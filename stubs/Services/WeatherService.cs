@@ -1,3 +1,7 @@
+// Stand-in for the weather service that WeatherManager (002) calls: answers the
+// geolookup/conditions request for a latitude,longitude with the current readings of the nearest
+// station in weather.xml of the data folder; a key other than the file's, or a query that is not
+// two numbers, gets the service's error answer.
 using System;
 using System.Globalization;
 using System.Linq;
@@ -6,10 +10,6 @@ using Microsoft.AspNetCore.Http;
 
 namespace Stubs.Services
 {
-	// Stand-in for the weather service that WeatherManager (002) calls: answers the
-	// geolookup/conditions request for a latitude,longitude with the current readings of the nearest
-	// station in weather.xml of the data folder; a key other than the file's, or a query that is not
-	// two numbers, gets the service's error answer.
 	public class WeatherService
 	{
 		public const string Path = "/api";

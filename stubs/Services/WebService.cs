@@ -1,3 +1,6 @@
+// Stand-in for the web service that FMProXml.WebService (002) posts its request documents to:
+// answers a help lookup with the help addresses of the program's screen, and records a usage
+// report in usage.log of the data folder. Each answer carries an ErrorCode (0 = success).
 using System;
 using System.IO;
 using System.Linq;
@@ -7,9 +10,6 @@ using Microsoft.AspNetCore.Http;
 
 namespace Stubs.Services
 {
-	// Stand-in for the web service that FMProXml.WebService (002) posts its request documents to:
-	// answers a help lookup with the help addresses of the program's screen, and records a usage
-	// report in usage.log of the data folder. Each answer carries an ErrorCode (0 = success).
 	public class WebService
 	{
 		public const string Path = "/webservice";

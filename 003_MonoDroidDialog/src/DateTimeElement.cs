@@ -7,7 +7,9 @@ namespace MonoDroid.Dialog
 {
 	/// <summary>
 	/// A date and time shown as the row's value; a tap (Click) asks for the date, then the time,
-	/// and the choice goes to DateValue, DateSelected and DateSelectionned.
+	/// and the choice goes to DateValue, DateSelected and DateSelectionned. Setting DateValue to
+	/// another value also runs DateSelected, so elements that pick through their own pickers and
+	/// set DateValue notify the same handlers.
 	/// </summary>
 	public class DateTimeElement : StringElement
 	{
@@ -20,7 +22,7 @@ namespace MonoDroid.Dialog
 
 		public DateTimeElement(string caption, DateTime date) : base(caption)
 		{
-			DateValue = date;
+			Show(date);
 			Click = () => Pick();
 		}
 
@@ -29,9 +31,17 @@ namespace MonoDroid.Dialog
 			get { return date; }
 			set
 			{
-				date = value;
-				Value = Format(value);
+				bool changed = value != date;
+				Show(value);
+				if (changed && DateSelected != null)
+					DateSelected(this);
 			}
+		}
+
+		void Show(DateTime value)
+		{
+			date = value;
+			Value = Format(value);
 		}
 
 		public void Init(Context context)
@@ -51,7 +61,7 @@ namespace MonoDroid.Dialog
 
 		public override View GetView(Context context, View convertView, ViewGroup parent)
 		{
-			Value = Format(DateValue);
+			Value = Format(date);
 			return base.GetView(context, convertView, parent);
 		}
 
@@ -69,9 +79,9 @@ namespace MonoDroid.Dialog
 		{
 			var dialog = new DatePickerDialog(_context, (sender, e) =>
 			{
-				DateValue = new DateTime(e.Date.Year, e.Date.Month, e.Date.Day, DateValue.Hour, DateValue.Minute, 0);
+				Show(new DateTime(e.Date.Year, e.Date.Month, e.Date.Day, date.Hour, date.Minute, 0));
 				chosen();
-			}, DateValue.Year, DateValue.Month - 1, DateValue.Day);
+			}, date.Year, date.Month - 1, date.Day);
 			if (minimum.HasValue)
 				dialog.DatePicker.MinDate = Milliseconds(minimum.Value.Date);
 			if (maximum.HasValue)
@@ -84,9 +94,9 @@ namespace MonoDroid.Dialog
 		{
 			var dialog = new TimePickerDialog(_context, (sender, e) =>
 			{
-				DateValue = new DateTime(DateValue.Year, DateValue.Month, DateValue.Day, e.HourOfDay, e.Minute, 0);
+				Show(new DateTime(date.Year, date.Month, date.Day, e.HourOfDay, e.Minute, 0));
 				chosen();
-			}, DateValue.Hour, DateValue.Minute, true);
+			}, date.Hour, date.Minute, true);
 			dialog.SetTitle(Title);
 			dialog.Show();
 		}

@@ -152,11 +152,12 @@ namespace FMPro.Tests.Dialog
 		}
 
 		[Fact]
-		public void DateTimeElementTakesTheDateThenTheTimeChosen()
+		public void DateTimeElementTakesTheDateThenTheTimeChosenAndReportsEachChange()
 		{
 			var element = new DateTimeElement("when", new DateTime(2017, 5, 4, 10, 30, 0));
 			DateTimeElement selected = null;
-			element.DateSelected = e => selected = e;
+			int reported = 0;
+			element.DateSelected = e => { selected = e; reported++; };
 			element.GetView(activity, null, null);
 			element.Selected();
 			var date = Shown<DatePickerDialog>();
@@ -168,6 +169,10 @@ namespace FMPro.Tests.Dialog
 			time.Press(-1);
 			Assert.Same(element, selected);
 			Assert.Equal(new DateTime(2018, 1, 31, 7, 5, 0), element.DateValue);
+			element.DateValue = new DateTime(2018, 1, 31, 7, 5, 0);
+			Assert.Equal(1, reported);
+			element.DateValue = new DateTime(2019, 2, 1);
+			Assert.Equal(2, reported);
 		}
 
 		[Fact]

@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using Android.Content;
 using Android.Content.PM;
 using Android.Graphics.Drawables;
@@ -236,17 +237,18 @@ namespace Android.App
 		{
 			if (IsFinishing) return;
 			IsFinishing = true;
-			Host.Invoke(() => Host.Finish(this));
+			Host.Post(() => Host.Finish(this));
 		}
 
+		/// <summary>The new activity starts once the current message is done, as on Android.</summary>
 		public override void StartActivity(Intent intent)
 		{
-			Host.Invoke(() => Host.StartActivity(this, intent, -1));
+			Host.Post(() => Host.StartActivity(this, intent, -1));
 		}
 
 		public void StartActivityForResult(Intent intent, int requestCode)
 		{
-			Host.Invoke(() => Host.StartActivity(this, intent, requestCode));
+			Host.Post(() => Host.StartActivity(this, intent, requestCode));
 		}
 
 		public void RunOnUiThread(Action action)
@@ -389,6 +391,7 @@ namespace Android.App
 				if (IsShowing) return;
 				IsShowing = true;
 				Host.Dialogs.Add(this);
+				if (this is ProgressDialog) Interlocked.Increment(ref Host.ProgressShowing);
 			});
 		}
 
@@ -401,6 +404,7 @@ namespace Android.App
 				Host.Dialogs.Remove(this);
 				if (!IsShowing) return;
 				IsShowing = false;
+				if (this is ProgressDialog) Interlocked.Decrement(ref Host.ProgressShowing);
 				DismissEvent?.Invoke(this, EventArgs.Empty);
 			});
 		}

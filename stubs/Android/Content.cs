@@ -32,7 +32,7 @@ namespace Android.OS
 
 	public class Vibrator : Java.Lang.Object
 	{
-		public void Vibrate(long milliseconds) { Host.Toasts.Add("[vibrate " + milliseconds + " ms]"); }
+		public void Vibrate(long milliseconds) { Host.Toast("[vibrate " + milliseconds + " ms]"); }
 	}
 
 	public static class Environment
@@ -135,7 +135,7 @@ namespace Android.Content
 
 		public virtual void StartActivity(Intent intent)
 		{
-			Host.Invoke(() => Host.StartActivity(this as Android.App.Activity, intent, -1));
+			Host.Post(() => Host.StartActivity(this as Android.App.Activity, intent, -1));
 		}
 
 		public virtual void StartActivity(Type type)

@@ -9,7 +9,7 @@ namespace FMProMobileLibrairie
 		/// <summary>
 		/// The createdByApp flag marks an environment made by the app, not one that was loaded.
 		/// </summary>
-		void Init(Environment env, bool createdByApp);
+		void Init(FMProXml.fmx201701.Environment env, bool createdByApp);
 		rootelement GetRootElement();
 		portableviewcontroller myViewController { get; set; }
 		onSelected Modified { get; set; }

@@ -304,7 +304,7 @@ namespace FMProMobileLibrairie
 			// The description takes 1 to 30 characters.
 			description.Init(strings.Get("Description"), o.Description, 1, 30, true, false);
 			// The amount is limited to plus or minus 99999999.99.
-			amount.Init(strings.Get("WeatherAmount"), o.Amount, (decimal)-99999999.99,(decimal) 99999999.99, r.myViewController, amountUnit.GetRootElement(), false, 0, false, true);
+			amount.Init(strings.Get("WeatherAmount"), o.Amount ?? 0, (decimal)-99999999.99,(decimal) 99999999.99, r.myViewController, amountUnit.GetRootElement(), false, 0, false, true);
 			// Notes take 1 to 32767 characters.
 			notes.Init(strings.Get("Notes"), o.Notes, 1, 32767, Settings.multilineMaxLine, false, true);
 			r.Add(description.GetSection());

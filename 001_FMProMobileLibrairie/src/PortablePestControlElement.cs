@@ -226,7 +226,7 @@ namespace FMProMobileLibrairie
 				stringelement description = new stringelement { };
 				multilinesection notes = new multilinesection{ };
 
-				description.Init(strings.Get("Description").ToUpper(), f.Description != null? f.Description : "");
+				description.Init(strings.Get("ApplicationMethod").ToUpper(), f.ApplicationMethod != null? f.ApplicationMethod : "");
 				notes.Init(strings.Get("Notes"), f.Notes, 1, 32767, Settings.multilineMaxLine, false, false);
 
 				section fs;

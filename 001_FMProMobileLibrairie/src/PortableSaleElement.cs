@@ -315,10 +315,9 @@ namespace FMProMobileLibrairie
             {
                 SaleUpdated();
             };
-			// AmountRemaining follows the storage element's current total each time the storage
-			// changes.
+			// A change of the storage it came from changes the sale.
 			salestorage.whenStorageUpdate += () => {
-				s.AmountRemaining=salestorage.TotalAmount();
+				SaleUpdated();
 			};
         }
 

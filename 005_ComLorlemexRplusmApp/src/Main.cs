@@ -19,6 +19,7 @@ namespace Com.Lorlemex.Rplusm.App
 			AppDelegate.Ascertain(this);
 
 			base.OnCreate (bundle);
+			Settings.Load_commun();
 			Intent mainIntent = new Intent(this, typeof(SignInDialog));
 			this.StartActivity (mainIntent);
 		}

@@ -20,6 +20,8 @@ namespace FMPro.Tests.Library
 			Assert.Equal(2017, Settings.latestCropYear);
 			Assert.Equal("East", Settings.currentField.Level2LandNameKey);
 			Assert.False(Settings.Changed());
+			Settings.currentFarm.CropYears.Last().Fields[0].Harvests = new[] { new FMProXml.fmx201701.Harvest { insert = true, insertSpecified = true } };
+			Assert.True(Settings.Changed());
 
 			// The same farm again, as after a sync, keeps the field the user is on.
 			Settings.currentField = Settings.currentFarm.Setup.Level2Land.First(l => l.Level2LandNameKey == "North");

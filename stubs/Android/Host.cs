@@ -116,13 +116,15 @@ namespace Android.Runtime
 			public override SynchronizationContext CreateCopy() { return this; }
 		}
 
-		public static Type FindType(string name)
+		/// <summary>The app's activity of that name (full, simple, or any case).</summary>
+		public static Type FindActivity(string name)
 		{
 			foreach (var asm in AppAssemblies)
 			{
 				Type[] types;
 				try { types = asm.GetTypes(); }
 				catch (ReflectionTypeLoadException e) { types = e.Types.Where(t => t != null).ToArray(); }
+				types = types.Where(x => typeof(Activity).IsAssignableFrom(x)).ToArray();
 				var t = types.FirstOrDefault(x => x.FullName == name) ?? types.FirstOrDefault(x => x.Name == name)
 					?? types.FirstOrDefault(x => string.Equals(x.Name, name, StringComparison.OrdinalIgnoreCase));
 				if (t != null) return t;
@@ -157,21 +159,39 @@ namespace Android.Runtime
 		{
 			if (intent.Component == null)
 			{
+				// Another app (the camera, the mail app, the dialer) comes to the front and closes.
+				var result = Result.Canceled;
 				if (intent.Action == Android.Provider.MediaStore.ActionImageCapture)
 				{
 					var output = intent.GetParcelableExtra(Android.Provider.MediaStore.ExtraOutput) as Android.Net.Uri;
 					if (output != null) Android.Graphics.Bitmap.WritePlaceholder(output.Path);
-					if (from != null && requestCode >= 0)
-						Post(() => from.DeliverResult(requestCode, Result.Ok, null));
-					return;
+					result = Result.Ok;
 				}
-				Toasts.Add("[intent " + intent.Action + (intent.Data != null ? " " + intent.Data : "") + "]");
+				else Toasts.Add("[" + intent.Action + (intent.Data != null ? " " + intent.Data : "") + "]");
+				if (from == null || from.State != Activity.Lifecycle.Resumed) return;
+				from.PerformPause();
+				from.PerformStop();
+				Post(() =>
+				{
+					from.PerformRestart();
+					if (requestCode >= 0) from.DeliverResult(requestCode, result, null);
+					from.PerformResume();
+				});
 				return;
+			}
+			var attribute = intent.Component.GetCustomAttribute<ActivityAttribute>(false);
+			if (attribute != null && attribute.LaunchMode == Android.Content.PM.LaunchMode.SingleTop && Current != null && Current.GetType() == intent.Component)
+				return;
+			if ((intent.Flags & ActivityFlags.ClearTop) != 0)
+			{
+				int i = Activities.FindLastIndex(x => x.GetType() == intent.Component);
+				if (i >= 0)
+					foreach (var above in Activities.Skip(i).Reverse().ToList()) Finish(above, false);
 			}
 			var activity = (Activity)Activator.CreateInstance(intent.Component);
 			activity.Attach(intent, from, requestCode);
 			var previous = Current;
-			if (previous != null) previous.PerformPause();
+			if (previous != null && previous.State == Activity.Lifecycle.Resumed) previous.PerformPause();
 			Activities.Add(activity);
 			activity.PerformCreate(null);
 			if (activity.IsFinishing) return;
@@ -179,15 +199,17 @@ namespace Android.Runtime
 			activity.PerformResume();
 			if (previous != null && Activities.Contains(previous))
 			{
-				previous.PerformStop();
+				if (previous.State == Activity.Lifecycle.Paused) previous.PerformStop();
 				if (previous.NoHistory) Finish(previous);
 			}
 		}
 
-		internal static void Finish(Activity activity)
+		/// <summary>Takes the activity off the stack; the one below comes back when it was on top.</summary>
+		internal static void Finish(Activity activity, bool resumeNext = true)
 		{
 			int i = Activities.IndexOf(activity);
 			if (i < 0) return;
+			activity.IsFinishing = true;
 			bool top = i == Activities.Count - 1;
 			if (activity.State == Activity.Lifecycle.Created)
 			{
@@ -198,11 +220,11 @@ namespace Android.Runtime
 			if (activity.State == Activity.Lifecycle.Resumed) activity.PerformPause();
 			Activities.RemoveAt(i);
 			foreach (var d in Dialogs.Where(d => d.Context == activity).ToList()) Dialogs.Remove(d);
-			if (top && Current != null)
+			if (top && resumeNext && Current != null)
 			{
 				var next = Current;
 				if (activity.RequestCode >= 0 && activity.Caller == next)
-					next.DeliverResult(activity.RequestCode, activity.ResultCode, activity.ResultData);
+					next.DeliverResult(activity.RequestCode, Result.Canceled, null);
 				if (next.State == Activity.Lifecycle.Stopped) next.PerformRestart();
 				next.PerformResume();
 			}

@@ -259,7 +259,7 @@ namespace FMProXml.fmx201403
 			Inputs			objBadInputs = new Inputs();
 			objRet.Version			= objOld.Version.Convert();
 			objRet.BusinessInfo     = objOld.BusinessInfo.Convert();
-			objRet.Preferences      = null;
+			objRet.Preferences      = objOld.Preferences.Convert();
 			objRet.Setup            = objOld.Setup.Convert(objBadInputs);
 			objRet.CropYears        = objOld.CropYears.EmptyIfNull().Select(x => x.Convert(objBadInputs)).ToArray();
 			objRet.timestamp        = objOld.timestamp;
@@ -644,7 +644,6 @@ namespace FMProXml.fmx201403
 			obj.Drainage		= obj.Drainage.TrimString();
 			obj.SurfaceTexture	= obj.SurfaceTexture.TrimString();
 			obj.HydrologicSoilGroup=obj.HydrologicSoilGroup.TrimString();
-			obj.SlopePercent	= obj.SlopePercent.TrimString();
 			obj.SlopeDescription= obj.SlopeDescription.TrimString();
 			obj.Notes			= obj.Notes.TrimString();
 		}

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using FMProMobileLibrairie;
+using FMProXml.fmx201701;
 using Xunit;
 
 namespace FMPro.Tests.Library
@@ -20,7 +21,7 @@ namespace FMPro.Tests.Library
 			Assert.Equal(2017, Settings.latestCropYear);
 			Assert.Equal("East", Settings.currentField.Level2LandNameKey);
 			Assert.False(Settings.Changed());
-			Settings.currentFarm.CropYears.Last().Fields[0].Harvests = new[] { new FMProXml.fmx201701.Harvest { insert = true, insertSpecified = true } };
+			Settings.currentFarm.CropYears.Last().Fields[0].Harvests = new[] { new Harvest { insert = true, insertSpecified = true } };
 			Assert.True(Settings.Changed());
 
 			// The same farm again, as after a sync, keeps the field the user is on.

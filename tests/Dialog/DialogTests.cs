@@ -102,6 +102,23 @@ namespace FMPro.Tests.Dialog
 		}
 
 		[Fact]
+		public void ValidatedEntryKeepsWithinItsLengthAndRevertsAnEmptyMandatoryValue()
+		{
+			var entry = new ValidatedEntryElement();
+			entry.Init("name", "abc", 2, 5, true);
+			var field = Find<EditText>(entry.GetView(activity, null, null));
+			Assert.Equal("NAME", entry.Caption);
+			field.RequestFocus();
+			field.Erase();
+			field.Type("abcdefgh");
+			Assert.Equal("abcde", entry.Value);
+			field.Erase();
+			field.ClearFocus();
+			Assert.Equal("abc", entry.Value);
+			Assert.True(entry.siErreur);
+		}
+
+		[Fact]
 		public void RadioGroupChoiceSetsTheSelectionShowsItAndRunsChangeUnlessCancelled()
 		{
 			var c = new RadioElement("c");

@@ -119,6 +119,27 @@ namespace FMPro.Tests.Dialog
 		}
 
 		[Fact]
+		public void NumericEntryTakesOnlyWhatFitsTheRangeAndRevertsARejectedValue()
+		{
+			var number = new NumericElement();
+			number.Init("rate", 5, 0, 50);
+			var field = Find<EditText>(number.GetView(activity, null, null));
+			field.RequestFocus();
+			field.Erase();
+			field.Type("250");
+			Assert.Equal("25", number.Value);
+			field.Type(".55");
+			Assert.Equal(25.5m, number.decimalValue);
+			field.ClearFocus();
+			Assert.False(number.siErreur);
+			field.RequestFocus();
+			number.Value = "150";
+			field.ClearFocus();
+			Assert.Equal(25.5m, number.decimalValue);
+			Assert.True(number.siErreur);
+		}
+
+		[Fact]
 		public void RadioGroupChoiceSetsTheSelectionShowsItAndRunsChangeUnlessCancelled()
 		{
 			var c = new RadioElement("c");

@@ -335,6 +335,7 @@ namespace FMProMobileLibrairie
 					AddOrRemoveActivities ();
 					BuildActivityBranch ();
 					OperationUpdated();
+					r.myViewController.ReloadData();
 				};
 			}
 

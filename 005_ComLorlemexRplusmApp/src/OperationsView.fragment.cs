@@ -103,7 +103,7 @@ namespace Com.Lorlemex.Rplusm.App
 		}
 		public void CreateNewOperation ()
 		{
-			Operation o = new Operation { RowID = Guid.NewGuid ().ToString (), insert = true, insertSpecified = true, StartDate = FMPRODateTime.Now (), Items = new OperationType[0] };
+			Operation o = new Operation { RowID = Guid.NewGuid ().ToString (), insert = true, insertSpecified = true, StartDate = FMPRODateTime.Now (), Items = new OperationType[0], TotalAreaUnit = UnitUtility.DefaultAreaUnit (Settings.currentFarm) };
 			BuildTable (o);
 			var oe = new OperationElement (o, () => { BuildTable (); }, true);
 			oe.myViewController = myViewController;

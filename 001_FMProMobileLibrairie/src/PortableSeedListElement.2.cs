@@ -27,6 +27,7 @@ namespace FMProMobileLibrairie
                 news.Caption = strings.Get("NewEntries");
             if (olds.Count > 0)
                 olds.Caption = strings.Get("OldEntries");
+            r.GetDeleteCount = () => Settings.currentFarm.GetSeedList(true, Settings.latestCropYear).Count(x => !Settings.currentFarm.Uses(x));
             r.Add(news);
             r.Add(olds);
             return r;

@@ -7,7 +7,7 @@ namespace FMProMobileLibrairie
 	{
 		aucun = 0,
 	
-		saveCancel = 1,
+		saveCancel = menuMeteo,
 		complet = 2,
 		ajouterSupprimer = 3,
 		sortirSync = 4,

@@ -119,6 +119,7 @@ namespace MonoDroid.Dialog
 					value = e.IsChecked;
 					base.Selected();
 				}
+				(context as Android.App.Activity)?.InvalidateOptionsMenu();
 			};
 			layout.AddView(_checkbox);
 			var texts = new LinearLayout(context) { Orientation = Orientation.Vertical };

@@ -29,7 +29,7 @@ public static partial class LabelUtility
         {
             List<string> parts = new List<string>();
             parts.Add("<b>" + strings.Get("Sale") + "</b>");
-            parts.Add("<i>" + FieldManagerPRO.GetCropName(s.Item) + " " + s.GrossAmount + " " + s.AmountUnit + "</i>");
+            parts.Add("<i>" + (s.Item == null ? "" : FieldManagerPRO.GetCropName(s.Item)) + " " + s.GrossAmount + " " + s.AmountUnit + "</i>");
             return string.Join("\n", parts.ToArray());
         }
         public static string GetObservationTitleReadableLabel(ObservationOther o)

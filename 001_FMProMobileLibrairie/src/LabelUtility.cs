@@ -180,7 +180,7 @@ public static partial class LabelUtility
         {
             List<string> parts = new List<string>();
             parts.Add("<b>" + strings.Get("Harvest") + "</b>");
-            parts.Add("<i>" + FMProXml.fmx201701.FieldManagerPRO.GetCropName(o.Item) + " " + o.TotalYield + " " + o.TotalYieldUnit + "</i>");
+            parts.Add("<i>" + (o.Item == null ? "" : FMProXml.fmx201701.FieldManagerPRO.GetCropName(o.Item)) + " " + o.TotalYield + " " + o.TotalYieldUnit + "</i>");
             return string.Join("\n", parts.ToArray());
         }
         public static string GetHarvestStatusReadableLabel(this FMProXml.fmx201701.Harvest h)

@@ -330,9 +330,10 @@ namespace Android.Gms.Maps.Model
 	{
 		readonly GoogleMap map;
 
-		internal Polygon(GoogleMap map, PolygonOptions options) { this.map = map; Points = options.Points.ToList(); }
+		internal Polygon(GoogleMap map, PolygonOptions options) { this.map = map; Points = options.Points.ToList(); StrokeColor = options.StrokeColor; }
 
 		public IList<LatLng> Points { get; private set; }
+		public int StrokeColor { get; private set; }
 
 		public void Remove() { map.Polygons.Remove(this); }
 	}
@@ -345,7 +346,8 @@ namespace Android.Gms.Maps.Model
 		public PolygonOptions Add(params LatLng[] points) { foreach (var p in points) Points.Add(p); return this; }
 		public PolygonOptions AddHole(IEnumerable points) { Holes.Add(points.Cast<LatLng>().ToList()); return this; }
 		public PolygonOptions InvokeFillColor(int color) { return this; }
-		public PolygonOptions InvokeStrokeColor(int color) { return this; }
+		public PolygonOptions InvokeStrokeColor(int color) { StrokeColor = color; return this; }
+		public int StrokeColor { get; private set; }
 		public PolygonOptions InvokeStrokeWidth(float width) { return this; }
 	}
 }

@@ -135,7 +135,7 @@ namespace Device
 			var adapter = list.Adapter;
 			int position = row.ListPosition;
 			bool enabled = adapter == null || position < 0 || position >= adapter.Count || adapter.IsEnabled(position);
-			var texts = Descendants(row).Where(d => Shown(d, row) && !Actionable(d) && !(d is ListView)).Select(Describe).Where(d => d != null);
+			var texts = Descendants(row).Where(d => Shown(d, row) && (d == row || !Actionable(d)) && !(d is ListView)).Select(Describe).Where(d => d != null);
 			var num = enabled && !row.HasOnClickListeners ? Tag(row) : Actionable(row) ? Tag(row) : "";
 			text.AppendLine(pad + num + string.Join(" | ", texts));
 			foreach (var c in Children(row)) Inner(c, pad + "  ", row);
@@ -199,6 +199,8 @@ namespace Device
 				text.AppendLine(pad + "  " + Tag(Tuple.Create(map, m, false)) + "marker " + m.Title + " at " + m.Position + (string.IsNullOrEmpty(m.Snippet) ? "" : " (" + m.Snippet + ")"));
 			foreach (var p in map.Polylines.ToList())
 				text.AppendLine(pad + "  line " + string.Join(" ", p.Points));
+			foreach (var p in map.Polygons.ToList())
+				text.AppendLine(pad + "  area (outline " + ((uint)p.StrokeColor).ToString("X8") + ") " + string.Join(" ", p.Points));
 			var open = map.InfoWindowMarker;
 			if (open != null)
 			{

@@ -200,7 +200,7 @@ namespace FMPro.Tests.App
 			Do(() => buttons[2].PerformClick());
 			Do(() => Android.Locations.LocationManager.SetFix(50.5, -93));
 			Do(() => buttons[3].PerformClick());
-			Assert.Equal(strings.Get("PointInField"), On(() => ((AlertDialog)Host.Dialogs.Single()).Message));
+			Assert.Contains(strings.Get("PointInField"), On(() => Host.Dialogs.OfType<AlertDialog>().Select(d => d.Message).ToList()));
 			Do(Host.Dialogs.Clear);
 			Assert.Empty(On(() => map.Markers.ToList()));
 

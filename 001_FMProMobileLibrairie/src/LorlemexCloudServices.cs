@@ -398,7 +398,7 @@ namespace FMProMobileLibrairie
                                 Stream Stream = reponsea.GetResponseStream();
                                 var serializer = new XmlSerializer(typeof(agriconnexion));
                                 var agriTmp = (agriconnexion)serializer.Deserialize(Stream);
-                                if (agriTmp.Items != null)
+                                agriTmp.Items = agriTmp.Items ?? new agriconnexionPR[0];
                                 {
                                     if (agriTmp.Items.Where(x => x.n != agexpert).Count() > 0)
                                     {

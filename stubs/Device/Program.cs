@@ -48,6 +48,8 @@ namespace Device
 			else if (launcher == null) launcher = Host.FindLauncher();
 			if (launcher == null) { Console.WriteLine(start == null ? "no launcher activity in " + main.GetName().Name : "no activity " + start); return 1; }
 
+			// The app's personal folder, which Android always gives an app.
+			Environment.GetFolderPath(Environment.SpecialFolder.Personal, Environment.SpecialFolderOption.Create);
 			Host.Start();
 			try { Run(() => Host.Launch(launcher)); }
 			catch (Exception e) { Console.WriteLine("! " + e); }
@@ -85,9 +87,17 @@ namespace Device
 			return null;
 		}
 
+		/// <summary>Runs a command on the UI thread; a mistyped command is no crash of the app.</summary>
 		static void Run(Action a)
 		{
-			Host.Invoke(a);
+			CommandError error = null;
+			Host.Invoke(() => { try { a(); } catch (CommandError e) { error = e; } });
+			if (error != null) throw error;
+		}
+
+		sealed class CommandError : Exception
+		{
+			public CommandError(string message) : base(message) { }
 		}
 
 		static Screen Show(Screen screen, int timeout)
@@ -118,7 +128,7 @@ namespace Device
 					Run(() =>
 					{
 						var tv = Target(current, parts) as TextView;
-						if (tv == null) throw new InvalidOperationException("not a text field");
+						if (tv == null) throw new CommandError("not a text field");
 						tv.OnEditorAction(Android.Views.InputMethods.ImeAction.Done);
 					});
 					return 5000;
@@ -136,20 +146,20 @@ namespace Device
 					});
 					return 5000;
 				case "start":
-					if (parts.Length < 2) throw new InvalidOperationException("start Activity");
+					if (parts.Length < 2) throw new CommandError("start Activity");
 					var type = Host.FindActivity(parts[1]);
-					if (type == null) throw new InvalidOperationException("no activity " + parts[1]);
+					if (type == null) throw new CommandError("no activity " + parts[1]);
 					Host.Launch(type);
 					return 5000;
 				case "geo":
 					var p = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-					if (p.Length < 3) throw new InvalidOperationException("geo LAT LON");
+					if (p.Length < 3) throw new CommandError("geo LAT LON");
 					Run(() => Android.Locations.LocationManager.SetFix(Double(p[1]), Double(p[2])));
 					return 5000;
 				case "wait":
 					return 60000;
 				default:
-					throw new InvalidOperationException(Help);
+					throw new CommandError(Help);
 			}
 		}
 
@@ -159,7 +169,7 @@ namespace Device
 		{
 			int n;
 			if (parts.Length < 2 || !int.TryParse(parts[1], out n) || n < 1 || n > screen.Targets.Count)
-				throw new InvalidOperationException("no item " + (parts.Length > 1 ? parts[1] : "") + " on the screen");
+				throw new CommandError("no item " + (parts.Length > 1 ? parts[1] : "") + " on the screen");
 			return screen.Targets[n - 1];
 		}
 
@@ -204,7 +214,7 @@ namespace Device
 				return;
 			}
 			var field = target as EditText;
-			if (field == null || !field.Enabled) throw new InvalidOperationException("not a text field");
+			if (field == null || !field.Enabled) throw new CommandError("not a text field");
 			Touch(field);
 			field.RequestFocus();
 			field.Erase();

@@ -43,7 +43,7 @@ namespace Com.Lorlemex.Rplusm.App
                 Section sec2 = new Section ();
                 sec2.Add(demoRadio);
                 Add (sec2);
-			}else{
+			}else if (selected >= 0){
 				FarmGuidValue = ((RadioElement)this [0].Elements [selected])._uidi;
 			}
         }	

@@ -42,13 +42,15 @@ namespace FMPro.Tests.Services
 		}
 
 		[Fact]
-		public void SignUpThenSignInListsTheNewAccountsFarms()
+		public void SignUpThenSignInFindsNoFarmForTheNewAccount()
 		{
 			var cred = NewAccount();
 			var again = LorlemexCloudServices.SignUp(true, cred.username, "other").Result;
 			Assert.True(again.errorCode);
 			Assert.Equal(strings.Get("UserAlreadyCreated"), again.errorMessage);
-			Assert.False(LorlemexCloudServices.DownloadFarmList(true, cred).Result.errorCode);
+			var list = LorlemexCloudServices.DownloadFarmList(true, cred).Result;
+			Assert.True(list.errorCode);
+			Assert.Equal(strings.Get("NoFarmError"), list.errorMessage);
 			Assert.Empty(Settings.farms);
 		}
 
@@ -121,9 +123,9 @@ namespace FMPro.Tests.Services
 			var cred = NewAccount();
 			Assert.True(LorlemexCloudServices.ChangePassword(true, cred.username, "wrong", "pw2").Result.errorCode);
 			Assert.False(LorlemexCloudServices.ChangePassword(true, cred.username, "pw1", "pw2").Result.errorCode);
-			Assert.True(LorlemexCloudServices.DownloadFarmList(true, cred).Result.errorCode);
+			Assert.Equal(strings.Get("SignInError"), LorlemexCloudServices.DownloadFarmList(true, cred).Result.errorMessage);
 			cred.password = "pw2";
-			Assert.False(LorlemexCloudServices.DownloadFarmList(true, cred).Result.errorCode);
+			Assert.Equal(strings.Get("NoFarmError"), LorlemexCloudServices.DownloadFarmList(true, cred).Result.errorMessage);
 		}
 
 		[Fact]

@@ -1,0 +1,249 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Android.App;
+using Android.Runtime;
+using Android.Views;
+using Android.Widget;
+using Com.Lorlemex.Rplusm.App;
+using FMPro.Tests.Services;
+using FMProMobileLibrairie;
+using FMProXml.fmx201701;
+using MonoDroid.Dialog;
+using Xunit;
+
+namespace FMPro.Tests.App
+{
+	/// <summary>
+	/// The farm and fields, inputs, storage and map screens, reached as a person reaches them:
+	/// sign-in with the seed account of the cloud stand-in, then the drawer.
+	/// </summary>
+	[Collection("App")]
+	public class FieldsTests : IDisposable
+	{
+		readonly MainController main;
+
+		public FieldsTests()
+		{
+			Assert.NotNull(StandIns.Url);
+			Settings.folder = Directory.CreateTempSubdirectory().FullName;
+			Settings.credential = new Credential { username = "farmer@example.com", password = "Semis2017" };
+			Host.Start();
+			Host.Launch(typeof(Main));
+			Idle();
+			Host.Invoke(() => Host.Activities.OfType<SignInDialog>().Single().Root.SelectMany(s => s).OfType<ButtonElement>().Single(b => b.Caption == strings.Get("SignIn")).Selected());
+			Idle();
+			main = On(() => Host.Activities.OfType<MainController>().Single());
+		}
+
+		public void Dispose()
+		{
+			Host.Invoke(() =>
+			{
+				Host.Dialogs.Clear();
+				foreach (var a in Host.Activities.ToList())
+					a.Finish();
+			});
+			Idle();
+		}
+
+		static void Idle()
+		{
+			Assert.True(Host.WaitIdle(300, 20000));
+		}
+
+		static T On<T>(Func<T> f)
+		{
+			T r = default(T);
+			Host.Invoke(() => r = f());
+			return r;
+		}
+
+		static void Do(Action a)
+		{
+			Host.Invoke(a);
+			Idle();
+		}
+
+		static IEnumerable<View> Views(View v)
+		{
+			yield return v;
+			var g = v as ViewGroup;
+			if (g != null)
+				for (int i = 0; i < g.ChildCount; i++)
+					foreach (var d in Views(g.GetChildAt(i)))
+						yield return d;
+		}
+
+		/// <summary>The rows of the screen's element lists, in order.</summary>
+		static List<Element> Rows(Activity a)
+		{
+			return On(() =>
+			{
+				var rows = new List<Element>();
+				foreach (var adapter in Views(a.Window.Decor).OfType<ListView>().Select(l => l.Adapter).OfType<DialogAdapter>())
+					for (int i = 0; i < adapter.Count; i++)
+						rows.Add(adapter.ElementAt(i));
+				return rows;
+			});
+		}
+
+		static List<Android.Views.MenuItem> Menu(Activity a)
+		{
+			return On(() => a.OptionsMenu.Items.Where(i => i.Visible).ToList());
+		}
+
+		static void Press(Activity a, string title)
+		{
+			var item = Menu(a).Single(i => i.Title == strings.Get(title));
+			Assert.True(item.Enabled, title);
+			Do(() => a.SelectMenuItem(item));
+		}
+
+		static AndroidViewController Screen()
+		{
+			return On(() => (AndroidViewController)Host.Current);
+		}
+
+		[Fact]
+		public void SeedIsAddedEditedAndDeletedWhileUnusedFromTheInputsScreen()
+		{
+			Do(() => main.SelectItem(1));
+			Do(() => Rows(main).OfType<RootElement>().Single(r => r.Caption == strings.Get("Seed").ToUpper()).Selected());
+			var list = Screen();
+			Press(list, "Add");
+			var form = Screen();
+			Assert.Equal(new[] { "Cancel", "Save" }.Select(strings.Get), Menu(form).OrderBy(i => i.Order).Select(i => i.Title));
+			var entries = On(() => form.Root.SelectMany(s => s).OfType<ValidatedEntryElement>().ToArray());
+			Host.Invoke(() => { entries[0].Value = "Corn P9188"; entries[1].Value = "P9188"; });
+			Press(form, "Save");
+			Assert.Same(list, Screen());
+			Seed seed = Settings.currentFarm.GetSeedList(true, Settings.latestCropYear).Single();
+			Assert.Equal("P9188", ((SeedNameAndVariety)seed.Item).variety);
+
+			Do(() => Rows(list).OfType<RootElement>().Single(r => r.Caption == seed.GetName()).Selected());
+			form = Screen();
+			Host.Invoke(() => form.Root.OfType<MultilineSectionAndroid>().Single().Value = "early");
+			Press(form, "Save");
+			Assert.Equal("early", Settings.currentFarm.GetSeedList(true, Settings.latestCropYear).Single().Notes);
+
+			Field field = Settings.currentFarm.CropYears.Single(c => c.Year == Settings.latestCropYear).Fields[0];
+			var sown = new SeedingSeed();
+			sown.SetSeed(seed);
+			Operation[] before = field.Operations;
+			field.Operations = before.Concat(new[] { new Operation { Items = new OperationType[] { new Seeding { Seeds = new[] { sown } } } } }).ToArray();
+			Host.Invoke(list.InvalidateOptionsMenu);
+			Assert.DoesNotContain(Menu(list), i => i.Title == strings.Get("Delete"));
+
+			field.Operations = before;
+			Host.Invoke(list.InvalidateOptionsMenu);
+			Press(list, "Delete");
+			Assert.False(Menu(list).Single(i => i.Title == strings.Get("Delete")).Enabled);
+			Do(() => Rows(list).OfType<CheckboxElement>().Single().Selected());
+			Press(list, "Delete");
+			Assert.Empty(Settings.currentFarm.GetSeedList(false, Settings.latestCropYear));
+		}
+
+		static void Pick(RootElement list, int item)
+		{
+			Do(list.Selected);
+			Do(() => ((AlertDialog)Host.Dialogs.Single()).Press(item));
+		}
+
+		[Fact]
+		public void FieldIsChosenThenAnotherFarmIsDownloadedWithItsFields()
+		{
+			Assert.Equal("North", Settings.currentField.Level2LandNameKey);
+			Pick(Rows(main).OfType<FieldsListElement>().Single(), 1);
+			Assert.Equal("South", Settings.currentField.Level2LandNameKey);
+
+			Pick(Rows(main).OfType<FarmListElement>().Single(), 1);
+			Assert.Equal(string.Format(strings.Get("FarmDownloaded"), "Ferme du Lac"), On(() => ((AlertDialog)Host.Dialogs.Single()).Message));
+			Do(Host.Dialogs.Clear);
+			Assert.Equal("Ferme du Lac", Settings.GetFarmName());
+			Assert.Equal("Lakeside", Settings.currentField.Level2LandNameKey);
+			Assert.Equal(new[] { "Lakeside" }, On(() => Rows(main).OfType<FieldsListElement>().Single()[0].Elements.Select(e => e.Caption).ToArray()));
+		}
+
+		static GISField Square(double lat, double lon)
+		{
+			var corners = new[] { new GISCoord { X = lon - 0.01, Y = lat - 0.01 }, new GISCoord { X = lon + 0.01, Y = lat - 0.01 }, new GISCoord { X = lon + 0.01, Y = lat + 0.01 }, new GISCoord { X = lon - 0.01, Y = lat + 0.01 } };
+			return new GISField { LRPGISFeature = new GISData { l = new[] { new GISSegment { type = GISFeatureTypeEnum.A, s = corners } } } };
+		}
+
+		[Fact]
+		public void FarmMapDrawsTheFieldsWithTheChosenOneOutlinedInRed()
+		{
+			var lands = Settings.currentFarm.CropYears.Single(c => c.Year == Settings.latestCropYear).PerYearSetup.Level2LandAndCropYear;
+			lands[0].GISBoundary = Square(50, -93);
+			lands[1].GISBoundary = Square(50, -92.9);
+			Do(() => main.SelectItem(0));
+			Do(() => Rows(main).OfType<StringElement>().Single(e => e.Caption == strings.Get("ShowMap")).Selected());
+			var map = On(() => Host.Current) as GISActivity;
+			Assert.NotNull(map);
+			var polygons = On(() => Views(map.Window.Decor).OfType<Android.Gms.Maps.MapView>().Single().Map.Polygons.ToList());
+			Assert.Equal(new[] { (int)Android.Graphics.Color.Red, (int)Android.Graphics.Color.White }, polygons.Select(p => p.StrokeColor));
+			Assert.Equal(49.99, polygons[0].Points.Min(p => p.Latitude), 6);
+		}
+
+		[Fact]
+		public void SamplingPointIsTakenInsideTheFieldOnlyAndRenamedFromItsInfoWindow()
+		{
+			Settings.currentFarm.CropYears.Single(c => c.Year == Settings.latestCropYear).PerYearSetup.Level2LandAndCropYear[0].GISBoundary = Square(50, -93);
+			Do(() => main.SelectItem(4));
+			Press(main, "Add");
+			Do(() => Rows(Screen()).OfType<StringElement>().Single(e => e.Caption == strings.Get("ShowMap")).Selected());
+			var gis = (GISActivity)On(() => Host.Current);
+			var buttons = On(() => Views(gis.Window.Decor).OfType<ImageButton>().ToList());
+			var map = On(() => Views(gis.Window.Decor).OfType<Android.Gms.Maps.MapView>().Single().Map);
+			Do(() => buttons[2].PerformClick());
+			Do(() => Android.Locations.LocationManager.SetFix(50.5, -93));
+			Do(() => buttons[3].PerformClick());
+			Assert.Contains(strings.Get("PointInField"), On(() => Host.Dialogs.OfType<AlertDialog>().Select(d => d.Message).ToList()));
+			Do(Host.Dialogs.Clear);
+			Assert.Empty(On(() => map.Markers.ToList()));
+
+			Do(() => Android.Locations.LocationManager.SetFix(50.001, -93.001));
+			Do(() => buttons[3].PerformClick());
+			var marker = On(() => map.Markers.Single());
+			Do(() => map.TapInfoWindow(marker));
+			var edit = (EditPointActivity)On(() => Host.Current);
+			Host.Invoke(() => edit.Root.SelectMany(s => s).OfType<ValidatedEntryElement>().Single().Value = "Corner");
+			Press(edit, "Save");
+			Assert.Same(gis, On(() => Host.Current));
+			GISSegment point = GISActivity.soiltest.GISOverlayData.LRPGISOverlay.l.Single();
+			Assert.Equal("Corner", point.id);
+			Assert.Equal(GISFeatureTypeEnum.P, point.type);
+			Assert.Equal(50.001, point.s[0].Y);
+			Assert.True(GISActivity.soiltest.update);
+			Assert.Equal("Corner", On(() => map.Markers.Single().Title));
+		}
+
+		[Fact]
+		public void StorageScreenShowsEachBinWithItsFillAndTheCropsItHolds()
+		{
+			var unit = new InventoryUnitType { Item = new VolumeAbbreviation { Value = "bu" } };
+			Settings.currentFarm.Setup.Storage = new[] { new Storage { StorageNameKey = "Bin 1" }, new Storage { StorageNameKey = "Bin 2" } };
+			Settings.currentFarm.CropYears.Single(c => c.Year == Settings.latestCropYear).PerYearSetup.StorageAndCropYear = new[]
+			{
+				new StorageAndCropYear { StorageNameRef = "Bin 2", Capacity = 1000, CapacityUnit = unit },
+				new StorageAndCropYear { StorageNameRef = "Bin 1", Capacity = 1000, CapacityUnit = unit, Usage = new[]
+				{
+					new StorageCropUsage { Item = new CropName { name = "Corn" }, Amount = 400 },
+					new StorageCropUsage { Item = new CropName { name = "Soybean" }, Amount = 200 },
+				} },
+			};
+			Do(() => main.SelectItem(2));
+			var bins = Rows(main).OfType<StorageElement>().ToList();
+			Assert.Equal(new[] { "Bin 2 (0 bu)", "Bin 1 (600 bu)" }, bins.Select(b => b.Caption));
+			Do(() => bins[1].Selected());
+			var screen = Screen();
+			Assert.Equal("Bin 1 (600 bu)", On(() => screen.Title));
+			Assert.Equal(new[] { "Corn", "Soybean" }, Rows(screen).OfType<StringElement>().Select(e => e.Caption));
+			Assert.Equal(new[] { "400 bu", "200 bu" }, Rows(screen).OfType<StringElement>().Select(e => e.Value));
+			Do(Host.Back);
+			Assert.Same(main, On(() => Host.Current));
+		}
+	}
+}

@@ -48,7 +48,6 @@ namespace FMProMobileLibrairie
         menuLongitudeLatitude,
         menuPhoto,
         menuColonne,
-        dependOnList,
         rightelement4,
         /// <summary>
         /// The elements' names for the same screens: a form saved or cancelled, with a picture,
@@ -56,7 +55,7 @@ namespace FMProMobileLibrairie
         /// closed by going back, the position and weather, a picture to delete.
         /// </summary>
         Green = menuMeteo, ModifFertilizer = menuMeteo, Bouton = menuMeteo, authenticateMenu = menuMeteo,
-        ManureOperationFormMenu = menuMeteo, vente = menuMeteo, MENULATERALAUX = menuMeteo,
+        ManureOperationFormMenu = menuMeteo, vente = menuMeteo, MENULATERALAUX = menuMeteo, dependOnList = menuMeteo,
         ObservationMenu = menuTravail, r_2_3 = menuTravail, NewOperation = menuTravail,
         ExistingOperation = menuOperationEdition,
         CreationDeletionValidation = menuOperation, MENUSTANDARD = menuOperation, r_4_1 = menuOperation,

@@ -838,9 +838,9 @@ namespace Com.Lorlemex.Rplusm.App
                 }
                 ReloadData();
             };
-            // This screen's own operation is passed on, not a parameter, so the child edits the
-            // same operation.
-            AppDelegate.CurrentOperation = o;
+            // The operation handed in is the child's; without one, this screen's own operation is
+            // passed on, so a sub-screen edits the same operation.
+            AppDelegate.CurrentOperation = op ?? o;
             AppDelegate.CurrentOnExiting = NextOnExiting;
             Intent i = new Intent(this, typeof(AndroidViewController));
             i.PutExtra("title", title);

@@ -116,7 +116,7 @@ namespace Com.Lorlemex.Rplusm.App
         /// </summary>
         void DuplicateOperation(Level2Land l)
         {
-            new DuplicateOperationElement().DuplicateOperation(l, AppDelegate.CurrentOperation);
+            new DuplicateOperationElement().DuplicateOperation(l, o);
         }
 
         private void unselect(){

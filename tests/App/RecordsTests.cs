@@ -109,8 +109,8 @@ namespace FMPro.Tests.App
 			return Settings.currentFarm.CropYears.Single(c => c.Year == Settings.latestCropYear).Fields.Single(f => f.Level2LandAndCropYearNameRef == Settings.currentField.Level2LandNameKey);
 		}
 
-		[Fact]
-		public void OperationWithSeedingIsAddedFromTheOperationsScreenAndListed()
+		/// <summary>A new operation with a seeding, saved from the operations screen.</summary>
+		Operation SaveSeedingOperation()
 		{
 			Do(() => main.SelectItem(3));
 			Press(main, "Add");
@@ -118,11 +118,75 @@ namespace FMPro.Tests.App
 			Do(() => Rows(form).OfType<CheckboxElement>().Single(c => c.Caption == strings.Get("Seeding")).Selected());
 			Assert.Equal(2, On(() => Views(form.Window.Decor).OfType<TextView>().Count(t => t.Text == strings.Get("Seeding"))));
 			Press(form, "Save");
-			Operation op = Field().Operations.Single();
+			return Field().Operations.Single();
+		}
+
+		[Fact]
+		public void OperationWithSeedingIsAddedFromTheOperationsScreenAndListed()
+		{
+			Operation op = SaveSeedingOperation();
 			Assert.IsType<Seeding>(op.Items.Single());
 			Assert.Equal(UnitUtility.DefaultAreaUnit(Settings.currentFarm).Item.Value, op.TotalAreaUnit.Item.Value);
 			Assert.Same(main, On(() => Host.Current));
 			Assert.Contains(Rows(main), r => r is RootElement && r.Caption.Contains(strings.Get("Seeding")));
+		}
+
+		[Fact]
+		public void OperationIsDuplicatedToAnotherFieldFromItsScreen()
+		{
+			Operation op = SaveSeedingOperation();
+			Do(() => Rows(main).OfType<RootElement>().Single(r => r.Caption.Contains(strings.Get("Seeding"))).Selected());
+			Press(Screen(), "DuplicateOperation");
+			var duplicate = On(() => (DuplicateOperationViewController)Host.Current);
+			Do(() => duplicate.Root.SelectMany(s => s).OfType<CheckboxElement>().Single(c => c.Caption == "South").Selected());
+			Press(duplicate, "Save");
+			Operation copy = Settings.currentFarm.CropYears.Single(c => c.Year == Settings.latestCropYear).Fields.Single(f => f.Level2LandAndCropYearNameRef == "South").Operations.Single();
+			Assert.NotEqual(op.RowID, copy.RowID);
+			Assert.True(copy.insert);
+			Assert.IsType<Seeding>(copy.Items.Single());
+			Assert.Equal(op.RowID, Field().Operations.Single().RowID);
+		}
+
+		[Fact]
+		public void OperationIsDeletedThroughTheDeleteMode()
+		{
+			SaveSeedingOperation();
+			Press(main, "Delete");
+			Do(() => Rows(main).OfType<CheckboxElement>().Single().Selected());
+			Press(main, "Delete");
+			Assert.Empty(Field().Operations);
+			Press(main, "Done");
+		}
+
+		[Fact]
+		public void WeatherOfTheNearestStationFillsTheOperationEnvironment()
+		{
+			Do(() => main.SelectItem(3));
+			Press(main, "Add");
+			Do(() => Rows(Screen()).OfType<RootElement>().Single(r => r.Caption == strings.Get("Environment")).Selected());
+			var environment = Screen();
+			Android.Locations.LocationManager.SetFix(45.5, -73.6);
+			Press(environment, "GetWeather");
+			var texts = On(() => Views(environment.Window.Decor).OfType<EditText>().Select(t => t.Text).ToList());
+			Assert.Contains("18", texts);
+			Assert.Contains("WSW", texts);
+		}
+
+		[Theory]
+		[InlineData(4)]
+		[InlineData(5)]
+		[InlineData(6)]
+		[InlineData(7)]
+		public void ObservationIsAddedFromItsScreenAndListed(int section)
+		{
+			Do(() => main.SelectItem(section));
+			int before = Rows(main).OfType<RootElement>().Count();
+			Press(main, "Add");
+			var form = Screen();
+			Host.Invoke(() => { foreach (var e in form.Root.SelectMany(s => s).OfType<ValidatedEntryElement>()) e.Value = "Rain"; });
+			Press(form, "Save");
+			Assert.Same(main, On(() => Host.Current));
+			Assert.Equal(before + 1, Rows(main).OfType<RootElement>().Count());
 		}
 
 		[Fact]

@@ -152,13 +152,17 @@ namespace FMPro.Tests.App
 		}
 
 		[Fact]
-		public void FieldIsChosenThenAnotherFarmIsDownloadedWithItsFields()
+		public void FieldIsChosenThenAnotherFarmIsDownloadedWithItsFieldsOnceLocalChangesAreGivenUp()
 		{
 			Assert.Equal("North", Settings.currentField.Level2LandNameKey);
 			Pick(Rows(main).OfType<FieldsListElement>().Single(), 1);
 			Assert.Equal("South", Settings.currentField.Level2LandNameKey);
 
+			Settings.currentFarm.CropYears.Single(c => c.Year == Settings.latestCropYear).Fields[0].Operations = new[] { new Operation { insert = true, insertSpecified = true } };
 			Pick(Rows(main).OfType<FarmListElement>().Single(), 1);
+			Assert.Equal(strings.Get("FarmDataUpdated"), On(() => ((AlertDialog)Host.Dialogs.Single()).Message));
+			Assert.Equal("Ferme des Erables", Settings.GetFarmName());
+			Do(() => ((AlertDialog)Host.Dialogs.Single()).Press(-2));
 			Assert.Equal(string.Format(strings.Get("FarmDownloaded"), "Ferme du Lac"), On(() => ((AlertDialog)Host.Dialogs.Single()).Message));
 			Do(Host.Dialogs.Clear);
 			Assert.Equal("Ferme du Lac", Settings.GetFarmName());

@@ -46,7 +46,7 @@ namespace FMPro.Tests.Com
 		{
 			var entry = new EntryElement("Name", "old");
 			string seen = null;
-			Host.Invoke(() => MessageBox.Show("Name", "", MessageBoxButton.OKCancel, () => seen = entry.Value, entry));
+			Host.Invoke(() => MessageBox.Show("Name", "", MessageBoxButton.EntryOkCancel, () => seen = entry.Value, entry));
 			AlertDialog d = Shown();
 			var text = (EditText)d.Content.GetChildAt(0);
 			Assert.Equal("old", text.Text);

@@ -46,9 +46,9 @@ namespace Com.Lorlemex.Rplusm.App
 				}
 				else
 				{
-					if (buttonType == MessageBoxButton.OKCancel)
+					if (buttonType == MessageBoxButton.EntryOkCancel)
 					{
-						// OKCANCEL always opens a text-entry dialog, even when ee is null.
+						// EntryOkCancel always opens a text-entry dialog, even when ee is null.
 						button1 = OK;
 						button2 = CANCEL;
 						ShowEntry(messageBoxText, _mythis, DoIfOk, ee, numericEntry);

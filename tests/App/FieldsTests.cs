@@ -29,6 +29,8 @@ namespace FMPro.Tests.App
 			Assert.NotNull(StandIns.Url);
 			Settings.folder = Directory.CreateTempSubdirectory().FullName;
 			Settings.credential = new Credential { username = "farmer@example.com", password = "Semis2017" };
+			Settings.currentFarm = null;
+			Settings.FarmLastUpdate = null;
 			Host.Start();
 			Host.Launch(typeof(Main));
 			Idle();
@@ -46,6 +48,8 @@ namespace FMPro.Tests.App
 					a.Finish();
 			});
 			Idle();
+			Settings.currentFarm = null;
+			Settings.FarmLastUpdate = null;
 		}
 
 		static void Idle()

@@ -21,7 +21,9 @@ namespace FMPro.Tests.App
 	[Collection("App")]
 	public class AccountTests : IDisposable
 	{
-		const string User = "farmer@example.com";
+		// Each test signs in with its own copy of the seed account, so uploads of other tests
+		// don't show here as local changes.
+		readonly string User = "farmer" + Guid.NewGuid().ToString("N").Substring(0, 6) + "@example.com";
 		const string FirstFarm = "3f2b9c1e-6a54-4d0b-9e43-1c8a7d2e5f10";
 		const string SecondFarm = "8d71e0a4-2c3f-4b5e-a6d9-0f4e3b2a1c97";
 
@@ -29,6 +31,12 @@ namespace FMPro.Tests.App
 		public AccountTests()
 		{
 			string unused = StandIns.Url;
+			string path = Path.Combine(StandIns.DataFolder, "cloud.xml");
+			XElement cloud = XElement.Load(path);
+			var account = XElement.Load(Path.Combine(AppContext.BaseDirectory, "seed", "cloud.xml")).Elements("account").First(a => (string)a.Attribute("password") == "Semis2017");
+			account.SetAttributeValue("user", User);
+			cloud.Add(account);
+			cloud.Save(path);
 			Settings.folder = Directory.CreateTempSubdirectory().FullName;
 			Restart();
 			Host.Start();
@@ -220,6 +228,26 @@ namespace FMPro.Tests.App
 		}
 
 		[Fact]
+		public void TheFarmPageWarnsOfAnotherDevicesUpload()
+		{
+			SignIn(User, "Semis2017");
+			Assert.DoesNotContain(Host.Dialogs.ToArray().OfType<AlertDialog>(), d => d.Message == strings.Get("NewData"));
+			string path = Path.Combine(StandIns.DataFolder, "cloud.xml"), before = File.ReadAllText(path);
+			XElement cloud = XElement.Load(path);
+			cloud.Elements("account").Single(a => (string)a.Attribute("user") == User).Elements("farm").Single(f => (string)f.Attribute("guid") == FirstFarm).SetAttributeValue("uploaded", DateTime.UtcNow.AddMinutes(1).ToString("o"));
+			cloud.Save(path);
+			try
+			{
+				Act(() => FlyoutNavigationMenu.navigation.SelectItem(0));
+				Assert.Equal(strings.Get("NewData"), Message().Message);
+			}
+			finally
+			{
+				File.WriteAllText(path, before);
+			}
+		}
+
+		[Fact]
 		public void HelpShowsTheHelpAndPrivacyRows()
 		{
 			var main = SignIn(User, "Semis2017");
@@ -232,14 +260,7 @@ namespace FMPro.Tests.App
 		[Fact]
 		public void ChangePasswordChecksTheCurrentOneThenChangesItInTheCloudAndOnTheDevice()
 		{
-			string user = "pw" + Guid.NewGuid().ToString("N").Substring(0, 6) + "@example.com";
-			XElement cloud = XElement.Load(Path.Combine(StandIns.DataFolder, "cloud.xml"));
-			var seed = new XElement(Account(User));
-			seed.SetAttributeValue("user", user);
-			cloud.Add(seed);
-			cloud.Save(Path.Combine(StandIns.DataFolder, "cloud.xml"));
-
-			var main = SignIn(user, "Semis2017");
+			var main = SignIn(User, "Semis2017");
 			Act(() => FlyoutNavigationMenu.navigation.SelectItem(12));
 			Type(main, "wrong", "Nouveau1", "Nouveau1");
 			Menu(main, strings.Get("Save"));
@@ -248,8 +269,8 @@ namespace FMPro.Tests.App
 			Act(() => shown.Press(-1));
 			Type(main, "Semis2017", "Nouveau1", "Nouveau1");
 			Menu(main, strings.Get("Save"));
-			Assert.Equal(string.Format(strings.Get("ChangePasswordSucceded"), user), Message().Message);
-			Assert.Equal("Nouveau1", (string)Account(user).Attribute("password"));
+			Assert.Equal(string.Format(strings.Get("ChangePasswordSucceded"), User), Message().Message);
+			Assert.Equal("Nouveau1", (string)Account(User).Attribute("password"));
 			Assert.Equal("Nouveau1", (string)XElement.Load(Path.Combine(Settings.folder, "settings.xml")).Element("password"));
 		}
 

@@ -508,7 +508,7 @@ namespace FMProMobileLibrairie
 				// If the crop name differs from the current one, any existing storage rows are
 				// emptied. The message only appears when stored amounts are positive, and it does
 				// not stop the clearing.
-				if(icrop.GetName() != FieldManagerPRO.GetCropName(o.Item))
+				if(icrop.GetName() != (o.Item == null ? "" : FieldManagerPRO.GetCropName(o.Item)))
 				{
 					if (o.Storage != null)
 					{

@@ -224,7 +224,7 @@ namespace FMProMobileLibrairie
 				// When the crop changes on a sale that has storage entries, those entries are
 				// cleared. The warning appears only when they hold a positive total. Its action is
 				// empty, so the clearing happens whatever the user answers.
-				if (newCrop.GetName () != FieldManagerPRO.GetCropName (s.Item) && s.Storage != null) {
+				if (newCrop.GetName () != (s.Item == null ? "" : FieldManagerPRO.GetCropName (s.Item)) && s.Storage != null) {
                     if (salestorage.TotalAmount() > 0)
                     {
                         mb.IShow(strings.Get("ConfirmHarvestCropChange"), strings.Get("Warning"), MessageBoxButton.OK, new Action(() =>

@@ -159,6 +159,18 @@ namespace FMPro.Tests.App
 		}
 
 		[Fact]
+		public void PictureFromTheCameraIsKeptWithTheOperation()
+		{
+			Do(() => main.SelectItem(3));
+			Press(main, "Add");
+			var form = Screen();
+			Press(form, "AddPicture");
+			Do(() => Rows(form).OfType<CheckboxElement>().Single(c => c.Caption == strings.Get("Seeding")).Selected());
+			Press(form, "Save");
+			Assert.NotEmpty(Field().Operations.Single().Image);
+		}
+
+		[Fact]
 		public void WeatherOfTheNearestStationFillsTheOperationEnvironment()
 		{
 			Do(() => main.SelectItem(3));

@@ -226,5 +226,19 @@ namespace FMPro.Tests.App
 			Assert.Same(form, On(() => Host.Current));
 			Assert.Single(On(() => Host.Dialogs.OfType<AlertDialog>().Where(d => d.Context == form).ToList()));
 		}
+
+		[Fact]
+		public void HarvestTakesTheCropPickedForIt()
+		{
+			Do(() => main.SelectItem(8));
+			Press(main, "Add");
+			var form = Screen();
+			var crop = On(() => form.Root.SelectMany(s => s).OfType<InputNameRefElement>().First());
+			Do(() => crop.Selected());
+			var dlg = On(() => Host.Dialogs.OfType<AlertDialog>().Last());
+			Do(() => dlg.Press(0));
+			Press(Screen(), "Save");
+			Assert.NotNull(Field().Harvests.Single().Item);
+		}
 	}
 }

@@ -245,11 +245,6 @@ namespace Com.Lorlemex.Rplusm.App
 		/// Preparation de l evenement
 		/// </summary>
 		public void PrepareEvents(){
-			// Every item in the first section must be a RadioElement or the loop cast throws. Each
-			// call adds new handlers, so calling this twice fires whenSelected twice per tap.
-			foreach (RadioElement re in base [0]) {
-				re.Tapped += () => whenSelected();
-			}
 			// Change is assigned, not added to, so this replaces any earlier Change action rather
 			// than stacking on it.
 			base.Change = () => {

@@ -240,5 +240,19 @@ namespace FMPro.Tests.App
 			Press(Screen(), "Save");
 			Assert.NotNull(Field().Harvests.Single().Item);
 		}
+
+		[Fact]
+		public void SaleWithAPickedCropIsSaved()
+		{
+			Do(() => main.SelectItem(9));
+			Press(main, "Add");
+			var form = Screen();
+			var crop = On(() => form.Root.SelectMany(s => s).OfType<InputNameRefElement>().First());
+			Do(() => crop.Selected());
+			var dlg = On(() => Host.Dialogs.OfType<AlertDialog>().Last());
+			Do(() => dlg.Press(0));
+			Press(Screen(), "Save");
+			Assert.NotNull(Settings.currentFarm.CropYears.Single(c => c.Year == Settings.latestCropYear).Sales.Single().Item);
+		}
 	}
 }

@@ -48,26 +48,7 @@ namespace FMProMobileLibrairie
         menuLongitudeLatitude,
         menuPhoto,
         menuColonne,
-        rightelement4,
-        /// <summary>
-        /// The elements' names for the same screens: a form saved or cancelled, with a picture,
-        /// an operation's form, a list with add and delete, an operation's input list, a list
-        /// closed by going back, the position and weather, a picture to delete.
-        /// </summary>
-        Green = menuMeteo, ModifFertilizer = menuMeteo, Bouton = menuMeteo, authenticateMenu = menuMeteo,
-        ManureOperationFormMenu = menuMeteo, vente = menuMeteo, MENULATERALAUX = menuMeteo, dependOnList = menuMeteo,
-        ObservationMenu = menuTravail, r_2_3 = menuTravail, NewOperation = menuTravail,
-        ExistingOperation = menuOperationEdition,
-        CreationDeletionValidation = menuOperation, MENUSTANDARD = menuOperation, r_4_1 = menuOperation,
-        TreatmentAddFertilizer = menuChampsSuppOp, AddInput = menuChampsSuppOp, Liste = menuChampsSuppOp,
-        LightBlue = menuChampsSuppOp, titrevide = menuChampsSuppOp,
-        AddObservationsFert = menuPhotoOperation,
-        Treatment_AjoutFertilisant = menuArborescence, menuCreateOperationInput = menuArborescence,
-        menuCreateObservationInput = menuArborescence, ListeCreation = menuArborescence, SaveClose = menuArborescence,
-        tout = menuArborescence, irrigation = menuArborescence, DatePickerMenu = menuArborescence,
-        Treatment_FieldList = menuArborescence, r_2_5_2 = menuArborescence,
-        blocPlantation = menuLongitudeLatitude,
-        photo = menuDeletePhoto
+        rightelement4
 
     }
 

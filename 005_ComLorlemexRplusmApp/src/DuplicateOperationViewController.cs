@@ -46,7 +46,7 @@ namespace Com.Lorlemex.Rplusm.App
 			// pos indexes the filtered list fl, not the full setup list, because each checkbox Tag
 			// holds its index in fl.
 			Save = (bool close) =>{ DuplicateOperation (fl[pos]); StopActivity (); return true; };
-			this._typeMenu = typeMenu.dependOnList;
+			this._typeMenu = typeMenu.menuMeteo;
 		}
 		
         public static T DeepClone<T>(T obj)

@@ -37,7 +37,7 @@ namespace Com.Lorlemex.Rplusm.App
                 BuildTable();
                 // Weather is filled in only after the screen is launched, through the callback
                 // passed as the last argument.
-                myViewController.LaunchActivity(GetRootElement(), Caption, false, typeMenu.blocPlantation, () => { GetPositionAndSetWeather(); });
+                myViewController.LaunchActivity(GetRootElement(), Caption, false, typeMenu.menuLongitudeLatitude, () => { GetPositionAndSetWeather(); });
                 return null;
             };
         }
@@ -55,7 +55,7 @@ namespace Com.Lorlemex.Rplusm.App
             // than once adds extra launches.
             r.createOnSelected += rr => {
                 BuildTable();
-                myViewController.LaunchActivity(GetRootElement(), Caption, false, typeMenu.blocPlantation, () => { GetPositionAndSetWeather(); });
+                myViewController.LaunchActivity(GetRootElement(), Caption, false, typeMenu.menuLongitudeLatitude, () => { GetPositionAndSetWeather(); });
                 return null;
             };
         }

@@ -39,7 +39,7 @@ namespace Com.Lorlemex.Rplusm.App
 				BuildTable();
 				// The callback returns a null view; the screen comes from the launched activity,
 				// not from an inline view.
-				myViewController.LaunchActivity(GetRootElement(), FertilizingFertilizer.FertilizerAndCropYearNameRef, false, typeMenu.ModifFertilizer, null,null, ValiderEtSauvegarder(), Cancel,null,null,null,null,null,null);
+				myViewController.LaunchActivity(GetRootElement(), FertilizingFertilizer.FertilizerAndCropYearNameRef, false, typeMenu.menuMeteo, null,null, ValiderEtSauvegarder(), Cancel,null,null,null,null,null,null);
 				return default(View);
 			};
 		}
@@ -67,7 +67,7 @@ namespace Com.Lorlemex.Rplusm.App
 			GetRootElement().createOnSelected = r =>
 			{ 
 				BuildTable();
-				myViewController.LaunchActivity(GetRootElement(), FertilizingFertilizer .FertilizerAndCropYearNameRef, false, typeMenu.ModifFertilizer, null, null, ValiderEtSauvegarder(), Cancel, null, null, null, null, null, null);
+				myViewController.LaunchActivity(GetRootElement(), FertilizingFertilizer .FertilizerAndCropYearNameRef, false, typeMenu.menuMeteo, null, null, ValiderEtSauvegarder(), Cancel, null, null, null, null, null, null);
 				return default(View);
 			};
 		}

@@ -37,7 +37,7 @@ namespace Com.Lorlemex.Rplusm.App
 				// Nouveau() and BuildTableDelete() are evaluated on each selection; the inline
 				// delegate rebuilds the table and returns the same root for reloading.
 				this.myViewController.LaunchActivity(base.GetRootElement(), ""
-				                                     ,false, typeMenu.CreationDeletionValidation,
+				                                     ,false, typeMenu.menuOperation,
 				                                     base.Nouveau(),
 				                                     delegate { base.BuildTable(null); return base.GetRootElement(); },
 				                                     null, null,

@@ -42,7 +42,7 @@ public class FertilizingElement : PortableFertilizingElement<RootElementAndroid,
 				// The nested lambda defers the picker activity until the add action is chosen; fd
 				// and noms are captured once per selection, so they reflect the list at the time
 				// this screen opened.
-				myViewController.LaunchActivity(GetRootElement(), Caption, false, typeMenu.TreatmentAddFertilizer,() => myViewController.LaunchActivity(fd.BuildTable(strings.Get("Fertilizer"), noms), "", false, typeMenu.Treatment_AjoutFertilisant, null, null, null, null, null, null, null, null, ()=>fd.Create()
+				myViewController.LaunchActivity(GetRootElement(), Caption, false, typeMenu.menuChampsSuppOp,() => myViewController.LaunchActivity(fd.BuildTable(strings.Get("Fertilizer"), noms), "", false, typeMenu.menuArborescence, null, null, null, null, null, null, null, null, ()=>fd.Create()
 					,null),()=> 
 					{
 						// The refresh callback rebuilds and clears the caption again so a return
@@ -76,8 +76,8 @@ public class FertilizingElement : PortableFertilizingElement<RootElementAndroid,
 
 				var fd = new OperationInputDialog(Nouveau(),strings.Get("Fertilizer"), noms);
 				
-				myViewController.LaunchActivity(GetRootElement(), Caption, false, typeMenu.TreatmentAddFertilizer,() => myViewController.LaunchActivity(fd.BuildTable(strings.Get("Fertilizer"),noms), strings.Get("Fertilizer"), false,
-				                                                                                                                                                                                               typeMenu.Treatment_AjoutFertilisant, null, null, null, null, null, null, null, null, ()=>fd.Create()
+				myViewController.LaunchActivity(GetRootElement(), Caption, false, typeMenu.menuChampsSuppOp,() => myViewController.LaunchActivity(fd.BuildTable(strings.Get("Fertilizer"),noms), strings.Get("Fertilizer"), false,
+				                                                                                                                                                                                               typeMenu.menuArborescence, null, null, null, null, null, null, null, null, ()=>fd.Create()
 				                                                                                                                                                                                               ,null)
 					, ()=>
 					{

@@ -31,7 +31,7 @@ namespace Com.Lorlemex.Rplusm.App
 			createOnSelected =  r =>
 			{
 				BuildTable();
-				myViewController.LaunchActivity(this, Caption, false, typeMenu.Treatment_FieldList
+				myViewController.LaunchActivity(this, Caption, false, typeMenu.menuArborescence
 					, null,null,null
 					, null
 					, null, null, null, null, null, null
@@ -83,7 +83,7 @@ namespace Com.Lorlemex.Rplusm.App
 		{	
 			BuildTable();
 			// Same rebuild-then-launch sequence as the createOnSelected callback.
-			myViewController.LaunchActivity(this, Caption, false, typeMenu.Treatment_FieldList, null, null, null, null, null, null, null, null, null, null);
+			myViewController.LaunchActivity(this, Caption, false, typeMenu.menuArborescence, null, null, null, null, null, null, null, null, null, null);
 			return default (Android.Views.View);
 		}
 

@@ -36,7 +36,7 @@ namespace Com.Lorlemex.Rplusm.App
 				BuildTable();
 				// The refresh callback rebuilds too, so the screen shows current values after it
 				// returns.
-				myViewController.LaunchActivity(GetRootElement(), Caption, false, typeMenu.r_2_3, null, () => {
+				myViewController.LaunchActivity(GetRootElement(), Caption, false, typeMenu.menuTravail, null, () => {
 					BuildTable();
 					return GetRootElement();
 				}, ValiderEtSauvegarder(), () => {

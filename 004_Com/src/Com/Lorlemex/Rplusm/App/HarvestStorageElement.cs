@@ -27,7 +27,7 @@ namespace Com.Lorlemex.Rplusm.App
 				if (h.Storage.Length == 0)
 					createHarvestStorage();
 				BuildTable();
-				myViewController.LaunchActivity(GetRootElement(), Caption, false, typeMenu.r_2_5_2);
+				myViewController.LaunchActivity(GetRootElement(), Caption, false, typeMenu.menuArborescence);
 				return null;
 			};
 		}
@@ -64,7 +64,7 @@ namespace Com.Lorlemex.Rplusm.App
 				if (h.Storage.Length == 0)
 					createHarvestStorage();
 				BuildTable();
-				myViewController.LaunchActivity(GetRootElement(), Caption, false, typeMenu.r_2_5_2);
+				myViewController.LaunchActivity(GetRootElement(), Caption, false, typeMenu.menuArborescence);
 				return null;
 			};
 		}

@@ -50,7 +50,7 @@ namespace Com.Lorlemex.Rplusm.App
                 delegate
                 {
                     BuildTable();
-                    myViewController.LaunchActivity(this, Caption, false, typeMenu.photo, delete: DeletePhoto);
+                    myViewController.LaunchActivity(this, Caption, false, typeMenu.menuDeletePhoto, delete: DeletePhoto);
                     return null;
                 };
             }

@@ -19,7 +19,7 @@ namespace Com.Lorlemex.Rplusm.App
 			GetRootElement().createOnSelected = delegate {
                 BuildTable();
 
-				myViewController.LaunchActivity(GetRootElement(), Caption, false, typeMenu.irrigation, cancel: Cancel);
+				myViewController.LaunchActivity(GetRootElement(), Caption, false, typeMenu.menuArborescence, cancel: Cancel);
 				return null;
 			};
         }
@@ -41,7 +41,7 @@ namespace Com.Lorlemex.Rplusm.App
 				BuildTable();
 				GetRootElement().Caption = "";
 
-				myViewController.LaunchActivity(GetRootElement(), Caption, false, typeMenu.irrigation, cancel: Cancel);
+				myViewController.LaunchActivity(GetRootElement(), Caption, false, typeMenu.menuArborescence, cancel: Cancel);
 				return null;
 			};
 		}

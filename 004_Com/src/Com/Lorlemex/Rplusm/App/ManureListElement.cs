@@ -21,7 +21,7 @@ namespace Com.Lorlemex.Rplusm.App
 				BuildTable((Manure)null);
 				// The refresh lambda rebuilds the root, so the list reflects additions and
 				// deletions made since opening.
-				myViewController.LaunchActivity(GetRootElement(),"",false,typeMenu.MENUSTANDARD,Nouveau(),()=>{BuildTable((Manure)null);return GetRootElement();},null,null,BuildTableDelete());
+				myViewController.LaunchActivity(GetRootElement(),"",false,typeMenu.menuOperation,Nouveau(),()=>{BuildTable((Manure)null);return GetRootElement();},null,null,BuildTableDelete());
 				return null;
 			};
 		}

@@ -45,7 +45,7 @@ namespace Com.Lorlemex.Rplusm.App
                 // callback is passed as the save action of that screen.
                 Action createNewOperationInput = () =>
                 {
-                    myViewController.LaunchActivity(fd.BuildTable(strings.Get("Manure"), noms), "", false, typeMenu.menuCreateOperationInput, null, null, null, null, null, null, null, null, fd.Create, null);
+                    myViewController.LaunchActivity(fd.BuildTable(strings.Get("Manure"), noms), "", false, typeMenu.menuArborescence, null, null, null, null, null, null, null, null, fd.Create, null);
                 };
                 
 
@@ -59,7 +59,7 @@ namespace Com.Lorlemex.Rplusm.App
                     return GetRootElement();
                 };
 
-                myViewController.LaunchActivity(GetRootElement(), Caption, false, typeMenu.AddInput, 
+                myViewController.LaunchActivity(GetRootElement(), Caption, false, typeMenu.menuChampsSuppOp, 
                     createNewOperationInput, 
                     rootSectionDelegate,
                     null, Cancel, BuildTableDelete());
@@ -109,7 +109,7 @@ namespace Com.Lorlemex.Rplusm.App
                 {
                     // Unlike the constructor, this passes the "Fertilizer" string as the table
                     // title and "Manure" as the caption.
-                    myViewController.LaunchActivity(fd.BuildTable(strings.Get("Fertilizer"), noms), strings.Get("Manure"), false, typeMenu.menuCreateOperationInput, null, null, null, null, null, null, null, null, fd.Create, null);
+                    myViewController.LaunchActivity(fd.BuildTable(strings.Get("Fertilizer"), noms), strings.Get("Manure"), false, typeMenu.menuArborescence, null, null, null, null, null, null, null, null, fd.Create, null);
                 };
 
 
@@ -121,7 +121,7 @@ namespace Com.Lorlemex.Rplusm.App
                     return GetRootElement();
                 };
 
-                myViewController.LaunchActivity(GetRootElement(), Caption, false, typeMenu.AddInput,
+                myViewController.LaunchActivity(GetRootElement(), Caption, false, typeMenu.menuChampsSuppOp,
                     createNewOperationInput,
                     rootSectionDelegate,
                     null, Cancel, BuildTableDelete());

@@ -45,7 +45,7 @@ namespace Com.Lorlemex.Rplusm.App
                     // Cancel. The photo action opens GetPhoto, and the rebuild delegate refreshes
                     // the table after a child screen returns.
                     myViewController.LaunchActivity(GetRootElement(), Caption, false,
-                        typeMenu.ObservationMenu, null,
+                        typeMenu.menuTravail, null,
                         () =>
                             {
                                 BuildTable();
@@ -125,14 +125,14 @@ namespace Com.Lorlemex.Rplusm.App
 
                 Action createNewOperationInput = () =>
                     {
-                        myViewController.LaunchActivity(fd.BuildTable(strings.Get("Pest"), noms), "", false, typeMenu.menuCreateObservationInput, null, null, null, null, null, null, null, null, fd.Create, null);
+                        myViewController.LaunchActivity(fd.BuildTable(strings.Get("Pest"), noms), "", false, typeMenu.menuArborescence, null, null, null, null, null, null, null, null, fd.Create, null);
                     };
 
                 // The table is built before launch so the screen shows the current pest list. It
                 // is rebuilt again by the delegate when a child screen returns.
                 BuildTable();
 
-                myViewController.LaunchActivity(GetRootElement(), Caption, false, typeMenu.AddObservationsFert,
+                myViewController.LaunchActivity(GetRootElement(), Caption, false, typeMenu.menuPhotoOperation,
                     createNewOperationInput, 
                     () =>
                     {
@@ -171,7 +171,7 @@ namespace Com.Lorlemex.Rplusm.App
                     // The pest name is used as the screen caption. This screen has no photo or add
                     // action, only save and cancel.
                     myViewController.LaunchActivity(GetRootElement(), ObservationPestPest.PestNameRef, false,
-                        typeMenu.authenticateMenu, null, null,
+                        typeMenu.menuMeteo, null, null,
                             ValiderEtSauvegarder(), () =>
                             {
                                 Cancel();
@@ -197,7 +197,7 @@ namespace Com.Lorlemex.Rplusm.App
                 {
                     BuildTable();
                     myViewController.LaunchActivity(GetRootElement(), ObservationPestPest.PestNameRef, false,
-                        typeMenu.authenticateMenu, null, null,
+                        typeMenu.menuMeteo, null, null,
                             ValiderEtSauvegarder(), () =>
                             {
                                 Cancel();
@@ -282,7 +282,7 @@ namespace Com.Lorlemex.Rplusm.App
                 {
                     BuildTable();
                     myViewController.LaunchActivity(GetRootElement(), Caption, false,
-                        typeMenu.ObservationMenu, null,
+                        typeMenu.menuTravail, null,
                         () =>
                         {
                             BuildTable();
@@ -328,7 +328,7 @@ namespace Com.Lorlemex.Rplusm.App
                 {
                     BuildTable();
                     myViewController.LaunchActivity(GetRootElement(), Caption, false,
-                        typeMenu.ObservationMenu, null,
+                        typeMenu.menuTravail, null,
                         () =>
                         {
                             BuildTable();

@@ -44,7 +44,7 @@ namespace Com.Lorlemex.Rplusm.App
                     // This is the only launch here that passes the operation itself, in the slot
                     // after the photo action. The other screens pass null in that slot.
                     myViewController.LaunchActivity(GetRootElement(), Caption, false,
-                        nouveau ? typeMenu.NewOperation : typeMenu.ExistingOperation,
+                        nouveau ? typeMenu.menuTravail : typeMenu.menuOperationEdition,
                         null,
                         () =>
                         {

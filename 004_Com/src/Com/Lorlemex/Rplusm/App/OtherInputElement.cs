@@ -26,7 +26,7 @@ namespace Com.Lorlemex.Rplusm.App
 				BuildTable ();
 				// ValiderEtSauvegarder() runs here, when the screen is launched, and its result is
 				// passed in. Only the cancel action is deferred through a delegate.
-				myViewController.LaunchActivity (GetRootElement (), OtherOperationOtherInput.OtherInputAndCropYearNameRef, false, typeMenu.Bouton, null, null,
+				myViewController.LaunchActivity (GetRootElement (), OtherOperationOtherInput.OtherInputAndCropYearNameRef, false, typeMenu.menuMeteo, null, null,
 				ValiderEtSauvegarder (), delegate() {
 					Cancel ();
 				}, null, null, null, null, null, null);
@@ -56,7 +56,7 @@ namespace Com.Lorlemex.Rplusm.App
 			base.Init (ffe, parent, createdByApp, whenUpdateAOtherInput, whenRemoveAOtherInput, OperationAreaUnit);
 			GetRootElement ().createOnSelected = delegate(RootElement r) {
 				BuildTable ();
-				myViewController.LaunchActivity (GetRootElement (), OtherOperationOtherInput.OtherInputAndCropYearNameRef, false, typeMenu.Bouton, null, null,
+				myViewController.LaunchActivity (GetRootElement (), OtherOperationOtherInput.OtherInputAndCropYearNameRef, false, typeMenu.menuMeteo, null, null,
 				ValiderEtSauvegarder (), delegate() {
 					Cancel ();
 				}, null, null, null, null, null, null);

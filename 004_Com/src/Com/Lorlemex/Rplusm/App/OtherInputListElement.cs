@@ -19,7 +19,7 @@ namespace Com.Lorlemex.Rplusm.App
 				BuildTable((OtherInput)null);
 				// The refresh lambda rebuilds the root, so the activity shows the list as it is at
 				// refresh time.
-				myViewController.LaunchActivity(GetRootElement(),"",false,typeMenu.MENUSTANDARD,Nouveau(),()=>{BuildTable((OtherInput)null);return GetRootElement();},null,null,BuildTableDelete());
+				myViewController.LaunchActivity(GetRootElement(),"",false,typeMenu.menuOperation,Nouveau(),()=>{BuildTable((OtherInput)null);return GetRootElement();},null,null,BuildTableDelete());
 				return null;
 			};
 		}

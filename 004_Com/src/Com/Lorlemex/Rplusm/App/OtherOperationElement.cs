@@ -38,8 +38,8 @@ namespace Com.Lorlemex.Rplusm.App
 				OperationInputDialog od = new OperationInputDialog (Nouveau (), strings.Get ("OtherInput"), ilist);
 				// The first delegate opens the picker as a creation list. The second rebuilds this
 				// table and hands back the refreshed root with an empty caption.
-				myViewController.LaunchActivity (GetRootElement (), Caption, false, typeMenu.Liste, delegate() {
-					myViewController.LaunchActivity (od.BuildTable (strings.Get ("OtherInput"), ilist), "", false, typeMenu.ListeCreation, null, null, null, null, null, null, null, null,
+				myViewController.LaunchActivity (GetRootElement (), Caption, false, typeMenu.menuChampsSuppOp, delegate() {
+					myViewController.LaunchActivity (od.BuildTable (strings.Get ("OtherInput"), ilist), "", false, typeMenu.menuArborescence, null, null, null, null, null, null, null, null,
 					od.Create, null);
 				}, delegate (){
 					BuildTable ();
@@ -72,8 +72,8 @@ namespace Com.Lorlemex.Rplusm.App
 					ilist.Add(f.OtherInputNameKey);
 				}
 				OperationInputDialog od = new OperationInputDialog (Nouveau (), strings.Get ("OtherInput"), ilist);
-				myViewController.LaunchActivity (GetRootElement (), Caption, false, typeMenu.Liste, delegate() {
-					myViewController.LaunchActivity (od.BuildTable (strings.Get ("OtherInput"), ilist), strings.Get ("OtherInput"), false, typeMenu.ListeCreation, null, null, null, null, null, null, null, null,
+				myViewController.LaunchActivity (GetRootElement (), Caption, false, typeMenu.menuChampsSuppOp, delegate() {
+					myViewController.LaunchActivity (od.BuildTable (strings.Get ("OtherInput"), ilist), strings.Get ("OtherInput"), false, typeMenu.menuArborescence, null, null, null, null, null, null, null, null,
 					od.Create, null);
 				}, delegate (){
 					BuildTable ();

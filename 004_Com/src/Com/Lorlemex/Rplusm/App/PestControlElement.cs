@@ -35,11 +35,11 @@ namespace Com.Lorlemex.Rplusm.App
 
 				myViewController.LaunchActivity(
 					GetRootElement(), Caption,
-					false, typeMenu.LightBlue,
+					false, typeMenu.menuChampsSuppOp,
 					new Action(() => { 
 						// Unlike the same call in Init, this add screen gets an empty title.
 						myViewController.LaunchActivity(fd.BuildTable(strings.Get("Pesticide"), noms), "", 
-							false, typeMenu.SaveClose, 
+							false, typeMenu.menuArborescence, 
 							null, 
 							null, 
 							null, 
@@ -90,10 +90,10 @@ namespace Com.Lorlemex.Rplusm.App
 
 				myViewController.LaunchActivity(
 					GetRootElement(), Caption,
-					false, typeMenu.LightBlue,
+					false, typeMenu.menuChampsSuppOp,
 					new Action(() => { 
 						myViewController.LaunchActivity(fd.BuildTable(strings.Get("Pesticide"), noms),strings.Get("Pesticide"), 
-							false, typeMenu.SaveClose, 
+							false, typeMenu.menuArborescence, 
 							null, 
 							null, 
 							null, 

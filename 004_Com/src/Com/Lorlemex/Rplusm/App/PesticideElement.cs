@@ -25,7 +25,7 @@ namespace Com.Lorlemex.Rplusm.App
 				BuildTable ();
 				myViewController.LaunchActivity(
 					GetRootElement(), PestControlPesticide.PesticideAndCropYearNameRef,
-					false, typeMenu.Green,
+					false, typeMenu.menuMeteo,
 					null, null, 
 					ValiderEtSauvegarder(),
 					new Action(() => {
@@ -54,7 +54,7 @@ namespace Com.Lorlemex.Rplusm.App
 				BuildTable ();
 				myViewController.LaunchActivity(
 					GetRootElement(), PestControlPesticide.PesticideAndCropYearNameRef,
-					false, typeMenu.Green,
+					false, typeMenu.menuMeteo,
 					null, null, 
 					ValiderEtSauvegarder(),
 					new Action(() => {

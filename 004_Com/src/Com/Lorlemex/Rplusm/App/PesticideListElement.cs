@@ -21,7 +21,7 @@ namespace Com.Lorlemex.Rplusm.App
 			GetRootElement ().createOnSelected = (RootElement r) => {
 				// The cast chooses the BuildTable overload that takes a Pesticide.
 				BuildTable((Pesticide)null);
-				myViewController.LaunchActivity(GetRootElement(),"",false,typeMenu.MENUSTANDARD,Nouveau(),()=>{
+				myViewController.LaunchActivity(GetRootElement(),"",false,typeMenu.menuOperation,Nouveau(),()=>{
 					// This rebuilds the same root on each call, so the activity gets the current
 					// list instead of the one built when it opened.
 					BuildTable((Pesticide)null);

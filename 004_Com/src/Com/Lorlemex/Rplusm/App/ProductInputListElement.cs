@@ -21,7 +21,7 @@ namespace Com.Lorlemex.Rplusm.App
 				BuildTable ();
 				// The element passes its own SaveDoIt and CancelDoIt, so save and cancel are
 				// handled here and not by the caller.
-				myViewController.LaunchActivity(GetRootElement(),Caption,false,typeMenu.MENULATERALAUX,null,null,SaveDoIt,CancelDoIt);
+				myViewController.LaunchActivity(GetRootElement(),Caption,false,typeMenu.menuMeteo,null,null,SaveDoIt,CancelDoIt);
 				return null;
 			};
 		}
@@ -36,7 +36,7 @@ namespace Com.Lorlemex.Rplusm.App
 			// constructor.
 			GetRootElement ().createOnSelected = (RootElement r) => { 
 				BuildTable ();
-				myViewController.LaunchActivity(GetRootElement(),Caption,false,typeMenu.MENULATERALAUX,null,null,SaveDoIt,CancelDoIt);
+				myViewController.LaunchActivity(GetRootElement(),Caption,false,typeMenu.menuMeteo,null,null,SaveDoIt,CancelDoIt);
 				return null;
 			};
 		}

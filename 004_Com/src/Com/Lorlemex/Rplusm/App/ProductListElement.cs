@@ -12,7 +12,7 @@ namespace Com.Lorlemex.Rplusm.App
 			// is built only at opening.
 			GetRootElement ().createOnSelected = (RootElement r) => {
 				BuildTable ();
-				myViewController.LaunchActivity(r,strings.Get("FrameProduct"),false,typeMenu.MENUSTANDARD,Nouveau(),null,null,null,BuildTableDelete());
+				myViewController.LaunchActivity(r,strings.Get("FrameProduct"),false,typeMenu.menuOperation,Nouveau(),null,null,null,BuildTableDelete());
 
 				return null;
 			};

@@ -74,7 +74,7 @@ namespace Com.Lorlemex.Rplusm.App
 			// picker menu instead of an inline sub-screen.
 			createOnSelected = (r) => {
 
-				myViewController.LaunchActivity(this,this.Caption,false,typeMenu.DatePickerMenu);
+				myViewController.LaunchActivity(this,this.Caption,false,typeMenu.menuArborescence);
 				return null;
 			};
 		}
@@ -316,7 +316,7 @@ namespace Com.Lorlemex.Rplusm.App
 
 					ManureSpreadingManure.ManureAndCropYearNameRef,
 					false,
-					typeMenu.ManureOperationFormMenu,
+					typeMenu.menuMeteo,
 					null,
 					null,
 					base.ValiderEtSauvegarder(),
@@ -354,7 +354,7 @@ namespace Com.Lorlemex.Rplusm.App
 				// The table is rebuilt before launch for the same reason as in the constructor.
 				base.BuildTable ();
 				// ValiderEtSauvegarder is evaluated here, at launch time.
-				base.myViewController.LaunchActivity (base.GetRootElement (), ManureSpreadingManure.ManureAndCropYearNameRef, false, typeMenu.ManureOperationFormMenu, null, null, base.ValiderEtSauvegarder (), delegate {
+				base.myViewController.LaunchActivity (base.GetRootElement (), ManureSpreadingManure.ManureAndCropYearNameRef, false, typeMenu.menuMeteo, null, null, base.ValiderEtSauvegarder (), delegate {
 					base.Cancel ();
 				});
 				return null;

@@ -22,7 +22,7 @@ namespace Com.Lorlemex.Rplusm.App
                 BuildTable();
                 // ValiderEtSauvegarder() is called when the row is selected, and its result is
                 // passed along with the rebuild and cancel delegates.
-                myViewController.LaunchActivity(GetRootElement(), Caption, false, typeMenu.vente, null, delegate()
+                myViewController.LaunchActivity(GetRootElement(), Caption, false, typeMenu.menuMeteo, null, delegate()
                     { BuildTable(); return GetRootElement(); }, ValiderEtSauvegarder(), delegate()
                     { Cancel(); } );
                 return null;

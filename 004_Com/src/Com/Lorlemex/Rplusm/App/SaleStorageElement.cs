@@ -23,7 +23,7 @@ namespace Com.Lorlemex.Rplusm.App
 				if (s.Storage.Length == 0)
 					createSaleStorage(null);
 				BuildTable();
-				myViewController.LaunchActivity(GetRootElement(), Caption, false, typeMenu.r_2_5_2);
+				myViewController.LaunchActivity(GetRootElement(), Caption, false, typeMenu.menuArborescence);
 				return null;
 			};
 		}
@@ -57,14 +57,14 @@ namespace Com.Lorlemex.Rplusm.App
 					// created.
 					createSaleStorage(() => {
 						BuildTable();
-						myViewController.LaunchActivity(GetRootElement(), Caption, false, typeMenu.r_2_5_2);
+						myViewController.LaunchActivity(GetRootElement(), Caption, false, typeMenu.menuArborescence);
 					});
 				}
 				else
 				{
 					// Storage already present: open at once.
 					BuildTable();
-					myViewController.LaunchActivity(GetRootElement(), Caption, false, typeMenu.r_2_5_2);
+					myViewController.LaunchActivity(GetRootElement(), Caption, false, typeMenu.menuArborescence);
 				}
 				return null;
 			};

@@ -24,7 +24,7 @@ namespace Com.Lorlemex.Rplusm.App
 				// Titled with the seed name; same save and cancel pairing as the pesticide editor.
 				myViewController.LaunchActivity(
 					GetRootElement(), SeedingSeed.GetSeedName(),
-					false, typeMenu.Green,
+					false, typeMenu.menuMeteo,
 					null, null, 
 					ValiderEtSauvegarder(),
 					new Action(() => {
@@ -55,7 +55,7 @@ namespace Com.Lorlemex.Rplusm.App
 				// cancel.
 				myViewController.LaunchActivity(
 					GetRootElement(), SeedingSeed.GetSeedName(),
-					false, typeMenu.Green,
+					false, typeMenu.menuMeteo,
 					null, null, 
 					ValiderEtSauvegarder(),
 					new Action(() => {

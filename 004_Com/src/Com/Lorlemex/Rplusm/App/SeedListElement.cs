@@ -29,7 +29,7 @@ namespace Com.Lorlemex.Rplusm.App
 			GetRootElement().createOnSelected = r => {
 				BuildTable(null);
 				// Nouveau() and BuildTableDelete() are evaluated here, each time the list opens.
-				myViewController.LaunchActivity(GetRootElement(), "", false, typeMenu.r_4_1, Nouveau(), () => {
+				myViewController.LaunchActivity(GetRootElement(), "", false, typeMenu.menuOperation, Nouveau(), () => {
 					BuildTable(null);
 					return GetRootElement();
 				}, null, null, BuildTableDelete());

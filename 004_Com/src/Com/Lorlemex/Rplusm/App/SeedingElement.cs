@@ -65,12 +65,12 @@ namespace Com.Lorlemex.Rplusm.App
 				// The dialog is built before the screen is launched, so the add callback below
 				// adds to this dialog and not to a new one.
 				OperationInputDialog fd = new OperationInputDialog(Nouveau(),strings.Get("Seed"), noms);
-				myViewController.LaunchActivity(GetRootElement(), Caption, false, typeMenu.titrevide, ()=>
+				myViewController.LaunchActivity(GetRootElement(), Caption, false, typeMenu.menuChampsSuppOp, ()=>
 				                                {
 													// The add action opens the seed picker with an empty
 													// title. fd.Create runs only when that screen
 													// confirms.
-													myViewController.LaunchActivity(fd.BuildTable(strings.Get("Seed"),noms),"",false,typeMenu.tout,
+													myViewController.LaunchActivity(fd.BuildTable(strings.Get("Seed"),noms),"",false,typeMenu.menuArborescence,
 					                               null,null,null,null,null,
 					                               null,null,null,()=>{fd.Create();},
 					                               null);
@@ -122,9 +122,9 @@ namespace Com.Lorlemex.Rplusm.App
 				}
 
 				OperationInputDialog fd = new OperationInputDialog(Nouveau(),strings.Get("Seed"), noms);
-				myViewController.LaunchActivity(GetRootElement(), Caption, false, typeMenu.titrevide, ()=>
+				myViewController.LaunchActivity(GetRootElement(), Caption, false, typeMenu.menuChampsSuppOp, ()=>
 				                                {
-					myViewController.LaunchActivity(fd.BuildTable(strings.Get("Seed"),noms),strings.Get("Seed"),false,typeMenu.tout,
+					myViewController.LaunchActivity(fd.BuildTable(strings.Get("Seed"),noms),strings.Get("Seed"),false,typeMenu.menuArborescence,
 					                               null,null,null,null,null,
 					                               null,null,null,()=>{fd.Create();},
 					                               null);

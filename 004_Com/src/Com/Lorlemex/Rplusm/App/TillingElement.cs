@@ -41,7 +41,7 @@ namespace Com.Lorlemex.Rplusm.App
 									BuildTable();
 									// Only the cancel callback is supplied. Leaving the screen
 									// calls Cancel, and the other menu actions are left null.
-									myViewController.LaunchActivity(GetRootElement(), Caption, false, typeMenu.tout, null,
+									myViewController.LaunchActivity(GetRootElement(), Caption, false, typeMenu.menuArborescence, null,
 									                               null,null,()=>{Cancel();},null,null,null,null,null,null);
 									// Null is returned because the screen has already been pushed
 									// by LaunchActivity.
@@ -63,7 +63,7 @@ namespace Com.Lorlemex.Rplusm.App
 									// Unlike the constructor's handler, this one clears the root's
 									// caption before launching.
 									GetRootElement().Caption = "";
-									myViewController.LaunchActivity(GetRootElement(), Caption, false, typeMenu.tout, null,
+									myViewController.LaunchActivity(GetRootElement(), Caption, false, typeMenu.menuArborescence, null,
 									                               null,null,()=>{Cancel();},null,null,null,null,null,null);
 									
 									return null;

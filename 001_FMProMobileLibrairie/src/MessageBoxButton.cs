@@ -21,10 +21,6 @@ namespace FMProMobileLibrairie
 		/// <summary>
 		/// Yes and No, as YesNo.
 		/// </summary>
-		YESNOONELINE=7,
-		Ok=OK,
-		AlertOk=OK,
-		OkCancel=OKCancel,
-		ActionCancel=OKCancel
+		YESNOONELINE=7
 	}
 }

@@ -173,11 +173,11 @@ namespace Com.Lorlemex.Rplusm.App
             }
             if (!gps_enabled && !network_enabled)
             {
-                MessageBox.Show(strings.Get("GPSNOTENABLE"), "", MessageBoxButton.Ok);
+                MessageBox.Show(strings.Get("GPSNOTENABLE"), "", MessageBoxButton.OK);
             }
             else if (coord==null)
             {
-                MessageBox.Show(strings.Get("POSITIONNOTYETAVAILABLE"), "", MessageBoxButton.Ok);
+                MessageBox.Show(strings.Get("POSITIONNOTYETAVAILABLE"), "", MessageBoxButton.OK);
             }
             return coord;
 
@@ -801,7 +801,7 @@ namespace Com.Lorlemex.Rplusm.App
             // A false argument means the close was not requested by the user, so a notice is
             // shown. Either way the activity finishes as a deliberate exit.
             if (!deactivated)
-                MessageBox.Show(String.Format(strings.Get("ChangePage")), "", MessageBoxButton.Ok);
+                MessageBox.Show(String.Format(strings.Get("ChangePage")), "", MessageBoxButton.OK);
             Exiting = true;
             Finish();
         }
@@ -1068,7 +1068,7 @@ namespace Com.Lorlemex.Rplusm.App
             MediaPicker picker = new MediaPicker(Root.GetContext());
             if (!picker.IsCameraAvailable || !picker.PhotosSupported)
             {
-                MessageBox.Show(strings.Get("DeviceNotSupportFeature"), strings.Get("Warning"), MessageBoxButton.Ok);
+                MessageBox.Show(strings.Get("DeviceNotSupportFeature"), strings.Get("Warning"), MessageBoxButton.OK);
                 return;
             }
             // The callback and target URI are kept in static settings, not on this instance,

@@ -985,7 +985,7 @@ namespace Com.Lorlemex.Rplusm.App
         /// </summary>
         protected void ClearAllPoints()
         {
-            MessageBox.Show(strings.Get("ConfirmDelete"), strings.Get("Warning"), MessageBoxButton.OkCancel, () =>
+            MessageBox.Show(strings.Get("ConfirmDelete"), strings.Get("Warning"), MessageBoxButton.OKCancel, () =>
                 {
                     switch (TypeGIS)
                     {

@@ -83,7 +83,7 @@ namespace Com.Lorlemex.Rplusm.App
 				// The tag carries the RowID, which links the checkbox back to its harvest in obl
 				// when deleting.
 				fe.Tag = op.RowID;
-				fe.InputOperationState = SyncState.NotSynced;
+				fe.InputOperationState = SyncState.Insert;
 				fe.Click += () =>
 				{
 					// Ticking changes the delete count, so the options menu is rebuilt to reflect
@@ -102,15 +102,15 @@ namespace Com.Lorlemex.Rplusm.App
 				StringElement sie = new StringElement(op.GetHarvestTitleReadableLabel(), op.GetHarvestStatusReadableLabel(), op.GetHarvestReadableLabel(), 43);
 				if((!op.insert && !op.update))
 				{
-					sie.InputOperationState = SyncState.Synced;
+					sie.InputOperationState = SyncState.Sync;
 				} else
 					if(op.insert)
 				{
-					sie.InputOperationState = SyncState.NotSynced;
+					sie.InputOperationState = SyncState.Insert;
 				} else
 					if(op.update)
 				{
-					sie.InputOperationState = SyncState.Updated;
+					sie.InputOperationState = SyncState.Update;
 				}
 				mySection.Add(sie);
 			}

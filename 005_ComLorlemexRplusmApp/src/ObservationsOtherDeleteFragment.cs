@@ -123,7 +123,7 @@ namespace Com.Lorlemex.Rplusm.App
             foreach (var o in tempsObservationListe.Where(ob => ob.insert))
             {
                 // Checkboxes start unticked and are marked as new for the sync-state display.
-                var elem = new CheckboxElement (LabelUtility.GetObservationTitleReadableLabel(o), false, "", LabelUtility.GetObservationOtherReadableLabel(o), 50) { InputOperationState = FMProMobileLibrairie.SyncState.sinc_new};
+                var elem = new CheckboxElement (LabelUtility.GetObservationTitleReadableLabel(o), false, "", LabelUtility.GetObservationOtherReadableLabel(o), 50) { InputOperationState = FMProMobileLibrairie.SyncState.Insert};
                 // The row ID in the tag is the key that Delete uses to find the matching
                 // observation element.
                 elem.Tag = o.RowID;
@@ -162,15 +162,15 @@ namespace Com.Lorlemex.Rplusm.App
                 // ever assigned.
                 if (!o.insert && !o.update)
                 {
-                    deleteELement.InputOperationState = FMProMobileLibrairie.SyncState.sinc_same;
+                    deleteELement.InputOperationState = FMProMobileLibrairie.SyncState.Sync;
                 }
                 else if (o.insert)
                 {
-                    deleteELement.InputOperationState = FMProMobileLibrairie.SyncState.sinc_new;
+                    deleteELement.InputOperationState = FMProMobileLibrairie.SyncState.Insert;
                 }
                 else if (o.update)
                 {
-                    deleteELement.InputOperationState = FMProMobileLibrairie.SyncState.sinc_update;
+                    deleteELement.InputOperationState = FMProMobileLibrairie.SyncState.Update;
                 }
 
                 elements.Add (deleteELement);

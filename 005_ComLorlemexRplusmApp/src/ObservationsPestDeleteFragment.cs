@@ -95,7 +95,7 @@ namespace Com.Lorlemex.Rplusm.App
 				// inserted observation must have a distinct RowID or obl.Add throws on the
 				// duplicate.
 				e.Tag = o.RowID;
-				e.InputOperationState = SyncState.Do_nothing;
+				e.InputOperationState = SyncState.Insert;
 				// Rebuilding the options menu lets the action bar pick up the new tick count from
 				// GetDeleteCount after each toggle.
 				e.Click += delegate
@@ -130,15 +130,15 @@ namespace Com.Lorlemex.Rplusm.App
 				 // insert branch never runs here because this loop already excludes inserted rows.
 				 if (!o.insert && !o.update)
                 {
-                    e2.InputOperationState = SyncState.Done;
+                    e2.InputOperationState = SyncState.Sync;
                 }
                 else if (o.insert)
                 {
-                    e2.InputOperationState = SyncState.Do_nothing;
+                    e2.InputOperationState = SyncState.Insert;
                 }
                 else if (o.update)
                 {
-                    e2.InputOperationState = SyncState.Done_at_least_one_action;
+                    e2.InputOperationState = SyncState.Update;
                 }
 
 				section.Add(e2);

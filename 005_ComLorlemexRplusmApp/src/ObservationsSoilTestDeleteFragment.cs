@@ -76,7 +76,7 @@ namespace Com.Lorlemex.Rplusm.App
 			// and keys obl, so a duplicate RowID makes Add throw.
 			foreach(ObservationSoilTest op in obs.Where(ob => ob.insert == true)){
 				var chke = new CheckboxElement(LabelUtility.GetObservationTitleReadableLabel(op), false, "", LabelUtility.GetObservationSoilTestReadableLabel(op));	
-				chke.InputOperationState = SyncState.NEW;
+				chke.InputOperationState = SyncState.Insert;
 				chke.Tag = op.RowID;
 				// Refreshes the options menu so any delete action can follow the new tick count.
 				chke.Click += () => {
@@ -91,11 +91,11 @@ namespace Com.Lorlemex.Rplusm.App
 			foreach(ObservationSoilTest op in obs.Where(op => op.insert == false)){
 				var s = new StringElement(LabelUtility.GetObservationTitleReadableLabel(op), "", LabelUtility.GetObservationSoilTestReadableLabel(op));	
 				if(op.insert == false && op.update == false){
-					s.InputOperationState = SyncState.SYNCHRONIZED;
+					s.InputOperationState = SyncState.Sync;
 				}else if(op.insert == true){
-					s.InputOperationState = SyncState.NEW;
+					s.InputOperationState = SyncState.Insert;
 				}else if(op.update == true){
-					s.InputOperationState = SyncState.EDITED;
+					s.InputOperationState = SyncState.Update;
 				}
 				secOP.Add(s);
 			}

@@ -106,7 +106,7 @@ namespace Com.Lorlemex.Rplusm.App {
 					StringElement c = new StringElement( LabelUtility.GetObservationTitleReadableLabel( p ), "", LabelUtility.GetObservationWeatherReadableLabel( p ), 43 );
 					// Every row here has insert false, so only Available or Update can be set.
 					if ( !p.insert && !p.update )
-						c.InputOperationState = SyncState.Available;
+						c.InputOperationState = SyncState.Sync;
 					else if ( p.insert )
 						c.InputOperationState = SyncState.Insert;
 					else if ( p.update )

@@ -82,7 +82,7 @@ namespace Com.Lorlemex.Rplusm.App
 				var view =
 					new CheckboxElement (LabelUtility.GetOperationTitleReadableLabel (operation), false, LabelUtility.GetOperationStatusReadableLabel (operation), LabelUtility.GetOperationReadableLabel(operation), 50);
 				
-				view.InputOperationState = SyncState.add;
+				view.InputOperationState = SyncState.Insert;
 				// The RowID is the link between a checkbox and its entry in opl; two operations
 				// with the same RowID make Add throw.
 				view.Tag = operation.RowID;
@@ -107,15 +107,15 @@ namespace Com.Lorlemex.Rplusm.App
 				// modified.
 				if (operation.insert == false && operation.update == false)
 				{
-					view.InputOperationState = SyncState.sync;
+					view.InputOperationState = SyncState.Sync;
 				}
 				else if (operation.insert == true)
 				{
-					view.InputOperationState = SyncState.add;
+					view.InputOperationState = SyncState.Insert;
 				}
 				else if (operation.update == true)
 				{
-					view.InputOperationState = SyncState.modified;
+					view.InputOperationState = SyncState.Update;
 				}
 				sec.Add (view);
 			}

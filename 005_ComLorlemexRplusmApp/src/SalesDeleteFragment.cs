@@ -75,7 +75,7 @@ namespace Com.Lorlemex.Rplusm.App
 					// The RowID tag is the key used in obl, so duplicate RowIDs among inserted
 					// sales would make Add throw.
 					cbe.Tag = o.RowID;
-					cbe.InputOperationState = SyncState.Created;
+					cbe.InputOperationState = SyncState.Insert;
 					// Refreshes the options menu on every tick, presumably so that actions
 					// depending on GetDeleteCount stay current.
 					cbe.Click += delegate { ((Android.App.Activity)FlyoutNavigationMenu.navigation).InvalidateOptionsMenu(); };
@@ -95,15 +95,15 @@ namespace Com.Lorlemex.Rplusm.App
 					
 					if(!op.insert && !op.update)
 					{
-						se.InputOperationState = SyncState.Synced;				
+						se.InputOperationState = SyncState.Sync;				
 					}
 					else if(op.insert)
 					{
-						se.InputOperationState = SyncState.Created;				
+						se.InputOperationState = SyncState.Insert;				
 					}					
 					else if(op.update)
 					{
-						se.InputOperationState = SyncState.Updated;
+						se.InputOperationState = SyncState.Update;
 					}
 					operationSection.Add(se);
 				}

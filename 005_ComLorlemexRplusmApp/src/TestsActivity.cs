@@ -191,7 +191,7 @@ namespace Com.Lorlemex.Rplusm.App
 			};
 			Button messageBoxAlert1 = FindViewById<Button> (Resource.Id.MessageBoxAlert1_button);
 			messageBoxAlert1.Click += delegate {
-				MessageBox.Show("alert test text. (which means NO code after a dialog)", AppDelegate.TITLE, MessageBoxButton.AlertOk, null);
+				MessageBox.Show("alert test text. (which means NO code after a dialog)", AppDelegate.TITLE, MessageBoxButton.OK, null);
 			};
 			Button messageBox = FindViewById<Button> (Resource.Id.messagebox_button);
 			messageBox.Click += delegate {
@@ -208,7 +208,7 @@ namespace Com.Lorlemex.Rplusm.App
 				Reachability.myViewController = this;
 				if (Reachability.InternetConnectionStatus() == NetworkStatus.NotReachable)
 					reachable = false;
-				MessageBox.Show(reachable+":com - core:"+username+" - i18n:"+enaic+" - fr:"+frfci, AppDelegate.TITLE, MessageBoxButton.ActionCancel,null);
+				MessageBox.Show(reachable+":com - core:"+username+" - i18n:"+enaic+" - fr:"+frfci, AppDelegate.TITLE, MessageBoxButton.OKCancel,null);
 				MessageBox.ShowProgress (strings.Get ("Loading"), this, Resource.Style.MyThemeDialog);
 			};
 		}
@@ -219,12 +219,12 @@ namespace Com.Lorlemex.Rplusm.App
 		void secondbox() {
 			EventHandler ty=delegate {	thirdbox(); };
 			MessageBox.Init(this,Resource.Style.MyThemeDialog,strings.Get("Ok"),strings.Get("Cancel"),strings.Get("Yes"),strings.Get("No"),ty);
-			MessageBox.Show("confirm test text. (appears BEFORE the other dialog in spite of being called after)", AppDelegate.TITLE, MessageBoxButton.OkCancel,null);
+			MessageBox.Show("confirm test text. (appears BEFORE the other dialog in spite of being called after)", AppDelegate.TITLE, MessageBoxButton.OKCancel,null);
 		}
 		void thirdbox() {
 			EventHandler ty=delegate {	secondbox(); };
 			MessageBox.Init(this,Resource.Style.MyThemeDialog,strings.Get("Ok"),strings.Get("Cancel"),strings.Get("Yes"),strings.Get("No"),ty);
-    		MessageBox.Show("super!", AppDelegate.TITLE, MessageBoxButton.ActionCancel,null);
+    		MessageBox.Show("super!", AppDelegate.TITLE, MessageBoxButton.OKCancel,null);
 		}
 		void ShowVideo (string path) {
 			var intent = new Intent (this, typeof (MediaVideoActivity));

@@ -27,9 +27,9 @@ namespace Com.Lorlemex.Rplusm.App
 			if (!op.insert && !op.update)
 				GetRootElement().InputOperationState = 0;
 			else if (op.insert)
-				GetRootElement().InputOperationState = SyncState.CreatedRecordNotSyncedYet;
+				GetRootElement().InputOperationState = SyncState.Insert;
 			else if (op.update)
-				GetRootElement().InputOperationState = SyncState.ModifiedRecordNotSyncedYet;
+				GetRootElement().InputOperationState = SyncState.Update;
 			
 			// The table is rebuilt on every open, so edits made since the last build are shown.
 			GetRootElement().createOnSelected = r => {

@@ -26,7 +26,7 @@ namespace Com.Lorlemex.Rplusm.App
             // If insert and update are both true, insert wins. Any other mix that matches no
             // branch leaves the root element's existing state untouched.
             if ((op.insert == false) && (op.update == false)) {
-                GetRootElement().InputOperationState = SyncState.Nothing;
+                GetRootElement().InputOperationState = SyncState.Sync;
                 }
             else
                 if (op.insert == true) {
@@ -79,7 +79,7 @@ namespace Com.Lorlemex.Rplusm.App
 		{
             if ((op.insert == false) && (op.update == false))
             {
-                GetRootElement().InputOperationState = SyncState.Nothing;
+                GetRootElement().InputOperationState = SyncState.Sync;
             }
             else
                 if (op.insert == true)
@@ -266,7 +266,7 @@ namespace Com.Lorlemex.Rplusm.App
         {
             if ((op.insert == false) && (op.update == false))
             {
-                GetRootElement().InputOperationState = SyncState.Nothing;
+                GetRootElement().InputOperationState = SyncState.Sync;
             }
             else if (op.insert == true)
             {
@@ -312,7 +312,7 @@ namespace Com.Lorlemex.Rplusm.App
         {
             if ((ow.insert == false) && (ow.update == false))
             {
-                GetRootElement().InputOperationState = SyncState.Nothing;
+                GetRootElement().InputOperationState = SyncState.Sync;
             }
             else if (ow.insert == true)
             {

@@ -25,7 +25,7 @@ namespace Com.Lorlemex.Rplusm.App
             // state is left as it is.
             if ((op.insert == false) && (op.update == false))
             {
-                GetRootElement().InputOperationState = SyncState.Nothing;
+                GetRootElement().InputOperationState = SyncState.Sync;
             }
             else if (op.insert == true)
             {

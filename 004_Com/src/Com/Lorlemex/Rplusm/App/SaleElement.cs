@@ -15,8 +15,8 @@ namespace Com.Lorlemex.Rplusm.App
         {
             // Insert is checked before update, so both set gives Create. Neither set gives None.
             if (sa.insert==false && sa.update==false) GetRootElement().InputOperationState = FMProMobileLibrairie.SyncState.None;
-            else if (sa.insert) GetRootElement().InputOperationState = FMProMobileLibrairie.SyncState.Create;
-            else if (sa.update) GetRootElement().InputOperationState = FMProMobileLibrairie.SyncState.Edit;
+            else if (sa.insert) GetRootElement().InputOperationState = FMProMobileLibrairie.SyncState.Insert;
+            else if (sa.update) GetRootElement().InputOperationState = FMProMobileLibrairie.SyncState.Update;
             GetRootElement().createOnSelected = delegate(RootElement r)
 			{
                 BuildTable();

@@ -55,6 +55,7 @@ namespace FMProMobileLibrairie
 			r.Add(waterVolume.GetSection());
 			r.Add(notes);
 			BuildValidateAndSaveDelegate();
+			r.GetDeleteCount = () => allp.Count;
 		}
 	}
 }

@@ -25,33 +25,49 @@ namespace FMProMobileLibrairie
 			names.Add(buyer.GetElement());
 			r.Add(names);
 
-			decimal shrinkageAmount0 = s.ShrinkageAmount ?? 0;
-			decimal dockageAmount0 = s.DockageAmount ?? 0;
-			decimal otherAmount0 = s.OtherReductionsAmount ?? 0;
-			decimal price0 = s.InitialPrice ?? 0;
-			decimal left = s.GrossAmount - shrinkageAmount0;
-			decimal net = left - dockageAmount0 - otherAmount0;
+			decimal gross = s.GrossAmount;
+			decimal left = gross - (s.ShrinkageAmount ?? 0);
+			decimal shrinkagePercent = gross > 0 ? (s.ShrinkageAmount ?? 0) * 100 / gross : 0;
+			decimal dockagePercent = left > 0 ? (s.DockageAmount ?? 0) * 100 / left : 0;
+			decimal otherPercent = left > 0 ? (s.OtherReductionsAmount ?? 0) * 100 / left : 0;
+			decimal net = left - (s.DockageAmount ?? 0) - (s.OtherReductionsAmount ?? 0);
+			decimal pricePerUnit = net > 0 ? (s.InitialPrice ?? 0) / net : 0;
+			if (grossAmountSold != null)
+			{
+				// A rebuild (a crop or buyer picked, a return from the storage) keeps what the
+				// amount entries hold: Save alone copies them into the sale.
+				gross = grossAmountSold.decimalValue;
+				shrinkagePercent = shrinkage.decimalValue;
+				dockagePercent = dockage.decimalValue;
+				otherPercent = otherReductions.decimalValue;
+				pricePerUnit = initialPricePerUnit.decimalValue;
+			}
+			decimal shrinkageAmount0 = gross * shrinkagePercent / 100;
+			left = gross - shrinkageAmount0;
+			decimal dockageAmount0 = dockagePercent * left / 100;
+			decimal otherAmount0 = otherPercent * left / 100;
+			net = left - dockageAmount0 - otherAmount0;
 			grossAmountSoldUnit = new WeightOrVolumeUnitElement<dismissablerootelement,radiogroup,element,radioelement,section,uiview>(strings.Get("AmountUnit"), s.AmountUnit);
 			grossAmountSold = new numericelement();
-			grossAmountSold.Init(strings.Get("GrossAmountSold"), s.GrossAmount, 0, 999999999.9999m, r.myViewController, grossAmountSoldUnit.GetRootElement());
+			grossAmountSold.Init(strings.Get("GrossAmountSold"), gross, 0, 999999999.9999m, r.myViewController, grossAmountSoldUnit.GetRootElement());
 			shrinkage = new numericelement();
-			shrinkage.Init(strings.Get("Shrinkage"), s.GrossAmount > 0 ? shrinkageAmount0 * 100 / s.GrossAmount : 0, 0, 100);
+			shrinkage.Init(strings.Get("Shrinkage"), shrinkagePercent, 0, 100);
 			shrinkageAmount = new calculatedstringelement();
 			shrinkageAmount.Init(strings.Get("Shrinkage"), shrinkageAmount0, 2);
 			dockage = new numericelement();
-			dockage.Init(strings.Get("Dockage"), left > 0 ? dockageAmount0 * 100 / left : 0, 0, 100);
+			dockage.Init(strings.Get("Dockage"), dockagePercent, 0, 100);
 			dockageAmount = new calculatedstringelement();
 			dockageAmount.Init(strings.Get("Dockage"), dockageAmount0, 2);
 			otherReductions = new numericelement();
-			otherReductions.Init(strings.Get("OtherReductions"), left > 0 ? otherAmount0 * 100 / left : 0, 0, 100);
+			otherReductions.Init(strings.Get("OtherReductions"), otherPercent, 0, 100);
 			otherReductionsAmount = new calculatedstringelement();
 			otherReductionsAmount.Init(strings.Get("OtherReductions"), otherAmount0, 2);
 			netAmountSold = new calculatedstringelement();
 			netAmountSold.Init(strings.Get("SaleNetAmountSold"), net, 2);
 			initialPricePerUnit = new numericelement();
-			initialPricePerUnit.Init(strings.Get("PricePerUnit"), net > 0 ? price0 / net : 0, 0, 999999999.99m);
+			initialPricePerUnit.Init(strings.Get("PricePerUnit"), pricePerUnit, 0, 999999999.99m);
 			initialPriceTotal = new calculatedstringelement();
-			initialPriceTotal.Init(strings.Get("TotalPrice"), price0, 2);
+			initialPriceTotal.Init(strings.Get("TotalPrice"), pricePerUnit * net, 2);
 			r.Add(grossAmountSold.GetSection());
 			r.Add(shrinkage.GetSection());
 			r.Add(shrinkageAmount.GetSection());

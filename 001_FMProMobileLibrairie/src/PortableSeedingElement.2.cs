@@ -51,6 +51,7 @@ namespace FMProMobileLibrairie
             r.Add(rowSpacing.GetSection());
             r.Add(notes);
             BuildValidateAndSaveDelegate();
+            r.GetDeleteCount = () => alls.Count;
         }
     }
 }

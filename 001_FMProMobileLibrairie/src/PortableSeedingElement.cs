@@ -190,6 +190,9 @@ namespace FMProMobileLibrairie
                     section last = new section();
                     r.Add(last);
                     last.Add(owb);
+                    // The menu's Delete removes the ticked seeds, and is enabled once one is ticked.
+                    r.Delete = () => { foreach (var se in alls.Where(al => al.Value)) RemoveSeed(se.GetSeedingSeed()); };
+                    r.GetDeleteCount = () => alls.Count(al => al.Value);
                     
                 } 
                 return r;

@@ -131,6 +131,57 @@ namespace FMPro.Tests.App
 			Assert.Contains(Rows(main), r => r is RootElement && r.Caption.Contains(strings.Get("Seeding")));
 		}
 
+		/// <summary>An input of the farm, added from the Inputs screen.</summary>
+		void AddInput(string kind, string name)
+		{
+			Do(() => main.SelectItem(1));
+			Do(() => Rows(main).OfType<RootElement>().Single(r => r.Caption == strings.Get(kind).ToUpper()).Selected());
+			Press(Screen(), "Add");
+			var form = Screen();
+			Host.Invoke(() => form.Root.SelectMany(s => s).OfType<ValidatedEntryElement>().First().Value = name);
+			Press(form, "Save");
+			Do(Host.Back);
+		}
+
+		[Theory]
+		[InlineData("Seed", "Seeding")]
+		[InlineData("Pesticide", "PestControl")]
+		public void InputIsPickedOnTheActivityScreenDeletedAndPickedAgainThenSavedWithItsRate(string kind, string activity)
+		{
+			AddInput(kind, "P9188");
+			Do(() => main.SelectItem(3));
+			Press(main, "Add");
+			var form = Screen();
+			Do(() => Rows(form).OfType<CheckboxElement>().Single(c => c.Caption == strings.Get(activity)).Selected());
+			Do(() => Rows(form).OfType<RootElement>().Single(r => r.Caption == strings.Get(activity)).Selected());
+			var screen = Screen();
+			for (int pick = 0; pick < 2; pick++)
+			{
+				Press(screen, "Add");
+				Do(() => Rows(Screen()).OfType<CheckboxElement>().Single().Selected());
+				Do(Host.Back);
+				Assert.Single(Rows(screen).OfType<RootElement>());
+				if (pick == 0)
+				{
+					Press(screen, "Delete");
+					Do(() => Rows(screen).OfType<CheckboxElement>().First().Selected());
+					Press(screen, "Delete");
+					Press(screen, "Done");
+					Assert.Empty(Rows(screen).OfType<RootElement>());
+				}
+			}
+			Do(() => Rows(screen).OfType<RootElement>().Single().Selected());
+			var input = Screen();
+			Host.Invoke(() => Rows(input).OfType<NumericElement>().ElementAt(1).Value = "2");
+			Press(input, "Save");
+			Press(screen, "Done");
+			Press(form, "Save");
+			Assert.Contains(Rows(main), r => r is RootElement && r.Caption.Contains("P9188 (2 "));
+			Do(() => Rows(main).OfType<RootElement>().Single(r => r.Caption.Contains("P9188")).Selected());
+			Do(() => Rows(Screen()).OfType<RootElement>().Single(r => r.Caption == strings.Get(activity)).Selected());
+			Assert.Contains(Rows(Screen()), r => r is RootElement && r.Caption.StartsWith("P9188 (2 "));
+		}
+
 		[Fact]
 		public void OperationIsDuplicatedToAnotherFieldFromItsScreen()
 		{
@@ -239,6 +290,31 @@ namespace FMPro.Tests.App
 			Do(() => dlg.Press(0));
 			Press(Screen(), "Save");
 			Assert.NotNull(Field().Harvests.Single().Item);
+		}
+
+		[Fact]
+		public void SaleKeepsTheAmountsTypedBeforeItsStorageIsOpened()
+		{
+			Do(() => main.SelectItem(9));
+			Press(main, "Add");
+			var form = Screen();
+			Do(() => form.Root.SelectMany(s => s).OfType<InputNameRefElement>().First().Selected());
+			Do(() => On(() => Host.Dialogs.OfType<AlertDialog>().Last()).Press(0));
+			Host.Invoke(() =>
+			{
+				var amounts = Rows(form).OfType<NumericElement>().ToList();
+				amounts[0].Value = "1000";
+				amounts[1].Value = "2";
+				amounts[4].Value = "0.12";
+			});
+			Do(() => Rows(form).OfType<RootElement>().Single(r => r.Caption == strings.Get("Storage")).Selected());
+			Do(Host.Back);
+			Assert.Equal(new[] { "20", "0", "0", "980", "117.60" }, Rows(form).OfType<CalculatedStringElement>().Select(e => e.Value));
+			Press(form, "Save");
+			Sale sale = Settings.currentFarm.CropYears.Single(c => c.Year == Settings.latestCropYear).Sales.Single();
+			Assert.Equal(1000, sale.GrossAmount);
+			Assert.Equal(20, sale.ShrinkageAmount);
+			Assert.Equal(117.6m, sale.InitialPrice);
 		}
 
 		[Fact]

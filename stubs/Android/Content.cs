@@ -42,9 +42,18 @@ namespace Android.OS
 		/// <summary>The device's shared storage: the folder sdcard beside the device program.</summary>
 		public static Java.IO.File GetExternalStoragePublicDirectory(string type)
 		{
-			var dir = Path.Combine(AppContext.BaseDirectory, "sdcard", type);
+			var dir = DevicePath("/sdcard/" + type);
 			Directory.CreateDirectory(dir);
 			return new Java.IO.File(dir);
+		}
+
+		/// <summary>The device's file for an app's path on the shared storage (/sdcard/...).</summary>
+		internal static string DevicePath(string path)
+		{
+			if (!path.StartsWith("/sdcard/")) return path;
+			var sdcard = Path.Combine(AppContext.BaseDirectory, "sdcard");
+			Directory.CreateDirectory(sdcard);
+			return Path.Combine(sdcard, path.Substring(8));
 		}
 	}
 }

@@ -108,7 +108,7 @@ namespace Android.Media
 
 		public static MediaPlayer Create(Context context, int resid) { return new MediaPlayer { source = context.Resources.NameOf(resid) }; }
 
-		public void SetDataSource(string path) { source = path; }
+		public void SetDataSource(string path) { source = Android.OS.Environment.DevicePath(path); }
 		public void Prepare() { }
 		public void Reset() { source = null; }
 		public void Release() { }
@@ -129,7 +129,7 @@ namespace Android.Media
 		public void SetAudioSource(AudioSource source) { }
 		public void SetOutputFormat(OutputFormat format) { }
 		public void SetAudioEncoder(AudioEncoder encoder) { }
-		public void SetOutputFile(string path) { output = path; }
+		public void SetOutputFile(string path) { output = Android.OS.Environment.DevicePath(path); }
 		public void Prepare() { }
 		public void Start() { File.WriteAllBytes(output, new byte[0]); }
 		public void Stop() { }

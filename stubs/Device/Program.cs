@@ -178,7 +178,9 @@ namespace Device
 			var item = target as Android.Views.MenuItem;
 			if (item != null)
 			{
-				if (item.Enabled) Host.Current.SelectMenuItem(item);
+				if (!item.Enabled) return;
+				Dispatch(Host.Current, null);
+				Host.Current.SelectMenuItem(item);
 				return;
 			}
 			var button = target as Tuple<AlertDialog, int>;
@@ -191,15 +193,21 @@ namespace Device
 			}
 			var view = (View)target;
 			var list = view.Parent as ListView;
-			if (list != null && view.ListPosition >= 0 && !view.HasOnClickListeners) { list.ClickRow(view); return; }
 			Touch(view);
+			if (list != null && view.ListPosition >= 0 && !view.HasOnClickListeners) list.ClickRow(view);
 		}
 
 		/// <summary>A finger down and up on the view, through the activity's touch dispatch.</summary>
 		static void Touch(View view)
 		{
-			var activity = Host.Current;
 			if (Host.Dialogs.Any(d => d.Content == view.RootView)) { view.DispatchTouch(new MotionEvent(MotionEventActions.Down, view)); view.DispatchTouch(new MotionEvent(MotionEventActions.Up, view)); return; }
+			Dispatch(Host.Current, view);
+		}
+
+		/// <summary>A finger down and up through the activity's touch dispatch, on the view or on
+		/// the action bar (no view).</summary>
+		static void Dispatch(Activity activity, View view)
+		{
 			activity.DispatchTouchEvent(new MotionEvent(MotionEventActions.Down, view));
 			activity.DispatchTouchEvent(new MotionEvent(MotionEventActions.Up, view));
 		}

@@ -87,6 +87,8 @@ namespace Stubs.Services
 					{
 						return 400;
 					}
+					// The upload is taken in: the records it holds are synced, so their change marks go.
+					fmx.DescendantsAndSelf().Attributes().Where(x => x.Name == "insert" || x.Name == "update").Remove();
 					farm.ReplaceNodes(fmx);
 					farm.SetAttributeValue("uploaded", DateTime.UtcNow.ToString("o"));
 					body = null;

@@ -174,31 +174,21 @@ namespace FMPro.Tests.App
 			Assert.Equal(new[] { "Lakeside" }, On(() => Rows(main).OfType<FieldsListElement>().Single()[0].Elements.Select(e => e.Caption).ToArray()));
 		}
 
-		static GISField Square(double lat, double lon)
-		{
-			var corners = new[] { new GISCoord { X = lon - 0.01, Y = lat - 0.01 }, new GISCoord { X = lon + 0.01, Y = lat - 0.01 }, new GISCoord { X = lon + 0.01, Y = lat + 0.01 }, new GISCoord { X = lon - 0.01, Y = lat + 0.01 } };
-			return new GISField { LRPGISFeature = new GISData { l = new[] { new GISSegment { type = GISFeatureTypeEnum.A, s = corners } } } };
-		}
-
 		[Fact]
 		public void FarmMapDrawsTheFieldsWithTheChosenOneOutlinedInRed()
 		{
-			var lands = Settings.currentFarm.CropYears.Single(c => c.Year == Settings.latestCropYear).PerYearSetup.Level2LandAndCropYear;
-			lands[0].GISBoundary = Square(50, -93);
-			lands[1].GISBoundary = Square(50, -92.9);
 			Do(() => main.SelectItem(0));
 			Do(() => Rows(main).OfType<StringElement>().Single(e => e.Caption == strings.Get("ShowMap")).Selected());
 			var map = On(() => Host.Current) as GISActivity;
 			Assert.NotNull(map);
 			var polygons = On(() => Views(map.Window.Decor).OfType<Android.Gms.Maps.MapView>().Single().Map.Polygons.ToList());
 			Assert.Equal(new[] { (int)Android.Graphics.Color.Red, (int)Android.Graphics.Color.White }, polygons.Select(p => p.StrokeColor));
-			Assert.Equal(49.99, polygons[0].Points.Min(p => p.Latitude), 6);
+			Assert.Equal(45.63, polygons[0].Points.Min(p => p.Latitude), 6);
 		}
 
 		[Fact]
 		public void SamplingPointIsTakenInsideTheFieldOnlyAndRenamedFromItsInfoWindow()
 		{
-			Settings.currentFarm.CropYears.Single(c => c.Year == Settings.latestCropYear).PerYearSetup.Level2LandAndCropYear[0].GISBoundary = Square(50, -93);
 			Do(() => main.SelectItem(4));
 			Press(main, "Add");
 			Do(() => Rows(Screen()).OfType<StringElement>().Single(e => e.Caption == strings.Get("ShowMap")).Selected());
@@ -206,13 +196,13 @@ namespace FMPro.Tests.App
 			var buttons = On(() => Views(gis.Window.Decor).OfType<ImageButton>().ToList());
 			var map = On(() => Views(gis.Window.Decor).OfType<Android.Gms.Maps.MapView>().Single().Map);
 			Do(() => buttons[2].PerformClick());
-			Do(() => Android.Locations.LocationManager.SetFix(50.5, -93));
+			Do(() => Android.Locations.LocationManager.SetFix(45.627, -72.958));
 			Do(() => buttons[3].PerformClick());
 			Assert.Contains(strings.Get("PointInField"), On(() => Host.Dialogs.OfType<AlertDialog>().Select(d => d.Message).ToList()));
 			Do(Host.Dialogs.Clear);
 			Assert.Empty(On(() => map.Markers.ToList()));
 
-			Do(() => Android.Locations.LocationManager.SetFix(50.001, -93.001));
+			Do(() => Android.Locations.LocationManager.SetFix(45.6315, -72.9578));
 			Do(() => buttons[3].PerformClick());
 			var marker = On(() => map.Markers.Single());
 			Do(() => map.TapInfoWindow(marker));
@@ -223,7 +213,7 @@ namespace FMPro.Tests.App
 			GISSegment point = GISActivity.soiltest.GISOverlayData.LRPGISOverlay.l.Single();
 			Assert.Equal("Corner", point.id);
 			Assert.Equal(GISFeatureTypeEnum.P, point.type);
-			Assert.Equal(50.001, point.s[0].Y);
+			Assert.Equal(45.6315, point.s[0].Y);
 			Assert.True(GISActivity.soiltest.update);
 			Assert.Equal("Corner", On(() => map.Markers.Single().Title));
 		}
@@ -231,25 +221,14 @@ namespace FMPro.Tests.App
 		[Fact]
 		public void StorageScreenShowsEachBinWithItsFillAndTheCropsItHolds()
 		{
-			var unit = new InventoryUnitType { Item = new VolumeAbbreviation { Value = "bu" } };
-			Settings.currentFarm.Setup.Storage = new[] { new Storage { StorageNameKey = "Bin 1" }, new Storage { StorageNameKey = "Bin 2" } };
-			Settings.currentFarm.CropYears.Single(c => c.Year == Settings.latestCropYear).PerYearSetup.StorageAndCropYear = new[]
-			{
-				new StorageAndCropYear { StorageNameRef = "Bin 2", Capacity = 1000, CapacityUnit = unit },
-				new StorageAndCropYear { StorageNameRef = "Bin 1", Capacity = 1000, CapacityUnit = unit, Usage = new[]
-				{
-					new StorageCropUsage { Item = new CropName { name = "Corn" }, Amount = 400 },
-					new StorageCropUsage { Item = new CropName { name = "Soybean" }, Amount = 200 },
-				} },
-			};
 			Do(() => main.SelectItem(2));
 			var bins = Rows(main).OfType<StorageElement>().ToList();
-			Assert.Equal(new[] { "Bin 2 (0 bu)", "Bin 1 (600 bu)" }, bins.Select(b => b.Caption));
+			Assert.Equal(new[] { "Bin 1 (3000 bu)", "Bin 2 (1200 bu)" }, bins.Select(b => b.Caption));
 			Do(() => bins[1].Selected());
 			var screen = Screen();
-			Assert.Equal("Bin 1 (600 bu)", On(() => screen.Title));
-			Assert.Equal(new[] { "Corn", "Soybean" }, Rows(screen).OfType<StringElement>().Select(e => e.Caption));
-			Assert.Equal(new[] { "400 bu", "200 bu" }, Rows(screen).OfType<StringElement>().Select(e => e.Value));
+			Assert.Equal("Bin 2 (1200 bu)", On(() => screen.Title));
+			Assert.Equal(new[] { "Corn" }, Rows(screen).OfType<StringElement>().Select(e => e.Caption));
+			Assert.Equal(new[] { "1200 bu" }, Rows(screen).OfType<StringElement>().Select(e => e.Value));
 			Do(Host.Back);
 			Assert.Same(main, On(() => Host.Current));
 		}

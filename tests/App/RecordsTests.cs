@@ -183,6 +183,24 @@ namespace FMPro.Tests.App
 		}
 
 		[Fact]
+		public void NoteTypedBeforeTheEnvironmentIsOpenedIsKeptWithTheOperation()
+		{
+			Do(() => main.SelectItem(3));
+			Press(main, "Add");
+			var form = Screen();
+			Do(() => Rows(form).OfType<CheckboxElement>().Single(c => c.Caption == strings.Get("Fertilizing")).Selected());
+			Host.Invoke(() => Views(form.Window.Decor).OfType<EditText>().Last().Type("early spring"));
+			Do(() =>
+			{
+				form.DispatchTouchEvent(new MotionEvent(MotionEventActions.Down, null));
+				Rows(form).OfType<RootElement>().Single(r => r.Caption == strings.Get("Environment")).Selected();
+			});
+			Press(Screen(), "Done");
+			Press(form, "Save");
+			Assert.Equal("early spring", Field().Operations.Single().Notes);
+		}
+
+		[Fact]
 		public void OperationIsDuplicatedToAnotherFieldFromItsScreen()
 		{
 			Operation op = SaveSeedingOperation();
@@ -253,6 +271,19 @@ namespace FMPro.Tests.App
 		}
 
 		[Fact]
+		public void PestObservationTakesAPestOfTheFarm()
+		{
+			Do(() => main.SelectItem(5));
+			Press(main, "Add");
+			var form = Screen();
+			Press(form, "Add");
+			Do(() => Rows(Screen()).OfType<CheckboxElement>().Single(c => c.Caption == "European corn borer").Selected());
+			Do(Host.Back);
+			Press(form, "Save");
+			Assert.Equal("European corn borer", Field().ObservationsPest.Single().Pests.Single().PestNameRef);
+		}
+
+		[Fact]
 		public void HarvestWithoutCropIsAddedFromTheHarvestsScreenAndListed()
 		{
 			Do(() => main.SelectItem(8));
@@ -308,6 +339,7 @@ namespace FMPro.Tests.App
 				amounts[4].Value = "0.12";
 			});
 			Do(() => Rows(form).OfType<RootElement>().Single(r => r.Caption == strings.Get("Storage")).Selected());
+			Host.Invoke(() => Rows(Screen()).OfType<NumericElement>().First().Value = "1000");
 			Do(Host.Back);
 			Assert.Equal(new[] { "20", "0", "0", "980", "117.60" }, Rows(form).OfType<CalculatedStringElement>().Select(e => e.Value));
 			Press(form, "Save");
@@ -315,6 +347,8 @@ namespace FMPro.Tests.App
 			Assert.Equal(1000, sale.GrossAmount);
 			Assert.Equal(20, sale.ShrinkageAmount);
 			Assert.Equal(117.6m, sale.InitialPrice);
+			Assert.Equal("bu", sale.AmountUnit.ToString());
+			Assert.Equal(1000, sale.Storage.Single(s => s.StorageAndCropYearNameRef == "Bin 1").Amount);
 		}
 
 		[Fact]

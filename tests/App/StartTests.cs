@@ -68,5 +68,24 @@ namespace FMPro.Tests.App
 			Assert.Equal(rows.Length + 2, screen.ListView.Adapter.Count);
 			Host.Invoke(screen.Finish);
 		}
+
+		[Fact]
+		public void TestBenchRecordsToTheSharedStorageThenPlaysTheRecordingBack()
+		{
+			Host.Start();
+			Host.Launch(typeof(TestsActivity));
+			Assert.True(Host.WaitIdle(300, 20000));
+			Host.Invoke(() =>
+			{
+				var bench = Host.Activities.OfType<TestsActivity>().Single();
+				bench.FindViewById<Android.Widget.Button>(Resource.Id.start).PerformClick();
+				bench.FindViewById<Android.Widget.Button>(Resource.Id.stop).PerformClick();
+				bench.Finish();
+			});
+			Assert.True(Host.WaitIdle(300, 20000));
+			string recording = Path.Combine(AppContext.BaseDirectory, "sdcard", "test.3gpp");
+			Assert.True(File.Exists(recording));
+			Assert.Contains("[play " + recording + "]", Host.Toasts);
+		}
 	}
 }

@@ -104,6 +104,8 @@ namespace FMPro.Tests.Services
 			Assert.False(result.errorCode, result.errorMessage);
 			Assert.Contains(CloudFarm(FirstFarm).Descendants("ObservationOther"), o => (string)o.Element("RowID") == rowId);
 			Assert.False(Settings.Changed());
+			Assert.False(LorlemexCloudServices.DownloadFarm(FirstFarm, true, cred).Result.errorCode);
+			Assert.False(Settings.Changed());
 		}
 
 		[Fact]

@@ -197,7 +197,7 @@ namespace FMProMobileLibrairie
                         from = upload.errorCode;
                         uploadErrorMessage = upload.errorMessage;
                     }
-                    else
+                    else if (!from)
                     {
                         from = true;
                         uploadErrorMessage = string.Format(strings.Get("NotThisFarmError"));

@@ -118,10 +118,10 @@ namespace FMProMobileLibrairie
                 s.Add(r);
             }
             input.Add(s);
-            // An empty NameRefValue means nothing has been picked yet, so the crop name given to
-            // the constructor is matched; once a value exists, a rebuild keeps that value selected
-            // instead of going back to the initial crop.
-            if(input.NameRefValue == "")
+            // An unset or empty NameRefValue means nothing has been picked yet, so the crop name
+            // given to the constructor is matched; once a value exists, a rebuild keeps that value
+            // selected instead of going back to the initial crop.
+            if(string.IsNullOrEmpty(input.NameRefValue))
             {
                 input.RadioSelected = fList.FindIndex(crop => crop.GetName() == cn);
             }

@@ -520,6 +520,7 @@ namespace Com.Lorlemex.Rplusm.App
                             return true;
                         case 2:
                             ((RootElementAndroid)Root).Delete();
+                            Settings.Save_commun(null, null);
                             Root = (RootElement)Delete();
                             ReloadData();
                             InvalidateOptionsMenu();

@@ -147,6 +147,7 @@ namespace FMPro.Tests.App
 			Do(() => Rows(list).OfType<CheckboxElement>().Single().Selected());
 			Press(list, "Delete");
 			Assert.Empty(Settings.currentFarm.GetSeedList(false, Settings.latestCropYear));
+			Assert.DoesNotContain("Corn P9188", File.ReadAllText(Path.Combine(Settings.folder, "farm.fmx")));
 		}
 
 		static void Pick(RootElement list, int item)

@@ -310,7 +310,7 @@ namespace FMPro.Tests.App
 		}
 
 		[Fact]
-		public void HarvestTakesTheCropPickedForIt()
+		public void HarvestTakesTheCropPickedForItAndShowsItWhenReopened()
 		{
 			Do(() => main.SelectItem(8));
 			Press(main, "Add");
@@ -321,6 +321,8 @@ namespace FMPro.Tests.App
 			Do(() => dlg.Press(0));
 			Press(Screen(), "Save");
 			Assert.NotNull(Field().Harvests.Single().Item);
+			Do(() => Rows(main).OfType<RootElement>().Single(r => r.Caption.Contains(strings.Get("Harvest"))).Selected());
+			Assert.Equal("Corn", On(() => Rows(Screen()).OfType<InputNameRefElement>().First().Summary()));
 		}
 
 		[Fact]

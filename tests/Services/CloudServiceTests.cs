@@ -131,6 +131,16 @@ namespace FMPro.Tests.Services
 		}
 
 		[Fact]
+		public void MergeAndUploadAfterTheCloudRefusesTheDownloadNamesTheRefusal()
+		{
+			var cred = new Credential { username = User, password = "changed elsewhere" };
+			var result = LorlemexCloudServices.MergeAndUpload(true, FirstFarm, cred, new FieldManagerPRO(), 2017).Result;
+			Assert.True(result.errorCode);
+			Assert.StartsWith(string.Format(strings.Get("CloudOperationError"), ""), result.errorMessage);
+			Assert.Contains("401", result.errorMessage);
+		}
+
+		[Fact]
 		public void RecoveredPasswordIsMailed()
 		{
 			Assert.False(LorlemexCloudServices.RecoverPassword(true, User).Result.errorCode);

@@ -346,25 +346,12 @@ namespace FMPro.Tests.App
 			Assert.Equal(new[] { "20", "0", "0", "980", "117.60" }, Rows(form).OfType<CalculatedStringElement>().Select(e => e.Value));
 			Press(form, "Save");
 			Sale sale = Settings.currentFarm.CropYears.Single(c => c.Year == Settings.latestCropYear).Sales.Single();
+			Assert.Equal("Corn", FieldManagerPRO.GetCropName(sale.Item));
 			Assert.Equal(1000, sale.GrossAmount);
 			Assert.Equal(20, sale.ShrinkageAmount);
 			Assert.Equal(117.6m, sale.InitialPrice);
 			Assert.Equal("bu", sale.AmountUnit.ToString());
 			Assert.Equal(1000, sale.Storage.Single(s => s.StorageAndCropYearNameRef == "Bin 1").Amount);
-		}
-
-		[Fact]
-		public void SaleWithAPickedCropIsSaved()
-		{
-			Do(() => main.SelectItem(9));
-			Press(main, "Add");
-			var form = Screen();
-			var crop = On(() => form.Root.SelectMany(s => s).OfType<InputNameRefElement>().First());
-			Do(() => crop.Selected());
-			var dlg = On(() => Host.Dialogs.OfType<AlertDialog>().Last());
-			Do(() => dlg.Press(0));
-			Press(Screen(), "Save");
-			Assert.NotNull(Settings.currentFarm.CropYears.Single(c => c.Year == Settings.latestCropYear).Sales.Single().Item);
 		}
 	}
 }

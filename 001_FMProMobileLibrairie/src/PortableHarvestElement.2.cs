@@ -41,7 +41,7 @@ namespace FMProMobileLibrairie
 
 			totalYieldUnit = new WeightOrVolumeUnitElement<dismissablerootelement, radiogroup, element, radioelement, section, uiview>(strings.Get("TotalYield"), o.TotalYieldUnit);
 			yieldPerArea = new numericelement();
-			yieldPerArea.Init(strings.Get("YieldPerArea"), o.TotalArea > 0 ? System.Math.Round(o.TotalYield / o.TotalArea, 4) : 0, 0, 999999999.99m);
+			yieldPerArea.Init(strings.Get("YieldPerArea"), o.TotalArea > 0 ? System.Math.Round(o.TotalYield / o.TotalArea, 4) : 0, 0, 999999999.9999m);
 			totalYield = new numericelement();
 			totalYield.Init(strings.Get("TotalYield"), o.TotalYield, 0, 999999999.99m, r.myViewController, totalYieldUnit.GetRootElement());
 			r.Add(yieldPerArea.GetSection());

@@ -40,7 +40,7 @@ namespace FMProMobileLibrairie
                 seedinputwovarietyelement w = new seedinputwovarietyelement();
                 w.Init(x, null, w.ValiderEtSauvegarder(), () => { w.Cancel(); BuildTable(null); });
                 w.myViewController = r.myViewController;
-                w.Deleted += d => { Settings.currentFarm.RemoveSeed(d, Settings.latestCropYear); BuildTable(null); };
+                w.Deleted += d => { Settings.currentFarm.RemoveSeed(d, Settings.latestCropYear); Settings.Save_commun(); BuildTable(null); };
                 w.Modified += (si, d) => { si.Caption = d.GetName(); r.Reload(); };
                 return w.GetRootElement();
             }

@@ -107,7 +107,7 @@ namespace Com.Lorlemex.Rplusm.App
 		}
 		public void CreateNewHarvest()
 		{
-			Harvest harvest = new Harvest { RowID = Guid.NewGuid().ToString(), insert = true, insertSpecified = true, StartDate = FMPRODateTime.Now(), TotalAreaUnit = UnitUtility.DefaultAreaUnit(Settings.currentFarm) };
+			Harvest harvest = new Harvest { RowID = Guid.NewGuid().ToString(), insert = true, insertSpecified = true, StartDate = FMPRODateTime.Now(), TotalAreaUnit = UnitUtility.DefaultAreaUnit(Settings.currentFarm), TotalYieldUnit = UnitUtility.DefaultInventoryUnit(true, Settings.currentFarm) };
 			var cy = Settings.currentFarm.CropYears.Where(y => y.Year == Settings.latestCropYear).First();
 			var l2land = cy.Fields.Where(l => l.Level2LandAndCropYearNameRef == Settings.currentField.Level2LandNameKey).First();
 			if(l2land.Harvests == null)

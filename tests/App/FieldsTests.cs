@@ -117,6 +117,13 @@ namespace FMPro.Tests.App
 			Do(() => Rows(main).OfType<RootElement>().Single(r => r.Caption == strings.Get("Seed").ToUpper()).Selected());
 			var list = Screen();
 			Press(list, "Add");
+			Host.Invoke(() => Screen().Root.SelectMany(s => s).OfType<ValidatedEntryElement>().First().Value = "Rye");
+			Press(Screen(), "Save");
+			Do(() => Rows(list).OfType<RootElement>().Single(r => r.Caption == "Rye").Selected());
+			Do(() => Views(Screen().Window.Decor).OfType<Button>().Single(b => b.Text == strings.Get("DeleteSeed")).PerformClick());
+			Assert.Empty(Settings.currentFarm.GetSeedList(false, Settings.latestCropYear));
+			Assert.DoesNotContain("Rye", File.ReadAllText(Path.Combine(Settings.folder, "farm.fmx")));
+			Press(list, "Add");
 			var form = Screen();
 			Assert.Equal(new[] { "Cancel", "Save" }.Select(strings.Get), Menu(form).OrderBy(i => i.Order).Select(i => i.Title));
 			var entries = On(() => form.Root.SelectMany(s => s).OfType<ValidatedEntryElement>().ToArray());
@@ -217,6 +224,15 @@ namespace FMPro.Tests.App
 			Assert.Equal(45.6315, point.s[0].Y);
 			Assert.True(GISActivity.soiltest.update);
 			Assert.Equal("Corner", On(() => map.Markers.Single().Title));
+
+			Do(Host.Back);
+			var form = Screen();
+			Do(() => Views(form.Window.Decor).OfType<Button>().Single(b => b.Text == strings.Get("CreateGrid")).PerformClick());
+			Press(form, "Save");
+			GISSegment[] points = Settings.currentFarm.CropYears.Single(c => c.Year == Settings.latestCropYear).Fields[0].ObservationsSoilTest.Single().GISOverlayData.LRPGISOverlay.l;
+			Assert.True(points.Length > 1);
+			Assert.All(points, p => Assert.InRange(p.s[0].Y, 45.63, 45.633));
+			Assert.All(points, p => Assert.InRange(p.s[0].X, -72.96, -72.9555));
 		}
 
 		[Fact]

@@ -93,6 +93,21 @@ namespace FMPro.Tests.App
 			});
 		}
 
+		/// <summary>Touches the screen's n-th text field and, when text is given, types it there.</summary>
+		static void Type(Activity a, int n, string text)
+		{
+			Do(() =>
+			{
+				var field = Views(a.Window.Decor).OfType<EditText>().ElementAt(n);
+				field.RequestFocus();
+				if (text != null)
+				{
+					field.Erase();
+					field.Type(text);
+				}
+			});
+		}
+
 		static void Press(Activity a, string title)
 		{
 			var item = On(() => a.OptionsMenu.Items.Where(i => i.Visible).ToList()).Single(i => i.Title == strings.Get(title));
@@ -288,9 +303,15 @@ namespace FMPro.Tests.App
 		{
 			Do(() => main.SelectItem(8));
 			Press(main, "Add");
-			Press(Screen(), "Save");
+			var form = Screen();
+			Do(() => Rows(form).OfType<RootElement>().Single(r => r.Caption == strings.Get("Storage")).Selected());
+			Assert.NotSame(form, Screen());
+			Do(Host.Dialogs.Clear);
+			Do(Host.Back);
+			Press(form, "Save");
 			Harvest harvest = Field().Harvests.Single();
 			Assert.Null(harvest.Item);
+			Assert.Equal(UnitUtility.DefaultInventoryUnit(true, Settings.currentFarm).ToString(), harvest.TotalYieldUnit.ToString());
 			Assert.Equal(UnitUtility.DefaultAreaUnit(Settings.currentFarm).Item.Value, harvest.TotalAreaUnit.Item.Value);
 			Assert.Same(main, On(() => Host.Current));
 			Assert.Contains(Rows(main), r => r is RootElement && r.Caption.Contains(strings.Get("Harvest")));
@@ -319,10 +340,23 @@ namespace FMPro.Tests.App
 			Do(() => crop.Selected());
 			var dlg = On(() => Host.Dialogs.OfType<AlertDialog>().Last());
 			Do(() => dlg.Press(0));
-			Press(Screen(), "Save");
+			Type(form, 1, "30");
+			Type(form, 2, "150");
+			Type(form, 0, null);
+			Do(() => Rows(form).OfType<RootElement>().Single(r => r.Caption == strings.Get("Storage")).Selected());
+			var storage = Screen();
+			Type(storage, 0, "2500");
+			Type(storage, 1, "1500");
+			Type(storage, 0, null);
+			Do(Host.Back);
+			Type(form, 2, null);
+			Type(form, 0, null);
+			Press(form, "Save");
 			Assert.NotNull(Field().Harvests.Single().Item);
+			Assert.Equal(4000, Field().Harvests.Single().TotalYield);
 			Do(() => Rows(main).OfType<RootElement>().Single(r => r.Caption.Contains(strings.Get("Harvest"))).Selected());
 			Assert.Equal("Corn", On(() => Rows(Screen()).OfType<InputNameRefElement>().First().Summary()));
+			Assert.Equal("4000", On(() => Views(Screen().Window.Decor).OfType<EditText>().ElementAt(3).Text));
 		}
 
 		[Fact]

@@ -36,8 +36,7 @@ namespace MonoDroid.Dialog
 			if (view != null)
 			{
                 button.Text = Caption;
-                if (Click != null)
-                    button.Click += (o, e) => Click();
+                button.Click += (o, e) => Selected();
 			}
 			return view;
 		}

@@ -20,79 +20,8 @@ namespace FMPro.Tests.App
 	/// sign-in with the seed account of the cloud stand-in, then the drawer.
 	/// </summary>
 	[Collection("App")]
-	public class RecordsTests : IDisposable
+	public class RecordsTests : SignedIn
 	{
-		readonly MainController main;
-
-		public RecordsTests()
-		{
-			Assert.NotNull(StandIns.Url);
-			Settings.folder = Directory.CreateTempSubdirectory().FullName;
-			Settings.credential = new Credential { username = "farmer@example.com", password = "Semis2017" };
-			Settings.currentFarm = null;
-			Settings.FarmLastUpdate = null;
-			Host.Start();
-			Host.Launch(typeof(Main));
-			Idle();
-			Host.Invoke(() => Host.Activities.OfType<SignInDialog>().Single().Root.SelectMany(s => s).OfType<ButtonElement>().Single(b => b.Caption == strings.Get("SignIn")).Selected());
-			Idle();
-			main = On(() => Host.Activities.OfType<MainController>().Single());
-		}
-
-		public void Dispose()
-		{
-			Host.Invoke(() =>
-			{
-				Host.Dialogs.Clear();
-				foreach (var a in Host.Activities.ToList())
-					a.Finish();
-			});
-			Idle();
-			Settings.currentFarm = null;
-			Settings.FarmLastUpdate = null;
-		}
-
-		static void Idle()
-		{
-			Assert.True(Host.WaitIdle(300, 20000));
-		}
-
-		static T On<T>(Func<T> f)
-		{
-			T r = default(T);
-			Host.Invoke(() => r = f());
-			return r;
-		}
-
-		static void Do(Action a)
-		{
-			Host.Invoke(a);
-			Idle();
-		}
-
-		static IEnumerable<View> Views(View v)
-		{
-			yield return v;
-			var g = v as ViewGroup;
-			if (g != null)
-				for (int i = 0; i < g.ChildCount; i++)
-					foreach (var d in Views(g.GetChildAt(i)))
-						yield return d;
-		}
-
-		/// <summary>The rows of the screen's element lists, in order.</summary>
-		static List<Element> Rows(Activity a)
-		{
-			return On(() =>
-			{
-				var rows = new List<Element>();
-				foreach (var adapter in Views(a.Window.Decor).OfType<ListView>().Select(l => l.Adapter).OfType<DialogAdapter>())
-					for (int i = 0; i < adapter.Count; i++)
-						rows.Add(adapter.ElementAt(i));
-				return rows;
-			});
-		}
-
 		/// <summary>Touches the screen's n-th text field and, when text is given, types it there.</summary>
 		static void Type(Activity a, int n, string text)
 		{
@@ -106,17 +35,6 @@ namespace FMPro.Tests.App
 					field.Type(text);
 				}
 			});
-		}
-
-		static void Press(Activity a, string title)
-		{
-			var item = On(() => a.OptionsMenu.Items.Where(i => i.Visible).ToList()).Single(i => i.Title == strings.Get(title));
-			Do(() => a.SelectMenuItem(item));
-		}
-
-		static AndroidViewController Screen()
-		{
-			return On(() => (AndroidViewController)Host.Current);
 		}
 
 		static Field Field()

@@ -41,9 +41,9 @@ namespace FMProMobileLibrairie
 			v2.Init(strings.Get("None"));
 			ss.Add(v2);
 			input.Add(ss);
-			// While a value is set, the contact given to the constructor is selected; otherwise
+			// While no value is set, the contact given to the constructor is selected; otherwise
 			// the current value is searched.
-			if (input.NameRefValue != "")
+			if (string.IsNullOrEmpty(input.NameRefValue))
 			{
 				input.RadioSelected = e.FindIndex(s => s.ContactNameKey == cn);
 			}

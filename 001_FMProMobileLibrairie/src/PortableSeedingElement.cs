@@ -173,7 +173,7 @@ namespace FMProMobileLibrairie
                                                         }
                                                     }
                                                     
-                                                } else {
+                                                } else if (alls.Length > 0) {
                                                     alls[0].Value = true;
                                                     RemoveSeed(alls[0].GetSeedingSeed());
                                                 }

@@ -99,6 +99,8 @@ namespace FMPro.Tests.App
 					Press(screen, "Delete");
 					Do(() => Rows(screen).OfType<CheckboxElement>().First().Selected());
 					Press(screen, "Delete");
+					if (activity == "Seeding")
+						Do(() => Views(screen.Window.Decor).OfType<Button>().Single(b => b.Text == "Remove ...").PerformClick());
 					Press(screen, "Done");
 					Assert.Empty(Rows(screen).OfType<RootElement>());
 				}

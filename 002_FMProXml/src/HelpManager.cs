@@ -79,7 +79,10 @@ namespace FMProXml
             ErrorCode? err = null;
 
             var xmlDoc = new XmlDocument();
-            xmlDoc.LoadXml(e.Result);
+            if (e.Error == null && !e.Cancelled)
+            {
+                xmlDoc.LoadXml(e.Result);
+            }
 
             var errNode = xmlDoc.SelectSingleNode("//ErrorCode");
             

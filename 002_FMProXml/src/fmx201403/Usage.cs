@@ -193,10 +193,10 @@ namespace FMProXml.fmx201403
             // some used seeding operation names this land as its transplant source.
             return objModel.CropYears
                            .Any(cy => cy.Year == intYear
-                                      && cy.Fields.Any(f => f.Level2LandAndCropYearNameRef == obj.Level2LandNameRef && f.IsUsed())
+                                      && (cy.Fields.Any(f => f.Level2LandAndCropYearNameRef == obj.Level2LandNameRef && f.IsUsed())
                                       || cy.Fields.Any(f => f.Operations
                                                               .Any(o => o.IsUsed() && o.Items.OfType<Seeding>()
-                                                                                           .Any(ss => ss.Transplanted != null && ss.Transplanted.TransplantedFromRef == obj.Level2LandNameRef))));
+                                                                                           .Any(ss => ss.Transplanted != null && ss.Transplanted.TransplantedFromRef == obj.Level2LandNameRef)))));
         }
 
         /// <summary>
@@ -323,13 +323,13 @@ namespace FMProXml.fmx201403
                                       && (cy.Fields.Any(f => f.Operations
                                                               .Any(o => o.IsUsed() && IsSameCrop(o.Item, obj.Item)))
                                           || cy.Fields.Any(f => f.Harvests
-                                                                 .Any(h => h.IsUsed() && IsSameCrop(h.Item, obj.Item))))
+                                                                 .Any(h => h.IsUsed() && IsSameCrop(h.Item, obj.Item)))
                                           || cy.Sales
                                                .Any(s => s.IsUsed() && IsSameCrop(s.Item, obj.Item))
                                           || cy.Transfers
                                                .Any(st => st.IsUsed() && IsSameCrop(st.Item, obj.Item))
                                           || cy.Adjustments
-                                               .Any(ia => ia.IsUsed() && IsSameCrop(ia.Item, obj.Item)));
+                                               .Any(ia => ia.IsUsed() && IsSameCrop(ia.Item, obj.Item))));
         }
 
         /// <summary>
@@ -553,12 +553,12 @@ namespace FMProXml.fmx201403
                            .Any(cy => cy.Year == intYear
                                       && (cy.Fields.Any(f => f.Harvests
                                                               .Any(h => h.IsUsed()
-                                                                        && h.Storage.Any(hs => hs.StorageAndCropYearNameRef == obj.StorageNameRef))))
+                                                                        && h.Storage.Any(hs => hs.StorageAndCropYearNameRef == obj.StorageNameRef)))
                                           || cy.Sales.Any(s => s.IsUsed() && s.Storage.Any(ss => ss.StorageAndCropYearNameRef == obj.StorageNameRef))
                                           || cy.Adjustments.Any(ia => ia.IsUsed() && ia.Storage.Any(ias => ias.StorageAndCropYearNameRef == obj.StorageNameRef))
                                           || cy.Transfers.Any(st => st.IsUsed() && ((st.TransferFrom != null && st.TransferFrom.StorageAndCropYearNameRef == obj.StorageNameRef)
                                                                                     || (st.TransferTo != null && st.TransferTo.StorageAndCropYearNameRef == obj.StorageNameRef)))
-                                         );
+                                         ));
         }
 
         /// <summary>
@@ -939,9 +939,9 @@ namespace FMProXml.fmx201403
             return objModel.CropYears
                            .Any(cy => cy.Fields
                                         .Any(f => (f.Operations
-                                                    .Any(o => (o.IsUsed() && o.Environment.IsNotNullAnd(e => e.WindSpeedUnit.IsNotNullAnd(u => u.Item.Value == obj.Abbreviation)))
+                                                    .Any(o => o.IsUsed() && (o.Environment.IsNotNullAnd(e => e.WindSpeedUnit.IsNotNullAnd(u => u.Item.Value == obj.Abbreviation))
                                                               || o.Items.OfType<Tilling>()
-                                                                 .Any(ot => ot.TillSpeedUnit.IsNotNullAnd(u => u.Item.Value == obj.Abbreviation))
+                                                                 .Any(ot => ot.TillSpeedUnit.IsNotNullAnd(u => u.Item.Value == obj.Abbreviation)))
                                                         )
                                                 || f.Harvests
                                                     .Any(h => h.IsUsed() && h.Environment.IsNotNullAnd(e => e.WindSpeedUnit.IsNotNullAnd(u => u.Item.Value == obj.Abbreviation)))
@@ -1012,14 +1012,14 @@ namespace FMProXml.fmx201403
                                                    ) && oi.IsUsed(objModel, cy.Year)
                                                )
                     || cy.Fields.Any(f => (f.Operations.Any(o => o.IsUsed()
-                                                                 && o.Items.OfType<Seeding>()
+                                                                 && (o.Items.OfType<Seeding>()
                                                                         .Any(os => os.Seeds.Any(oss => oss.AmountUnit.Item.Value == obj.Abbreviation
                                                                                                        || oss.SeedTreatments.Any(st => st.TreatmentAmountUnit.Item.Value == obj.Abbreviation
                                                                                                                                        || st.TreatedAmountUnit.Item.Value == obj.Abbreviation)))
                                                                     || o.Items.OfType<PestControl>()
                                                                         .Any(pc => pc.Pesticides.Any(p => p.AmountUnit.Item.Value == obj.Abbreviation))
                                                                     || o.Items.OfType<OtherOperation>()
-                                                                        .Any(oo => oo.OtherInputs.Any(oi => oi.AmountUnit.Item.Value == obj.Abbreviation))
+                                                                        .Any(oo => oo.OtherInputs.Any(oi => oi.AmountUnit.Item.Value == obj.Abbreviation)))
                                                                    )
                                                  || f.ObservationsSoilTest
                                                      .Any(ost => ost.IsUsed() && ost.Nutrients

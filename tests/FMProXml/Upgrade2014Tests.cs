@@ -26,6 +26,11 @@ namespace FMPro.Tests.FMProXml
 			var allocations = year.Fields.Single().Operations.Single().LandAllocations;
 			Assert.Equal(new[] { "NE", "NW" }, allocations.Select(a => a.Level1LandAndCropYearNameRef));
 			Assert.Equal(new[] { 15m, 5m }, allocations.Select(a => a.Amount));
+			var named = FieldManagerPRO.Deserialize(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data", "FMProXml", "farm-2014-03.fmx"))
+				.Replace("<Status>Completed</Status>", "<LandAllocation>NE</LandAllocation><Status>Completed</Status>"));
+			var onlyNE = named.CropYears.Single().Fields.Single().Operations.Single().LandAllocations.Single();
+			Assert.Equal("NE", onlyNE.Level1LandAndCropYearNameRef);
+			Assert.Equal(20m, onlyNE.Amount);
 			var transfer = year.Transfers.Single();
 			Assert.Equal("Bin A", transfer.TransferFromRef);
 			Assert.Equal("Bin B", transfer.TransferToRef);

@@ -52,6 +52,7 @@ namespace FMProXml.fmx201501
                 }
                 else
                 {
+                    decTotal = astrLandNames.Select(s => lstLevel2LandAlloc.FirstOrDefault(x => x.Level1LandAndCropYearNameRef == s)).Where(x => x != null).Sum(x => x.Amount);
                     foreach (string strLevel1LandAndCropYearNameRef in astrLandNames)
                     {
                         LandAllocation objAlloc = new LandAllocation();

@@ -75,6 +75,20 @@ namespace FMPro.Tests.FMProXml
 		}
 
 		[Fact]
+		public void RenamingASeedRenamesItsCropYearEntry()
+		{
+			var farm = Farm();
+			var seed = farm.Setup.Inputs.Seeds.Single();
+			var year = farm.CropYears.Single(cy => cy.Year == 2017);
+
+			seed.ChangeNameAndVariety(farm, "Maize seed", "Early");
+			Assert.Equal("Early", Assert.IsType<SeedNameAndVariety>(year.PerYearSetup.SeedsAndCropYear.Single().Item).variety);
+
+			seed.ChangeNameAndVariety(farm, "Maize seed", "");
+			Assert.Equal("Maize seed", Assert.IsType<SeedName>(year.PerYearSetup.SeedsAndCropYear.Single().Item).name);
+		}
+
+		[Fact]
 		public void RemovingAPesticideIsRefusedWhileAnotherYearStillLinksIt()
 		{
 			var farm = Farm();

@@ -341,6 +341,7 @@ namespace FMProXml.fmx201701 {
                             (sacy.Item as SeedNameAndVariety).name = name;
                             (sacy.Item as SeedNameAndVariety).variety = variety;
                         } else {
+                            sacy.Item = new SeedName();
                             sacy.Item.name = name;
                         }
                     } else {
@@ -356,8 +357,8 @@ namespace FMProXml.fmx201701 {
                         }
                     }
                 } else {
-                    if (current.Where(entry => entry.Item.GetType() == typeof(CropName)).Where(sacy2 => sacy2.Item.name == previousSeed).Count() > 0) {
-                        sacy = current.Where(entry => entry.Item.GetType() == typeof(CropName)).Where(sacy2 => sacy2.Item.name == previousSeed).First();
+                    if (current.Where(entry => entry.Item.GetType() == typeof(SeedName)).Where(sacy2 => sacy2.Item.name == previousSeed).Count() > 0) {
+                        sacy = current.Where(entry => entry.Item.GetType() == typeof(SeedName)).Where(sacy2 => sacy2.Item.name == previousSeed).First();
                         current.Remove(sacy);
                         if (this.IsVariety()) {
                             sacy.Item = new SeedNameAndVariety();

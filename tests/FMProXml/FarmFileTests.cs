@@ -75,6 +75,18 @@ namespace FMPro.Tests.FMProXml
 		}
 
 		[Fact]
+		public void MergeWithKeepsAServerOperationThatHasNoActivity()
+		{
+			string xml = Data("farm-2017-01.fmx");
+			int start = xml.IndexOf("<Seeding "), stop = xml.IndexOf("</Seeding>") + "</Seeding>".Length;
+			var server = FieldManagerPRO.Deserialize(xml.Remove(start, stop - start));
+
+			Farm().MergeWith(server, 2017);
+
+			Assert.Null(server.CropYears.Single(cy => cy.Year == 2017).Fields.Single().Operations.Single().Items);
+		}
+
+		[Fact]
 		public void RenamingASeedRenamesItsCropYearEntry()
 		{
 			var farm = Farm();

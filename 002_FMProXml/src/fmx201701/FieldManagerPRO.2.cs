@@ -555,9 +555,12 @@ namespace FMProXml.fmx201701
                 if (f.Operations == null) {
                     continue;
                 }
-                // This assumes every master operation has non-null Items, which holds for the rows
-                // copied above but is not checked for rows that were already in the master.
+                // Operations with null Items, which can only be rows that were already in the
+                // master, have nothing to scan and are skipped.
                 foreach (var op in f.Operations) {
+                    if (op.Items == null) {
+                        continue;
+                    }
                     // Only Seeding items can name a transplant source field.
                     foreach (var s in op.Items.OfType<fmx201701.Seeding>()) {
                         if (s.TransplantedFromRef != null) {

@@ -40,11 +40,13 @@ namespace MonoDroid.Dialog
 				// remaining copy.
 				_infoattribut.Debut = Caption.IndexOf (match.Value);
 				Caption = Caption.Remove (_infoattribut.Debut, match.Length);
+				Decaler (_aattributs, _infoattribut.Debut, match.Length);
 			
 				// Searched after the opening tag is removed, so for "<B>ab</B>" Debut is 0 and Fin
 				// is 2.
 				_infoattribut.Fin = Caption.IndexOf ("</" + _infoattribut.Attribut + ">");
 				Caption = Caption.Remove (_infoattribut.Fin, ("</" + _infoattribut.Attribut + ">").Length);
+				Decaler (_aattributs, _infoattribut.Fin, ("</" + _infoattribut.Attribut + ">").Length);
 			
 				_aattributs.Add (_infoattribut);
 			}
@@ -86,6 +88,17 @@ namespace MonoDroid.Dialog
 			}
 
 			return _ss;
+		}
+
+		// Moves the end offsets of tags already read back by the length removed before them.
+		private static void Decaler (List<InfoAttribut> attributs, int position, int longueur)
+		{
+			for (int i = 0; i < attributs.Count; i++) {
+				InfoAttribut _precedent = attributs [i];
+				if (_precedent.Fin > position)
+					_precedent.Fin -= longueur;
+				attributs [i] = _precedent;
+			}
 		}
 	}
 }

@@ -454,11 +454,11 @@ namespace Com.Lorlemex.Rplusm.App
                 // even odds.
                 double random_x = rand.Next(-1, 1) < 0 ? -1 : 1;
                 double random_y = rand.Next(-1, 1) < 0 ? -1 : 1;
-                // Samples are drawn around the first outer vertex, not the box centre, so each
-                // offset reaches at most half the box size either way. Points are drawn until nb
+                // Samples are drawn around the box centre, so each offset reaches at most half the
+                // box size either way. Points are drawn until nb
                 // fall inside the outer ring, with no upper limit on tries.
-                double lati = this._outer [0].Latitude + (rand.NextDouble() * random_y * vdelta);
-                double longi = this._outer.ToArray () [0].Longitude + (rand.NextDouble() * random_x * hdelta);
+                double lati = (r.north + r.south) / 2d + (rand.NextDouble() * random_y * vdelta);
+                double longi = (r.west + r.east) / 2d + (rand.NextDouble() * random_x * hdelta);
                 Coord p = new Coord (lati, longi);
                 if (this.PointInPolygon (p)) {
                     count++;

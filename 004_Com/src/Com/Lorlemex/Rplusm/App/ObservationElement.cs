@@ -248,9 +248,9 @@ namespace Com.Lorlemex.Rplusm.App
             // Under a culture with a comma decimal separator, ToString gives a value such as 45,5.
             // The commas are replaced so the coordinates read like 45.5,-73.6.
             string location = lat.ToString().Replace(",", ".") + "," + lon.ToString().Replace(",", ".");
-            // The location built above is not put into the address, so only size, map type, format
-            // and key vary with the arguments. For 600 by 400 the size part reads size=600x400.
-            return "https://maps.googleapis.com/maps/api/staticmap?&size=" + width + "x" + height
+            // The location built above is placed in the address as a marker, and the map is framed
+            // around it. For 600 by 400 the size part reads size=600x400.
+            return "https://maps.googleapis.com/maps/api/staticmap?markers=" + location + "&size=" + width + "x" + height
                             + "&maptype=hybrid&sensor=true&format=jpg-baseline&key=YOUR_GOOGLE_MAPS_API_KEY";
         }
     }

@@ -65,11 +65,12 @@ namespace MonoDroid.Dialog {
 		
 		
 		/// <summary>
-		/// This constructor leaves the selection at the radio group's default of 0 and EnumValue at
-		/// 0 until a choice is made.
+		/// This constructor preselects the given index and sets EnumValue to it until a new choice
+		/// is made.
 		/// </summary>
-		public EnumElement(string caption, Type e, int selected) : base(caption, new RadioGroup("", 0))
+		public EnumElement(string caption, Type e, int selected) : base(caption, new RadioGroup("", selected))
 		{
+			this.EnumValue = GetEnumValue();
 			Section section = new Section();
 			section.Add(System.Enum.GetNames(e).Select(l => new RadioElement(strings.Get(l))));
 			base.Add(section);

@@ -29,6 +29,8 @@ namespace MonoDroid.Dialog
         private int mins, maxs;
         public bool enabled = true, siErreur;
         bool ShowMessage;
+        private EventHandler<TextView.EditorActionEventArgs> _editorActionHandler;
+        private EventHandler<View.FocusChangeEventArgs> _focusChangeHandler;
 
         public ValidatedMultilineElement()
             : base("", "")
@@ -127,7 +129,14 @@ namespace MonoDroid.Dialog
 						// listener. Detaching it first stops that element from receiving this
 						// row's edits.
 						if (_entry.Tag != null)
-							_entry.RemoveTextChangedListener((ValidatedMultilineElement)_entry.Tag);
+						{
+							var previous = (ValidatedMultilineElement)_entry.Tag;
+							_entry.RemoveTextChangedListener(previous);
+							if (previous._editorActionHandler != null)
+								_entry.EditorAction -= previous._editorActionHandler;
+							if (previous._focusChangeHandler != null)
+								_entry.FocusChange -= previous._focusChangeHandler;
+						}
 
 						_entry.Text = Value;
 						_entry.Hint = Hint;
@@ -135,7 +144,7 @@ namespace MonoDroid.Dialog
 						_entry.AddTextChangedListener(this);
 						label.Text = label != null ? Caption : string.Empty;
 
-						_entry.EditorAction += (sender, args) =>
+						_editorActionHandler = (sender, args) =>
 						{
 							if(args.ActionId == Android.Views.InputMethods.ImeAction.Next || args.ActionId == Android.Views.InputMethods.ImeAction.Done)
 							{
@@ -145,7 +154,8 @@ namespace MonoDroid.Dialog
 							// the checks.
 							args.Handled = false;
 						};
-						_entry.FocusChange += (object sender, View.FocusChangeEventArgs e) => {
+						_entry.EditorAction += _editorActionHandler;
+						_focusChangeHandler = (object sender, View.FocusChangeEventArgs e) => {
 							if (e != null && e.HasFocus && _entry != null && _entry.Text != null)
 							{
 								// The placeholder text is cleared on focus so typing starts in an
@@ -163,6 +173,7 @@ namespace MonoDroid.Dialog
 							}
 
 						} ;
+						_entry.FocusChange += _focusChangeHandler;
 					}
 
 					return view;

@@ -109,8 +109,8 @@ namespace Com.Lorlemex.Rplusm.App {
                 		csl = new ColorStateList(states, colors);
 				teaspan2 = new TextAppearanceSpan("sans",TypefaceStyle.Bold,myfontsize,csl,csl);
 
-				// When "Mobile" is at index 0, the end becomes -1 and SetSpan rejects the range.
-				str1.SetSpan(teaspan1, 0, Title.IndexOf("Mobile")-1, SpanTypes.ExclusiveExclusive);
+				// When "Mobile" is at index 0, the white span is empty.
+				str1.SetSpan(teaspan1, 0, Math.Max(0, Title.IndexOf("Mobile")-1), SpanTypes.ExclusiveExclusive);
 				str1.SetSpan(teaspan2, Title.IndexOf("Mobile"), str1.Length(), SpanTypes.ExclusiveExclusive);
                 		txtv.TextFormatted = str1;
 			} else {
@@ -129,9 +129,10 @@ namespace Com.Lorlemex.Rplusm.App {
                 ViewGroup ActionBarRootFrameLayout=(a.FindViewById(a.Resources.GetIdentifier("action_bar_container", "id", "android"))) as  ViewGroup;
                 // This walks a fixed action-bar view layout and only takes the image when the
                 // child types match.
-                if (((ActionBarRootFrameLayout.GetChildAt(0)as ViewGroup).GetChildAt(0)as ViewGroup).GetChildAt(0).GetType() == typeof(Android.Widget.FrameLayout) && 
-		((((ActionBarRootFrameLayout.GetChildAt(0)as ViewGroup).GetChildAt(0)as ViewGroup).GetChildAt(0)as ViewGroup).GetChildAt(0).GetType()  == typeof(Android.Widget.ImageView))){
-			icon_viewb= ((((ActionBarRootFrameLayout.GetChildAt(0)as ViewGroup).GetChildAt(0)as ViewGroup).GetChildAt(0)as ViewGroup).GetChildAt(0))as  ImageView ;
+                View v3 = ((ActionBarRootFrameLayout?.GetChildAt(0) as ViewGroup)?.GetChildAt(0) as ViewGroup)?.GetChildAt(0);
+                if (v3 != null && v3.GetType() == typeof(Android.Widget.FrameLayout) && 
+		((v3 as ViewGroup).GetChildAt(0)?.GetType()  == typeof(Android.Widget.ImageView))){
+			icon_viewb= ((v3 as ViewGroup).GetChildAt(0))as  ImageView ;
 		}
 		if (icon_viewb!=null) {
   	              (icon_viewb.LayoutParameters as FrameLayout.LayoutParams).Width=a.Resources.GetDimensionPixelSize(a.Resources.GetIdentifier("widthbackarrow","dimen",a.PackageName));

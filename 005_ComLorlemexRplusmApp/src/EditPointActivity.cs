@@ -79,6 +79,8 @@ namespace Com.Lorlemex.Rplusm.App
 					return true;
 				case 1:
 					Sauvegarder();
+					if (NomPoint.Value == "")
+						return true;
 					GISActivity.IfRecenter = false;
 					this.Finish ();
 					return true;
@@ -89,8 +91,8 @@ namespace Com.Lorlemex.Rplusm.App
 		
 		protected void Sauvegarder()
 		{
-            // An empty name is rejected and nothing is changed, but the caller still finishes the
-            // activity afterwards.
+            // An empty name is rejected and nothing is changed; the caller then keeps the
+            // activity open.
             if (NomPoint.Value == "")
             {
                 MessageBox.Show(strings.Get("NomPointEmpty"));

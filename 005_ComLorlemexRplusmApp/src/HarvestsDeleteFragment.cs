@@ -27,9 +27,8 @@ namespace Com.Lorlemex.Rplusm.App
 		#endregion
 
 		/// <summary>
-		/// Checkboxes are appended on every rebuild and this list is never cleared, while obl is
-		/// replaced each time; a rebuild would leave old checkboxes whose tags Delete looks up in
-		/// the new map.
+		/// Checkboxes are appended on every build; this list is cleared at the start of each
+		/// rebuild, just as obl is replaced each time, so Delete only sees current checkboxes.
 		/// </summary>
 		private List<CheckboxElement> ch = new List<CheckboxElement>();
 		private Dictionary<string, PortableHarvestElement<RootElementAndroid, Element, View, Section, PortableViewController, StringElementAndroid, View, UndefinedDateTimeElement, DateTimeElement, EnumElement, NumericElement, RootElementAndroid, RadioGroup, RadioElement, InputNameRefElement,  ValidatedEntryElement, CalculatedStringElement, EnvironmentElement, HarvestStorageElement, MessageBox, StringElementAndroid, ButtonElement, ImageSection, StringElementImage, CheckboxElement, MultilineSectionAndroid, sectionChamp>> obl = new Dictionary<string, PortableHarvestElement<RootElementAndroid, Element, View, Section, PortableViewController, StringElementAndroid, View, UndefinedDateTimeElement, DateTimeElement, EnumElement, NumericElement, RootElementAndroid, RadioGroup, RadioElement, InputNameRefElement, ValidatedEntryElement, CalculatedStringElement, EnvironmentElement, HarvestStorageElement, MessageBox, StringElementAndroid, ButtonElement, ImageSection, StringElementImage, CheckboxElement, MultilineSectionAndroid, sectionChamp>>();
@@ -63,6 +62,7 @@ namespace Com.Lorlemex.Rplusm.App
 		private void BuildTable()
 		{
 			r.Clear();
+			ch.Clear();
 
 			r.Add(new sectionChamp());
 
@@ -137,8 +137,7 @@ namespace Com.Lorlemex.Rplusm.App
 
 		public int GetDeleteCount()
 		{
-			// Counts ticked checkboxes, which may include ones from earlier builds still held in
-			// ch.
+			// Counts ticked checkboxes of the current build held in ch.
 			return ch.Where(x => x.Value).Count();
 		}
 	}

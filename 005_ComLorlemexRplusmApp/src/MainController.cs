@@ -454,16 +454,17 @@ namespace Com.Lorlemex.Rplusm.App
 			case 11:
 				//SHOW LOGOUT
 				currentPosition = 11;
-				// The logout page uses the list menu type without calling InvalidateOptionsMenu,
-				// so the menu is not rebuilt here. GetDeleteCount keeps its last binding.
-				_typeMenu = typeMenu.TypeMenu_Liste;
+				// The logout page shows no menu actions, and the menu is rebuilt here.
+				_typeMenu = typeMenu.TypeMenu_Aucun;
 				fragment = new SortirFragment(myViewController);
+				InvalidateOptionsMenu();
 				break;
 								
 			case 12:					
 				// The previous position is recorded so that Cancel on the password page can return
-				// to it. Opening this page twice in a row would record 12 itself.
-				previousPosition = currentPosition;
+				// to it. Opening this page again while it is shown keeps the earlier page.
+				if (currentPosition != 12)
+					previousPosition = currentPosition;
 				currentPosition = 12;
 				_typeMenu = typeMenu.typeMenu_ChangePasswordVew;
 				fragment = new ChangePasswordFragment(myViewController);

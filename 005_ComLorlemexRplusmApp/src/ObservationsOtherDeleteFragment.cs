@@ -117,6 +117,7 @@ namespace Com.Lorlemex.Rplusm.App
             var elements = new MonoDroid.Dialog.Section ();
             // Clean the check box map
             this.ObservationOtherDico = new Dictionary<string, PortableObservationOtherElement<RootElementAndroid, Element, Android.Views.View, Section, PortableViewController, StringElementAndroid, Android.Views.View, UndefinedDateTimeElement, DateTimeElement, ValidatedEntryElement, MessageBox, StringElementAndroid, ButtonElement, ImageSection, MultilineSectionAndroid, MonoDroid.Dialog.sectionChamp, RootElementAndroid>>();
+            this.ch.Clear ();
 
             // Only locally inserted observations get a checkbox; they are listed first, above the
             // read-only entries.
@@ -132,8 +133,8 @@ namespace Com.Lorlemex.Rplusm.App
                     FlyoutNavigationMenu.navigation.InvalidateOptionsMenu();
 
                 };
-                // The checkbox list is never cleared, so a second rebuild would keep boxes from
-                // earlier builds, whose tags may be missing from the new dictionary.
+                // The checkbox list is cleared on each rebuild, so it only holds boxes from the
+                // current build.
                 this.ch.Add (elem);
                 elements.Add (elem);
                 // Add throws on a duplicate RowID, so row IDs must be unique within the field.
@@ -209,8 +210,7 @@ namespace Com.Lorlemex.Rplusm.App
         /// <returns>The nb check.</returns>
         public int GetDeleteCount ()
         {
-            // Counts ticked boxes across every checkbox created so far, including those from
-            // earlier rebuilds.
+            // Counts ticked boxes among the checkboxes of the current build.
             return this.ch.Where(x=> x.Value == true).Count();
         }
     }

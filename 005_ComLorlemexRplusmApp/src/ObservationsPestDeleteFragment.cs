@@ -19,8 +19,7 @@ namespace Com.Lorlemex.Rplusm.App
 		
 		ListView v;
 		/// <summary>
-		/// Never cleared, so checkboxes from an earlier BuildTable stay in this list and are still
-		/// counted and deleted alongside the current ones.
+		/// Cleared at each BuildTable, so only the current checkboxes are counted and deleted.
 		/// </summary>
 		List<CheckboxElement> ch = new List<CheckboxElement>();
 		
@@ -63,6 +62,7 @@ namespace Com.Lorlemex.Rplusm.App
 		void BuildTable(ObservationPest observation = null)
 		{
 			r.Clear();
+			ch.Clear();
 			r.Add(new sectionChamp());
 
 			ObservationPest[] op;

@@ -34,8 +34,7 @@ namespace Com.Lorlemex.Rplusm.App
 
 		public ObservationsSoilTestDeleteFragment (AndroidViewController controller) : base()
 		{
-			// Keeps this instance across configuration changes, so the controller and the ticked
-			// checkboxes survive.
+			// Keeps this instance across configuration changes, so the controller survives.
 			this.RetainInstance = true;
 			this.myViewController = controller;
 		}
@@ -57,6 +56,7 @@ namespace Com.Lorlemex.Rplusm.App
 
 		private void BuildTable(){
 			r.Clear();
+			ch.Clear();
 			r.Add(new sectionChamp());
 			ObservationSoilTest[] obs = new ObservationSoilTest[] { };
 			// First throws InvalidOperationException when no crop year matches the latest year or

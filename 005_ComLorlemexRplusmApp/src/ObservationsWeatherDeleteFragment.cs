@@ -34,8 +34,8 @@ namespace Com.Lorlemex.Rplusm.App {
 		AndroidViewController myViewController;
 		RootElementAndroid r;
 		/// <summary>
-		/// Never cleared, so each BuildTable call appends checkboxes again; counts and deletes then
-		/// also see elements from earlier builds.
+		/// Cleared at each BuildTable call, so counts and deletes see only the checkboxes of the
+		/// current build.
 		/// </summary>
 		List<CheckboxElement> ch = new List<CheckboxElement>();
 		Dictionary<string, PortableObservationWeatherElement<RootElementAndroid, Element, View, Section, PortableViewController, StringElementAndroid, View, UndefinedDateTimeElement, DateTimeElement, ValidatedEntryElement, MessageBox, StringElementAndroid, ButtonElement, ImageSection, MultilineSectionAndroid, NumericElement, RootElementAndroid, RadioGroup, RadioElement, sectionChamp>> obl = new Dictionary<string, PortableObservationWeatherElement<RootElementAndroid, Element, View, Section, PortableViewController, StringElementAndroid, View, UndefinedDateTimeElement, DateTimeElement, ValidatedEntryElement, MessageBox, StringElementAndroid, ButtonElement, ImageSection, MultilineSectionAndroid, NumericElement, RootElementAndroid, RadioGroup, RadioElement, sectionChamp>>();
@@ -75,6 +75,7 @@ namespace Com.Lorlemex.Rplusm.App {
 
 
 			Section ss = new Section();
+			ch.Clear();
 			obl = new Dictionary<string, PortableObservationWeatherElement<RootElementAndroid, Element, View, Section, PortableViewController, StringElementAndroid, View, UndefinedDateTimeElement, DateTimeElement, ValidatedEntryElement, MessageBox, StringElementAndroid, ButtonElement, ImageSection, MultilineSectionAndroid, NumericElement, RootElementAndroid, RadioGroup, RadioElement, sectionChamp>>();
 			// Only locally inserted observations get checkboxes, since only they can be deleted
 			// here.
@@ -134,7 +135,7 @@ namespace Com.Lorlemex.Rplusm.App {
 		}
 
 		/// <summary>
-		/// Counts ticked boxes, including any left in ch from earlier builds.
+		/// Counts ticked boxes of the current build.
 		/// </summary>
 		public int GetDeleteCount() {
 			return ch.Where( x => x.Value ).Count();

@@ -31,7 +31,7 @@ namespace Com.Lorlemex.Rplusm.App
 			// With unsaved farm data the user is asked first; answering No returns to the logo
 			// page and nothing is cleared.
 			if (Settings.Changed ()) {
-				MessageBoxResult cr = MessageBox.Show (strings.Get ("FarmDataUpdated2"), strings.Get ("Warning"), MessageBoxButton.YesNo, SignOutOK, null, false); 
+				MessageBoxResult cr = MessageBox.Show (strings.Get ("FarmDataUpdated2"), strings.Get ("Warning"), MessageBoxButton.YesNo, SignOutOK, null, false, () => FlyoutNavigationMenu.navigation.SelectItem (PageNavigator.Page.Logo)); 
 
 				if (cr == MessageBoxResult.No) {
 					FlyoutNavigationMenu.navigation.SelectItem (PageNavigator.Page.Logo);

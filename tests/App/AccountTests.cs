@@ -289,6 +289,19 @@ namespace FMPro.Tests.App
 		}
 
 		[Fact]
+		public void SignOutWithUnsavedChangesAsksFirstAndNoReturnsToTheFarmPage()
+		{
+			var main = SignIn(User, "Semis2017");
+			Settings.currentFarm.CropYears.First(c => c.Year == Settings.latestCropYear).Fields[0].Harvests = new[] { new global::FMProXml.fmx201701.Harvest { insert = true, insertSpecified = true } };
+			Act(() => FlyoutNavigationMenu.navigation.SelectItem(11));
+			var question = Message();
+			Assert.Equal(strings.Get("FarmDataUpdated2"), question.Message);
+			Act(() => question.Press(-1));
+			Assert.True(Settings.signedIn);
+			Assert.Contains(Texts<TextView>(Screen<MainController>()), t => t.EndsWith(" (" + Settings.latestCropYear + ")"));
+		}
+
+		[Fact]
 		public void ARestartKeepsTheCredentialAndTheFarmAndTheFarmPageOpensBeforeSignIn()
 		{
 			SignIn(User, "Semis2017");

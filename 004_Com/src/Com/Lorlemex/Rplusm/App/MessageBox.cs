@@ -28,7 +28,7 @@ namespace Com.Lorlemex.Rplusm.App
 		/// Dialogs are asynchronous, so the returned result is the one left by the previous dialog,
 		/// not this one; act on the choice through DoIfOk instead.
 		/// </summary>
-		public static MessageBoxResult Show(string messageBoxText, string caption, MessageBoxButton buttonType, Action DoIfOk=null, MonoDroid.Dialog.EntryElement ee=null, bool numericEntry = false)
+		public static MessageBoxResult Show(string messageBoxText, string caption, MessageBoxButton buttonType, Action DoIfOk=null, MonoDroid.Dialog.EntryElement ee=null, bool numericEntry = false, Action DoIfCancel=null)
 		{
 			// TITLE is shared, so a second Show before the first dialog is built would change its
 			// caption.
@@ -62,7 +62,7 @@ namespace Com.Lorlemex.Rplusm.App
 							button1 = YES;
 							button2 = NO;
 						}
-						ShowConfirm(messageBoxText, _mythis, DoIfOk);
+						ShowConfirm(messageBoxText, _mythis, DoIfOk, DoIfCancel);
 					}
 				}
 
@@ -171,9 +171,9 @@ namespace Com.Lorlemex.Rplusm.App
 		}
 		
 		/// <summary>
-		/// Cancel here sets the result but runs nothing; only the confirm button calls DoIfOk.
+		/// Cancel sets the result and calls DoIfCancel; the confirm button calls DoIfOk.
 		/// </summary>
-		internal static void ShowConfirm(string text, Context mythis, Action DoIfOk = null)
+		internal static void ShowConfirm(string text, Context mythis, Action DoIfOk = null, Action DoIfCancel = null)
 		{
             AlertDialog.Builder builder = new AlertDialog.Builder(mythis);
             AlertDialog ad = builder.Create();
@@ -187,6 +187,7 @@ namespace Com.Lorlemex.Rplusm.App
                                                                             builder.Dispose();
                                                                             ad = null;
                                                                             builder = null;
+                                                                            if (DoIfCancel != null) { DoIfCancel(); } 
                                                                         });
 			ad.SetButton2(button1, delegate(object o, DialogClickEventArgs e) { 
                                                                             result = MessageBoxResult.OK; 

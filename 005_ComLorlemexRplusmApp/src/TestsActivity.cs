@@ -51,8 +51,8 @@ namespace Com.Lorlemex.Rplusm.App
 					Directory = "MyVideos",
 					DesiredLength = TimeSpan.FromSeconds(10.0)
 				}).ContinueWith (t => {
-					// A cancelled capture has no Result; reading it would throw, so return first.
-					if (t.IsCanceled)
+					// A cancelled or failed capture has no Result; reading it would throw, so return first.
+					if (t.IsCanceled || t.IsFaulted)
 						return;
 
 					RunOnUiThread (() => ShowVideo (t.Result.Path));
@@ -71,7 +71,7 @@ namespace Com.Lorlemex.Rplusm.App
 					Name = "test.jpg",
 					Directory = "MediaPickerSample"
 				}).ContinueWith (t => {
-					if (t.IsCanceled)
+					if (t.IsCanceled || t.IsFaulted)
 						return;
 
 					RunOnUiThread (() => ShowImage (t.Result.Path));
@@ -87,7 +87,7 @@ namespace Com.Lorlemex.Rplusm.App
 				}
 
 				picker.PickVideoAsync ().ContinueWith (t => {
-					if (t.IsCanceled)
+					if (t.IsCanceled || t.IsFaulted)
 						return;
 
 					RunOnUiThread (() => ShowVideo (t.Result.Path));
@@ -103,7 +103,7 @@ namespace Com.Lorlemex.Rplusm.App
 				}
 
 				picker.PickPhotoAsync ().ContinueWith (t => {
-					if (t.IsCanceled)
+					if (t.IsCanceled || t.IsFaulted)
 						return;
 
 					RunOnUiThread (() => ShowImage (t.Result.Path));
@@ -129,6 +129,7 @@ namespace Com.Lorlemex.Rplusm.App
 				_recorder.SetOutputFile (p);
 				_recorder.Prepare ();
 				_recorder.Start ();
+				_stop.Enabled = true;
 			};
 			
 			_stop.Click += delegate {
@@ -254,6 +255,7 @@ namespace Com.Lorlemex.Rplusm.App
 			// Fresh instances on every resume, because OnPause releases and nulls both.
 			_recorder = new MediaRecorder ();
 			_player2 = new MediaPlayer ();
+			_stop.Enabled = false;
 			
 			// After playback the player goes back to idle and the start button is toggled so
 			// another recording can begin.

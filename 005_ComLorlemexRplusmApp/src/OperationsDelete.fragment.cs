@@ -24,8 +24,7 @@ namespace Com.Lorlemex.Rplusm.App
 		RootElementAndroid r; 
 
 		/// <summary>
-		/// Holds every checkbox ever added; BuildTable does not clear it, so a second build leaves
-		/// stale entries whose Tag may be missing from the rebuilt opl.
+		/// Holds the checkboxes of the current build; BuildTable clears it, as it rebuilds opl.
 		/// </summary>
 		List<CheckboxElement> ch = new List<CheckboxElement> ();
 		Dictionary<string, PortableOperationElement<RootElementAndroid, Element, View, MonoDroid.Dialog.Section, PortableViewController, StringElementAndroid, View, CheckboxElement, UndefinedDateTimeElement, MonoDroid.Dialog.NumericElement, RootElementAndroid, MonoDroid.Dialog.RadioGroup, RadioElement, ValidatedEntryElement, EnumElement, EnvironmentElement, MessageBox, SeedingElement, FertilizingElement, ManureSpreadingElement, PestControlElement, TillingElement, OtherOperationElement, ButtonElement, DateTimeElement, DuplicateOperationElement, StringElementAndroid, ImageSection, StringElementImage, InputNameRefElement, MonoDroid.Dialog.MultilineSectionAndroid, IrrigatingElement, sectionChamp>> opl = new Dictionary<string, PortableOperationElement<RootElementAndroid, Element, View, MonoDroid.Dialog.Section, PortableViewController, StringElementAndroid, View, CheckboxElement, UndefinedDateTimeElement, MonoDroid.Dialog.NumericElement, RootElementAndroid, MonoDroid.Dialog.RadioGroup, RadioElement, ValidatedEntryElement, EnumElement, EnvironmentElement, MessageBox, SeedingElement, FertilizingElement, ManureSpreadingElement, PestControlElement, TillingElement, OtherOperationElement, ButtonElement, DateTimeElement, DuplicateOperationElement, StringElementAndroid, ImageSection, StringElementImage, InputNameRefElement, MonoDroid.Dialog.MultilineSectionAndroid, IrrigatingElement, sectionChamp>> ();
@@ -57,6 +56,7 @@ namespace Com.Lorlemex.Rplusm.App
 		void BuildTable()
 		{   
 			r.Clear ();
+			ch.Clear ();
 			r.Add (new sectionChamp());
 
 			FMProXml.fmx201701.Operation[] operations = new FMProXml.fmx201701.Operation[0];

@@ -65,6 +65,9 @@ namespace FMPro.Tests.FMProXml
 			var equipment = farm.CropYears.Single(cy => cy.Year == 2014).PerYearSetup.EquipmentAndCropYear.Single();
 			Assert.Equal("Seeder", equipment.EquipmentNameRef);
 			Assert.Equal("Dealer", Assert.IsType<OwnershipLeased>(equipment.Item).Supplier);
+
+			string withoutInputs = System.Text.RegularExpressions.Regex.Replace(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data", "FMProXml", "farm-2014-01.fmx")), "<Inputs>.*</Inputs>", "", System.Text.RegularExpressions.RegexOptions.Singleline);
+			Assert.Empty(FieldManagerPRO.Deserialize(withoutInputs).Setup.Inputs.Seeds);
 		}
 	}
 }

@@ -33,11 +33,12 @@ namespace FMProXml.fmx201402
         }
 
         /// <summary>
-        /// No null check either; a null Inputs on the old setup throws here. Each of the five input
+        /// A null Inputs on the old setup converts as an empty one. Each of the five input
         /// lists becomes an empty array when missing.
         /// </summary>
         public static Inputs Convert(this FMProXml.fmx201401.Inputs objOld)
         {
+            if (objOld == null) objOld = new FMProXml.fmx201401.Inputs();
             return new Inputs {
               Seeds = objOld.Seeds.EmptyIfNull().Select(x => x.Convert()).ToArray()
               , Fertilizers = objOld.Fertilizers.EmptyIfNull().Select(x => x.Convert()).ToArray()

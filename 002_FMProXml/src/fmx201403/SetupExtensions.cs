@@ -32,6 +32,7 @@ namespace FMProXml.fmx201403
 
         public static Inputs Convert(this fmx201402.Inputs objOld, UnitType[] lstUnits, Inputs objBadInputs)
         {
+            if (objOld == null) objOld = new fmx201402.Inputs();
             var obj = new Inputs();
 
             // These queries are deferred, so Convert runs again each time a query built on them is

@@ -71,17 +71,17 @@ namespace FMProXml.fmx201501
             //compile the inputs into inputs array
             objNew.Inputs = objOld.Inputs.Convert();
 
-            // Inputs is converted without a null check here, so objOld.Inputs must be present or
-            // its Convert receives null.
+            // A null objOld.Inputs converts as an empty one.
             return objNew;
         }
 
         /// <summary>
-        /// Each input list becomes an empty array when the old list is null. objOld itself is
-        /// dereferenced directly, so it must not be null.
+        /// Each input list becomes an empty array when the old list is null. A null objOld
+        /// converts as an empty one.
         /// </summary>
         public static Inputs Convert(this fmx201403.Inputs objOld)
         {
+            if (objOld == null) objOld = new fmx201403.Inputs();
             Inputs objNew = new Inputs();
 
             objNew.Seeds = objOld.Seeds.EmptyIfNull().Select(x => x.Convert()).ToArray();

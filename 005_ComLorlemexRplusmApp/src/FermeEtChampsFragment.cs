@@ -113,9 +113,9 @@ namespace Com.Lorlemex.Rplusm.App
             int field = 0;
             int k = 0;
             // First() throws when the current farm has no crop year equal to latestCropYear.
-            foreach (var f in ((FMProXml.fmx201701.CropYear)((FMProXml.fmx201701.FieldManagerPRO)Settings.currentFarm).CropYears.Where((cye)=>((FMProXml.fmx201701.CropYear)cye).Year == Settings.latestCropYear).First()).Fields.OrderBy((f) => ((FMProXml.fmx201701.Field)f).Level2LandAndCropYearNameRef))
+            foreach (var f in Settings.currentFarm.CropYears.Where((cye)=>cye.Year == Settings.latestCropYear).First().Fields.OrderBy((f) => f.Level2LandAndCropYearNameRef))
             {
-                if (Settings.currentField.Level2LandNameKey == ((FMProXml.fmx201701.Field)f).Level2LandAndCropYearNameRef) { field = k; }
+                if (Settings.currentField.Level2LandNameKey == f.Level2LandAndCropYearNameRef) { field = k; }
                 ++k;
             }
             FieldsListElement fieldList = new FieldsListElement(strings.Get("FieldList"), (field));
@@ -130,7 +130,7 @@ namespace Com.Lorlemex.Rplusm.App
 
 
             // First() throws when no land entry matches the current field key.
-            FMProXml.fmx201701.Level2LandAndCropYear l2 =    ((FMProXml.fmx201701.Level2LandAndCropYear)    ((FMProXml.fmx201701.CropYear) ((FMProXml.fmx201701.FieldManagerPRO)Settings.currentFarm).CropYears.Where((cye) => ((FMProXml.fmx201701.CropYear)cye).Year == Settings.latestCropYear).First() ).PerYearSetup.Level2LandAndCropYear.Where((l2l)=> ((FMProXml.fmx201701.Level2LandAndCropYear) l2l).Level2LandNameRef == Settings.currentField.Level2LandNameKey).First());
+            FMProXml.fmx201701.Level2LandAndCropYear l2 = Settings.currentFarm.CropYears.Where((cye) => cye.Year == Settings.latestCropYear).First().PerYearSetup.Level2LandAndCropYear.Where((l2l)=> l2l.Level2LandNameRef == Settings.currentField.Level2LandNameKey).First();
             // The map row is only offered when the field has a GIS boundary.
             if (l2.GISBoundary != null)
             {

@@ -126,43 +126,43 @@ public static partial class LabelUtility
                     parts.Add("<b>" + GetOperationTypeLabel(o) + "</b>");
                     // Assumes TotalAreaUnit.Item is an AbbreviationType; if it is not, the cast
                     // yields null and reading Value throws.
-                    parts.Add(GetOperationRateUnit(o, (op.TotalAreaUnit.Item as FMProXml.fmx201701.AbbreviationType).Value));
+                    parts.Add(GetOperationRateUnit(o, op.TotalAreaUnit.Item.Value));
                 }
                 if (op.Items.OfType<FMProXml.fmx201701.Fertilizing>().Count() > 0)
                 {
                     object o = op.Items.OfType<FMProXml.fmx201701.Fertilizing>().First();
                     parts.Add("<b>" + GetOperationTypeLabel(o) + "</b>");
-                    parts.Add(GetOperationRateUnit(o,  (op.TotalAreaUnit.Item as FMProXml.fmx201701.AbbreviationType).Value));
+                    parts.Add(GetOperationRateUnit(o,  op.TotalAreaUnit.Item.Value));
                 }
                 if (op.Items.OfType<FMProXml.fmx201701.ManureSpreading>().Count() > 0)
                 {
                     object o = op.Items.OfType<FMProXml.fmx201701.ManureSpreading>().First();
                     parts.Add("<b>" + GetOperationTypeLabel(o) + "</b>");
-                    parts.Add(GetOperationRateUnit(o, (op.TotalAreaUnit.Item as FMProXml.fmx201701.AbbreviationType).Value));
+                    parts.Add(GetOperationRateUnit(o, op.TotalAreaUnit.Item.Value));
                 }
                 if (op.Items.OfType<FMProXml.fmx201701.PestControl>().Count() > 0)
                 {
                     object o = op.Items.OfType<FMProXml.fmx201701.PestControl>().First();
                     parts.Add("<b>" + GetOperationTypeLabel(o) + "</b>");
-                    parts.Add(GetOperationRateUnit(o, (op.TotalAreaUnit.Item as FMProXml.fmx201701.AbbreviationType).Value));
+                    parts.Add(GetOperationRateUnit(o, op.TotalAreaUnit.Item.Value));
                 }
                 if (op.Items.OfType<FMProXml.fmx201701.Irrigating>().Count() > 0)
                 {
                     object o = op.Items.OfType<FMProXml.fmx201701.Irrigating>().First();
                     parts.Add("<b>" + GetOperationTypeLabel(o) + "</b>");
-                    parts.Add(GetOperationRateUnit(o, (op.TotalAreaUnit.Item as FMProXml.fmx201701.AbbreviationType).Value));
+                    parts.Add(GetOperationRateUnit(o, op.TotalAreaUnit.Item.Value));
                 }
                 if (op.Items.OfType<FMProXml.fmx201701.Tilling>().Count() > 0)
                 {
                     object o = op.Items.OfType<FMProXml.fmx201701.Tilling>().First();
                     parts.Add("<b>" + GetOperationTypeLabel(o) + "</b>");
-                    parts.Add(GetOperationRateUnit(o, (op.TotalAreaUnit.Item as FMProXml.fmx201701.AbbreviationType).Value));
+                    parts.Add(GetOperationRateUnit(o, op.TotalAreaUnit.Item.Value));
                 }
                 if (op.Items.OfType<FMProXml.fmx201701.OtherOperation>().Count() > 0)
                 {
                     object o = op.Items.OfType<FMProXml.fmx201701.OtherOperation>().First();
                     parts.Add("<b>" + GetOperationTypeLabel(o) + "</b>");
-                    parts.Add(GetOperationRateUnit(o, (op.TotalAreaUnit.Item as FMProXml.fmx201701.AbbreviationType).Value));
+                    parts.Add(GetOperationRateUnit(o, op.TotalAreaUnit.Item.Value));
                 }
 
             return string.Join("\n", parts.ToArray());

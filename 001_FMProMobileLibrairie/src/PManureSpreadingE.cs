@@ -141,7 +141,7 @@ namespace FMProMobileLibrairie
                     manureelement me = default(manureelement) != null ? default(manureelement) : new manureelement();
                     // The cast needs TotalAreaUnit.Item to be an AbbreviationType. Otherwise an
                     // InvalidCastException is thrown while building the list.
-                    me.Init(mm, m, true, UpdateManure, RemoveManure, ((AbbreviationType)o.TotalAreaUnit.Item).Value);
+                    me.Init(mm, m, true, UpdateManure, RemoveManure, o.TotalAreaUnit.Item.Value);
                     me.myViewController = this.myViewController;
 
                     allFertilizer.Add(me);

@@ -199,7 +199,7 @@ namespace FMProMobileLibrairie
             area.Init(strings.Get("Area"), OtherOperationOtherInput.Area, (decimal)0.99, (decimal)999999999.99, r.myViewController, areaUnitElement, false, 0, false, false);
             // The rate is derived back from the stored amount and area; a zero area yields a rate
             // of 0 rather than a division by zero.
-            rate.Init(strings.Get("Rate"), OtherOperationOtherInput.Area > 0 ? OtherOperationOtherInput.Amount/ OtherOperationOtherInput.Area : 0, (decimal)0, 999999999999.9999m, r.myViewController, rateUnitElement, false, 0, false, false);
+            rate.Init(strings.Get("Rate"), OtherOperationOtherInput.Area > 0 ? OtherOperationOtherInput.Amount/ OtherOperationOtherInput.Area : 0, 0, 999999999999.9999m, r.myViewController, rateUnitElement, false, 0, false, false);
             amount.Init(strings.Get("Amount"), OtherOperationOtherInput.Amount, 4, r.myViewController, amountUnit.GetRootElement());
 
             var sectionTemp = new section();

@@ -95,14 +95,14 @@ namespace FMProMobileLibrairie
             manure.Notes = notes.Value;
             // An empty entry leaves the previous pre-harvest interval unchanged; otherwise the
             // decimal value is converted to text and parsed as an int before being stored.
-            if (daysToHarvest.Value != "") manure.PreHarvestInterval = (decimal)int.Parse(daysToHarvest.decimalValue.ToString());
+            if (daysToHarvest.Value != "") manure.PreHarvestInterval = int.Parse(daysToHarvest.decimalValue.ToString());
             if (phiUnit.UnitValue != null) manure.PreHarvestIntervalUnit.Item = phiUnit.UnitValue;
             if (isLiquid.Value)
             {
                 // A liquid manure always gets a fresh IsLiquid with zero specific gravity and the
                 // farm's default weight and volume units.
                 manure.IsLiquid = new IsLiquid();
-                manure.IsLiquid.SpecificGravity = (decimal)0;
+                manure.IsLiquid.SpecificGravity = 0;
                 manure.IsLiquid.SpecificGravityUnit1 = UnitUtility.DefaultWeightUnit(Settings.currentFarm);
                 manure.IsLiquid.SpecificGravityUnit2 = UnitUtility.DefaultVolumeUnit(Settings.currentFarm);
             }

@@ -53,7 +53,7 @@ namespace FMProMobileLibrairie
         {
             // First throws if the latest crop year or the current field is not found, so both must
             // exist before deleting.
-            CropYear cropyear = ((FieldManagerPROBase)Settings.currentFarm).CropYears.Where(y => y.Year == Settings.latestCropYear).First();
+            CropYear cropyear = Settings.currentFarm.CropYears.Where(y => y.Year == Settings.latestCropYear).First();
             Field field = cropyear.Fields.Where(l => l.Level2LandAndCropYearNameRef == Settings.currentField.Level2LandNameKey).First();
             var oof = field.ObservationsOther.ToList();
             // Removes by reference to the stored instance; if the list no longer holds oOriginal,
@@ -113,7 +113,7 @@ namespace FMProMobileLibrairie
                     // stored copy holds the latest entries.
                     Save();
 
-                    CropYear cropyear = ((FieldManagerPROBase)Settings.currentFarm).CropYears.Where(y => y.Year == Settings.latestCropYear).First();
+                    CropYear cropyear = Settings.currentFarm.CropYears.Where(y => y.Year == Settings.latestCropYear).First();
                     Field field = cropyear.Fields.Where(l => l.Level2LandAndCropYearNameRef == Settings.currentField.Level2LandNameKey).First();
                     List<ObservationOther> o2 = field.ObservationsOther.ToList();
                     // No entry with this RowID means a new observation, so it is appended. RowID,

@@ -38,8 +38,8 @@ namespace FMProMobileLibrairie{
 	private rootelement r;
 	private messagebox mb;
 	void HarvestUpdated(){
-	    ((EditableType)s).update = true;
-	    ((EditableType)s).updateSpecified = true;
+	    s.update = true;
+	    s.updateSpecified = true;
 	}
 	void BuildValidateAndSaveDelegate(){
 	    int i=0;

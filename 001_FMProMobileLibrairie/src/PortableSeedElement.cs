@@ -147,13 +147,13 @@ namespace FMProMobileLibrairie
             amountUnit.UnitSelected += () => {
                 switch (amountUnit.type) {
                     case UnitType2.OtherUnit:
-                        rateUnitElement.SetValue(((AbbreviationType)amountUnit.OtherUnitValue).Value + "/" + areaUnit);
+                        rateUnitElement.SetValue(amountUnit.OtherUnitValue.Value + "/" + areaUnit);
                         break;
                     case UnitType2.VolumeUnit:
-                        rateUnitElement.SetValue(((AbbreviationType)amountUnit.VolumeUnitValue).Value + "/" + areaUnit);
+                        rateUnitElement.SetValue(amountUnit.VolumeUnitValue.Value + "/" + areaUnit);
                         break;
                     case UnitType2.WeightUnit:
-                        rateUnitElement.SetValue(((AbbreviationType)amountUnit.WeightUnitValue).Value + "/" + areaUnit);
+                        rateUnitElement.SetValue(amountUnit.WeightUnitValue.Value + "/" + areaUnit);
                         break;                                
                 } 
             };

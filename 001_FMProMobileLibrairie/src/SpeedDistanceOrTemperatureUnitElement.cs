@@ -98,7 +98,7 @@ namespace FMProMobileLibrairie
 			foreach (var v in dissRootElem.GetSection()) {
 				foreach (var p in v.GetElements()) {
 					radioelement gr = (radioelement)p;
-					IRadioElement r = (IRadioElement)gr;
+					IRadioElement r = gr;
 					r.Tapped += () => {
 						whenSelected();
 					};

@@ -24,14 +24,14 @@ namespace FMProMobileLibrairie
             foreach(Fertilizer f in fList)
             {
                 radioelement r = new radioelement();
-                r.Init(((FertilizerBase)f).FertilizerNameKey);
+                r.Init(f.FertilizerNameKey);
                 s.Add(r);
             }
             input.Add(s);
             // FindIndex returns -1 when no fertilizer key equals the operation's name reference,
             // so RadioSelected is -1 and no row is pre-selected. The index matches the radio row
             // because rows are added in the same order as fList.
-            input.RadioSelected = fList.FindIndex(f => ((FertilizerBase)f).FertilizerNameKey == ((FertilizingFertilizerBase)ff).FertilizerAndCropYearNameRef);
+            input.RadioSelected = fList.FindIndex(f => f.FertilizerNameKey == ff.FertilizerAndCropYearNameRef);
             input.PrepareEvents();
         }
 
@@ -182,13 +182,13 @@ namespace FMProMobileLibrairie
             foreach (Pesticide f in fList)
             {
                 radioelement r = new radioelement();
-                r.Init(((PesticideBase)f).PesticideNameKey);
+                r.Init(f.PesticideNameKey);
                 s.Add(r);
             }
             input.Add(s);
             // A -1 result from FindIndex, when the operation's pesticide is not in this year's
             // list, leaves no row pre-selected.
-            input.RadioSelected = fList.FindIndex(f => ((PesticideBase)f).PesticideNameKey == ((PestControlPesticideBase)ff).PesticideAndCropYearNameRef);
+            input.RadioSelected = fList.FindIndex(f => f.PesticideNameKey == ff.PesticideAndCropYearNameRef);
             input.PrepareEvents();
         }
 
@@ -214,13 +214,13 @@ namespace FMProMobileLibrairie
             foreach (Manure f in fList)
             {
                 radioelement r = new radioelement();
-                r.Init(((ManureBase)f).ManureNameKey);
+                r.Init(f.ManureNameKey);
                 s.Add(r);
             }
             input.Add(s);
             // As with the other inputs, the row index equals the list index because both follow
             // fList order; a missing manure gives -1.
-            input.RadioSelected = fList.FindIndex(f => ((ManureBase)f).ManureNameKey == ((ManureSpreadingManureBase)ff).ManureAndCropYearNameRef);
+            input.RadioSelected = fList.FindIndex(f => f.ManureNameKey == ff.ManureAndCropYearNameRef);
             input.PrepareEvents();
         }
 
@@ -246,13 +246,13 @@ namespace FMProMobileLibrairie
             foreach (OtherInput f in fList)
             {
                 radioelement r = new radioelement();
-                r.Init(((OtherInputBase)f).OtherInputNameKey);
+                r.Init(f.OtherInputNameKey);
                 s.Add(r);
             }
             input.Add(s);
             // When the operation's other input is not in this year's list, FindIndex gives -1 and
             // nothing is pre-selected.
-            input.RadioSelected = fList.FindIndex(f => ((OtherInputBase)f).OtherInputNameKey == ((OtherOperationInputBase)ff).OtherInputAndCropYearNameRef);
+            input.RadioSelected = fList.FindIndex(f => f.OtherInputNameKey == ff.OtherInputAndCropYearNameRef);
             input.PrepareEvents();
         }
 
@@ -279,13 +279,13 @@ namespace FMProMobileLibrairie
             foreach (Pest f in fList)
             {
                 radioelement r = new radioelement();
-                r.Init(((PestBase)f).PestNameKey);
+                r.Init(f.PestNameKey);
                 s.Add(r);
             }
             input.Add(s);
             // Compares the pest key with the observation's PestNameRef; with no match the result
             // is -1 and no row is selected.
-            input.RadioSelected = fList.FindIndex(f => ((PestBase)f).PestNameKey == ff.PestNameRef);
+            input.RadioSelected = fList.FindIndex(f => f.PestNameKey == ff.PestNameRef);
             input.PrepareEvents();
         }
 

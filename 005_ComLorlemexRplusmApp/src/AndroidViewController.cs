@@ -114,7 +114,7 @@ namespace Com.Lorlemex.Rplusm.App
             // root is set and the list reloads.
             if (rebuildtable != null)
             {
-                Root = (RootElement)rebuildtable(); // seulement si rebuidtable existe
+                Root = rebuildtable(); // seulement si rebuidtable existe
             }
             AppDelegate.CurrentRoot = Root;
             ReloadData();
@@ -502,7 +502,7 @@ namespace Com.Lorlemex.Rplusm.App
                             // it. Delete() returns the selectable version of the list.
                             preTypeMenu = _typeMenu;
                             _typeMenu = typeMenu.menuEditMultipleOperation;
-                            Root = (RootElement)Delete();
+                            Root = Delete();
                             ReloadData();
                             InvalidateOptionsMenu();
                             return true;
@@ -514,14 +514,14 @@ namespace Com.Lorlemex.Rplusm.App
                     {
                         case 0:
                             _typeMenu = preTypeMenu;
-                            Root = (RootElement)rebuildtable();
+                            Root = rebuildtable();
                             ReloadData();
                             InvalidateOptionsMenu();
                             return true;
                         case 2:
                             ((RootElementAndroid)Root).Delete();
                             Settings.Save_commun(null, null);
-                            Root = (RootElement)Delete();
+                            Root = Delete();
                             ReloadData();
                             InvalidateOptionsMenu();
                             return true;
@@ -537,7 +537,7 @@ namespace Com.Lorlemex.Rplusm.App
                         case 0:
                             preTypeMenu = _typeMenu;
                             _typeMenu = typeMenu.menuEditMultipleOperation;
-                            Root = (RootElement)Delete();
+                            Root = Delete();
                             ReloadData();
                             InvalidateOptionsMenu();
                             return true;
@@ -655,7 +655,7 @@ namespace Com.Lorlemex.Rplusm.App
                         case 2:
                             preTypeMenu = _typeMenu;
                             _typeMenu = typeMenu.menuEditMultipleOperation;
-                            Root = (RootElement)Delete();
+                            Root = Delete();
                             ReloadData();
                             InvalidateOptionsMenu();
                             return true;
@@ -831,7 +831,7 @@ namespace Com.Lorlemex.Rplusm.App
                 NextOnFinish();
                 if (rebuildtable != null)
                 {
-                    Root = (RootElement)rebuildtable();
+                    Root = rebuildtable();
                     if (_typeMenu == typeMenu.menuChampsSuppOp || _typeMenu == typeMenu.menuPhotoOperation)
                     {
                         InvalidateOptionsMenu();
@@ -1043,13 +1043,13 @@ namespace Com.Lorlemex.Rplusm.App
                 // Exact type tests: subclasses of these root types do not get their controller
                 // back-reference.
                 if (Root.GetType() == typeof(DuplicateOperationElement))
-                    ((DuplicateOperationElement)Root).myViewController = (PortableViewController)this;
+                    ((DuplicateOperationElement)Root).myViewController = this;
 
                 if (Root.GetType() == typeof(StorageElement))
-                    ((StorageElement)Root).myViewController = (PortableViewController)this;
+                    ((StorageElement)Root).myViewController = this;
 
                 if (Root.GetType() == typeof(RootElementAndroid))
-                    ((RootElementAndroid)Root).myViewController = (PortableViewController)this;
+                    ((RootElementAndroid)Root).myViewController = this;
             }
             return Root;
         }

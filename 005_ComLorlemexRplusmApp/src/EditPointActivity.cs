@@ -70,7 +70,7 @@ namespace Com.Lorlemex.Rplusm.App
 
 		public override bool OnOptionsItemSelected(IMenuItem p0) 
 		{
-			switch ((int)p0.ItemId) 
+			switch (p0.ItemId) 
 			{
 				// Item ids 0 and 1 are the Cancel and Save items added in OnCreateOptionsMenu.
 				case 0:

@@ -58,8 +58,8 @@ namespace Com.Lorlemex.Rplusm.App {
 				// The ratios are rounded, then the smaller one is kept. Example: 3264x2448 against
 				// 400x400 gives ratios 8 and 6, so InSampleSize is 6.
 				if (height > desiredHeight || width > desiredWidth) {
-					int halfHeight = (int)Math.Round ((float) height / (float) desiredHeight);
-					int halfWidth  = (int)Math.Round((float) width / (float) desiredWidth);
+					int halfHeight = (int)Math.Round ((float) height / desiredHeight);
+					int halfWidth  = (int)Math.Round((float) width / desiredWidth);
 					inSampleSize = Math.Min(halfHeight, halfWidth);
 				}
 				

@@ -61,7 +61,7 @@ namespace Com.Lorlemex.Rplusm.App
 			ObservationSoilTest[] obs = new ObservationSoilTest[] { };
 			// First throws InvalidOperationException when no crop year matches the latest year or
 			// no field matches the current field.
-			CropYear cy = ((FieldManagerPROBase)Settings.currentFarm).CropYears.Where(y => y.Year == Settings.latestCropYear).First();
+			CropYear cy = Settings.currentFarm.CropYears.Where(y => y.Year == Settings.latestCropYear).First();
 			Field f = cy.Fields.Where(l => l.Level2LandAndCropYearNameRef == Settings.currentField.Level2LandNameKey).First();
 			if(f != null && f.ObservationsSoilTest != null)
 				obs = f.ObservationsSoilTest.OrderByDescending(o => o.Date).ThenBy(o => o.RowID).ToArray();
@@ -80,7 +80,7 @@ namespace Com.Lorlemex.Rplusm.App
 				chke.Tag = op.RowID;
 				// Refreshes the options menu so any delete action can follow the new tick count.
 				chke.Click += () => {
-					((Activity)FlyoutNavigationMenu.navigation).InvalidateOptionsMenu();
+					FlyoutNavigationMenu.navigation.InvalidateOptionsMenu();
 				};	
 				ch.Add(chke);
 				secOP.Add(chke);
@@ -112,7 +112,7 @@ namespace Com.Lorlemex.Rplusm.App
 		public void Delete(){
 			foreach(CheckboxElement ce in this.ch){
 				if(ce.Value == true){
-					var item = ((PortableObservationSoilTestElement<RootElementAndroid, Element, View, Section, PortableViewController, StringElementAndroid, View, CheckboxElement, UndefinedDateTimeElement, DateTimeElement, ValidatedEntryElement, NumericElement, MessageBox, StringElementAndroid, ButtonElement, Area, Coord, ImageSection, StringElementImage, MultilineSectionAndroid, sectionChamp, RootElementAndroid>)this.obl[(string)ce.Tag]);
+					var item = (this.obl[(string)ce.Tag]);
 					item.DeleteObservation();
 				}
 			}

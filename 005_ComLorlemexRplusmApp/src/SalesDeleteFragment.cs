@@ -51,7 +51,7 @@ namespace Com.Lorlemex.Rplusm.App
 		
 		void BuildTable()
 		{
-				((RootElement)r).Clear();
+				r.Clear();
 				
 				var oper = new Sale[0];
 				// First() throws if no crop year matches latestCropYear.
@@ -78,7 +78,7 @@ namespace Com.Lorlemex.Rplusm.App
 					cbe.InputOperationState = SyncState.Insert;
 					// Refreshes the options menu on every tick, presumably so that actions
 					// depending on GetDeleteCount stay current.
-					cbe.Click += delegate { ((Android.App.Activity)FlyoutNavigationMenu.navigation).InvalidateOptionsMenu(); };
+					cbe.Click += delegate { FlyoutNavigationMenu.navigation.InvalidateOptionsMenu(); };
 					
 					ch.Add(cbe);
 					

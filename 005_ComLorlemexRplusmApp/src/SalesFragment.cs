@@ -49,7 +49,7 @@ namespace Com.Lorlemex.Rplusm.App
 
 		public void BuildTable(Sale sale = null)
 		{
-				((RootElement)r).Clear();
+				r.Clear();
 
 				Sale[] oper = new Sale[0];
 				// First() throws if the current farm has no crop year matching latestCropYear, so
@@ -75,7 +75,7 @@ namespace Com.Lorlemex.Rplusm.App
 
 					var elementRoot = se.GetRootElement();
 					
-					((RootElement)elementRoot).multiline = true;
+					elementRoot.multiline = true;
 					operSection.Add(elementRoot);
 				}				
 				//add new record
@@ -86,7 +86,7 @@ namespace Com.Lorlemex.Rplusm.App
 					var newSE = new SaleElement(sale, delegate {BuildTable();}, false);
 					newSE.myViewController = myViewController;
 					var rootElem = newSE.GetRootElement();
-					((RootElement)rootElem).multiline = true;
+					rootElem.multiline = true;
 				}
 				
 				r.Add(operSection);

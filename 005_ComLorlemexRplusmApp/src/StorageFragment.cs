@@ -49,7 +49,7 @@ namespace Com.Lorlemex.Rplusm.App
 				ele = new StorageElement(FMProMobileLibrairie.Settings.currentFarm.Setup.Storage.Where (sto => sto.StorageNameKey == sy.StorageNameRef).First ());
 				// The controller must be set before SetImage, which reads its resources to draw
 				// the picture.
-				ele.myViewController = (PortableViewController)myViewController;
+				ele.myViewController = myViewController;
 				ele.SetImage();
 				s.Add(ele);
 			}

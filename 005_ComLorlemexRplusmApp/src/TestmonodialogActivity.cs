@@ -68,7 +68,7 @@ namespace Com.Lorlemex.Rplusm.App
             var dte = new DateTimeElement("DateTimeElement", DateTime.Now);
             // This handler is replaced further down before any date can be chosen, so only the
             // later one ever runs.
-            dte.DateSelected = (obj) => { Toast.MakeText(this, "dte: " + ((StringElement)dte).Value, ToastLength.Short).Show(); };
+            dte.DateSelected = (obj) => { Toast.MakeText(this, "dte: " + dte.Value, ToastLength.Short).Show(); };
             var da = new DateElement("DateElement", DateTime.Now);
             var ti = new TimeElement("TimeElement", DateTime.Now);
 
@@ -113,19 +113,19 @@ namespace Com.Lorlemex.Rplusm.App
 
                 dte.DateSelected = (obj) => 
                 { 
-                    Toast.MakeText(this, "dte: " + ((StringElement)dte).Value, ToastLength.Short).Show(); 
+                    Toast.MakeText(this, "dte: " + dte.Value, ToastLength.Short).Show(); 
                 };
                 
                 // Picking a date copies its DateValue into dte, so the date-time row follows the
                 // date row.
                 da.DateSelected = (obj) =>
                 {
-                    dte.DateValue = ((DateTimeElement)da).DateValue;
+                    dte.DateValue = da.DateValue;
                 };
                 
                 ti.DateSelected = (obj) => 
                 { 
-                    Toast.MakeText(this, "ti: " + ((StringElement)ti).Value, ToastLength.Short).Show(); 
+                    Toast.MakeText(this, "ti: " + ti.Value, ToastLength.Short).Show(); 
                 };
 
                 // Click fires on a tap; ml.Value then holds the text currently in the field.

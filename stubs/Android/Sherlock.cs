@@ -66,9 +66,9 @@ namespace Xamarin.ActionbarSherlockBinding.App
 		public virtual bool OnPrepareOptionsMenu(Views.IMenu menu) { return true; }
 		public virtual bool OnOptionsItemSelected(Views.IMenuItem item) { return false; }
 
-		internal override bool DispatchCreateOptionsMenu(Menu m) { return OnCreateOptionsMenu((Views.IMenu)m); }
-		internal override bool DispatchPrepareOptionsMenu(Menu m) { return OnPrepareOptionsMenu((Views.IMenu)m); }
-		internal override bool DispatchOptionsItemSelected(MenuItem item) { return OnOptionsItemSelected((Views.IMenuItem)item); }
+		internal override bool DispatchCreateOptionsMenu(Menu m) { return OnCreateOptionsMenu(m); }
+		internal override bool DispatchPrepareOptionsMenu(Menu m) { return OnPrepareOptionsMenu(m); }
+		internal override bool DispatchOptionsItemSelected(MenuItem item) { return OnOptionsItemSelected(item); }
 	}
 
 	public class SherlockListActivity : Android.App.ListActivity
@@ -81,9 +81,9 @@ namespace Xamarin.ActionbarSherlockBinding.App
 		public virtual bool OnPrepareOptionsMenu(Views.IMenu menu) { return true; }
 		public virtual bool OnOptionsItemSelected(Views.IMenuItem item) { return false; }
 
-		internal override bool DispatchCreateOptionsMenu(Menu m) { return OnCreateOptionsMenu((Views.IMenu)m); }
-		internal override bool DispatchPrepareOptionsMenu(Menu m) { return OnPrepareOptionsMenu((Views.IMenu)m); }
-		internal override bool DispatchOptionsItemSelected(MenuItem item) { return OnOptionsItemSelected((Views.IMenuItem)item); }
+		internal override bool DispatchCreateOptionsMenu(Menu m) { return OnCreateOptionsMenu(m); }
+		internal override bool DispatchPrepareOptionsMenu(Menu m) { return OnPrepareOptionsMenu(m); }
+		internal override bool DispatchOptionsItemSelected(MenuItem item) { return OnOptionsItemSelected(item); }
 	}
 
 	public class SherlockFragmentActivity : Android.Support.V4.App.FragmentActivity
@@ -96,8 +96,8 @@ namespace Xamarin.ActionbarSherlockBinding.App
 		public virtual bool OnPrepareOptionsMenu(Views.IMenu menu) { return true; }
 		public virtual bool OnOptionsItemSelected(Views.IMenuItem item) { return false; }
 
-		internal override bool DispatchCreateOptionsMenu(Menu m) { return OnCreateOptionsMenu((Views.IMenu)m); }
-		internal override bool DispatchPrepareOptionsMenu(Menu m) { return OnPrepareOptionsMenu((Views.IMenu)m); }
-		internal override bool DispatchOptionsItemSelected(MenuItem item) { return OnOptionsItemSelected((Views.IMenuItem)item); }
+		internal override bool DispatchCreateOptionsMenu(Menu m) { return OnCreateOptionsMenu(m); }
+		internal override bool DispatchPrepareOptionsMenu(Menu m) { return OnPrepareOptionsMenu(m); }
+		internal override bool DispatchOptionsItemSelected(MenuItem item) { return OnOptionsItemSelected(item); }
 	}
 }

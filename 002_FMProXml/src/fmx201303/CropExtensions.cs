@@ -63,7 +63,7 @@ namespace FMProXml.fmx201303
             if (objOld == null) return null;
             // The cast to the earlier AnyWeightOrVolume lets the shared unit mapping do the work;
             // only Item and ItemElementName are then carried over.
-            fmx201302.AnyWeightOrVolume objWeightOrVolumeOld = (fmx201302.AnyWeightOrVolume)objOld;
+            fmx201302.AnyWeightOrVolume objWeightOrVolumeOld = objOld;
             AnyWeightOrVolume objWeightOrVolumeNew = UnitExtensions.Convert(objWeightOrVolumeOld);
             return new fmx201303.InventoryUnitType()
             {

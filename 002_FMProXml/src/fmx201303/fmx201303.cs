@@ -128,7 +128,7 @@ namespace FMProXml.fmx201303 {
         {
             // The cast is to the type the parameter already has, so it does not change the value
             // being switched on.
-            switch ((FMProXml.fmx201302.NutrientGroupEnum) enm) {
+            switch (enm) {
                 case FMProXml.fmx201302.NutrientGroupEnum.Macro:
                     return NutrientGroupEnum.Macro;
                 case FMProXml.fmx201302.NutrientGroupEnum.Micro:
@@ -449,7 +449,7 @@ namespace FMProXml.fmx201303 {
         /// </summary>
         public static OperationStatusEnum Convert(this FMProXml.fmx201302.OperationStatusEnum enm)
         {
-            switch ((FMProXml.fmx201302.OperationStatusEnum) enm) {
+            switch (enm) {
                 case FMProXml.fmx201302.OperationStatusEnum.Cancelled:
                     return OperationStatusEnum.Cancelled;
                 case FMProXml.fmx201302.OperationStatusEnum.Completed:

@@ -24,7 +24,7 @@ namespace FMProXml.fmx201401
             obj.RowID = objOld.RowID;
             obj.Date = objOld.Date;
             obj.Laboratory = objOld.Laboratory;
-            obj.OrganicMatter = (decimal?)objOld.OrganicMatter;
+            obj.OrganicMatter = objOld.OrganicMatter;
             obj.SoilType = objOld.SoilType;
             obj.Compaction = objOld.Compaction;
             obj.Notes = objOld.Notes;
@@ -33,9 +33,9 @@ namespace FMProXml.fmx201401
             obj.SampleDepth2 = objOld.SampleDepth2;
             obj.SampleDepth3 = objOld.SampleDepth3;
 
-            obj.SamplePH1 = (decimal?)objOld.SamplePH1;
-            obj.SamplePH2 = (decimal?)objOld.SamplePH2;
-            obj.SamplePH3 = (decimal?)objOld.SamplePH3;
+            obj.SamplePH1 = objOld.SamplePH1;
+            obj.SamplePH2 = objOld.SamplePH2;
+            obj.SamplePH3 = objOld.SamplePH3;
 
             // A missing nutrient list becomes an empty array rather than null, so the new record
             // always carries an array.
@@ -52,9 +52,9 @@ namespace FMProXml.fmx201401
             SoilNutrient obj = new SoilNutrient();
 
             obj.SoilNutrientNameRef = objOld.SoilNutrientNameRef;
-            obj.Sample1 = (decimal?)objOld.Sample1;
-            obj.Sample2 = (decimal?)objOld.Sample2;
-            obj.Sample3 = (decimal?)objOld.Sample3;
+            obj.Sample1 = objOld.Sample1;
+            obj.Sample2 = objOld.Sample2;
+            obj.Sample3 = objOld.Sample3;
             ConvertSampleUnits(objOld.Items, obj);
             return obj;
         }

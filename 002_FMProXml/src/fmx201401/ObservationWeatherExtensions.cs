@@ -18,7 +18,7 @@ namespace FMProXml.fmx201401
             obj.RowID = objOld.RowID;
             obj.Date = objOld.Date;
             obj.Description = objOld.Description;
-            obj.Amount = (decimal?)objOld.Amount;
+            obj.Amount = objOld.Amount;
             // The amount unit goes through its own conversion because the unit types differ
             // between the two schemas.
             obj.AmountUnit = objOld.AmountUnit.Convert();

@@ -24,10 +24,10 @@ namespace FMProXml.fmx201401
             obj.Item = Crop.ConvertCropName(objOld.Item);
             obj.TotalArea = objOld.TotalArea;
             obj.TotalAreaUnit = objOld.TotalAreaUnit.Convert();
-            obj.Duration = (decimal?)objOld.Duration;
+            obj.Duration = objOld.Duration;
             obj.Status = objOld.Status.Convert();
             obj.CropGrowthStage = objOld.CropGrowthStage;
-            obj.OtherCosts = (decimal?)objOld.OtherCosts;
+            obj.OtherCosts = objOld.OtherCosts;
             obj.Notes = objOld.Notes;
             // Activities come as a mixed object array; any entry of a type ConvertActivity does
             // not handle becomes a null element, not a dropped one.

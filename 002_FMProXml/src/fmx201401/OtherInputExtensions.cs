@@ -40,7 +40,7 @@ namespace FMProXml.fmx201401
             OtherInputAndCropYear obj = new OtherInputAndCropYear();
 
             obj.OtherInputNameRef = objOtherInput.OtherInputNameKey;
-            obj.UnitCost = (decimal?)objOld.UnitCost;
+            obj.UnitCost = objOld.UnitCost;
             obj.Item = objOld.ItemsElementName.Convert(objOld.Items);
 
             return obj;

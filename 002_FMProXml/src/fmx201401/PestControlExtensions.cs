@@ -17,13 +17,13 @@ namespace FMProXml.fmx201401
             PestControl obj = new PestControl();
 
             obj.Carrier = objOld.Carrier;
-            obj.WaterVolume = (decimal?)objOld.WaterVolume;
+            obj.WaterVolume = objOld.WaterVolume;
             obj.WaterVolumeUnit = objOld.WaterVolumeUnit.Convert();
-            obj.NozzlePressure = (decimal?)objOld.NozzlePressure;
+            obj.NozzlePressure = objOld.NozzlePressure;
             obj.NozzlePressureUnit = objOld.NozzlePressureUnit.Convert();
             obj.NozzleType = objOld.NozzleType;
             obj.ApplicationMethod = objOld.ApplicationMethod;
-            obj.LabelInstructionsFollowed = (bool?)objOld.LabelInstructionsFollowed;
+            obj.LabelInstructionsFollowed = objOld.LabelInstructionsFollowed;
             obj.Notes = objOld.Notes;
             // Null pesticide lists become empty arrays; the same holds for each pesticide's pest
             // list.

@@ -24,10 +24,10 @@ namespace FMProXml.fmx201401
             obj.Group = objOld.Group;
             // The re-entry and harvest intervals go through AsInteger to fit the integer fields of
             // the new schema.
-            obj.DaysToReEntry = (int?)objOld.DaysToReEntry.AsInteger();
-            obj.DaysToHarvest = (int?)objOld.DaysToHarvest.AsInteger();
+            obj.DaysToReEntry = objOld.DaysToReEntry.AsInteger();
+            obj.DaysToHarvest = objOld.DaysToHarvest.AsInteger();
             obj.PCPNo = objOld.PCPNo;
-            obj.IsOrganic = (bool?)objOld.IsOrganic;
+            obj.IsOrganic = objOld.IsOrganic;
             obj.Notes = objOld.Notes;
             obj.local = objOld.local;
             obj.localSpecified = objOld.localSpecified;
@@ -48,7 +48,7 @@ namespace FMProXml.fmx201401
             PesticideAndCropYear obj = new PesticideAndCropYear();
 
             obj.PesticideNameRef = objPesticide.PesticideNameKey;
-            obj.UnitCost = (decimal?)objOld.UnitCost;
+            obj.UnitCost = objOld.UnitCost;
             // Unit and amount are resolved from the element-name choice array paired with the
             // items array.
             obj.Item = objOld.ItemsElementName.Convert(objOld.Items);

@@ -22,11 +22,11 @@ namespace FMProXml.fmx201403
             objNew.Group = objOld.Group;
             // A missing day count stays null, and a count of 3 becomes 3m with the unit found
             // below.
-            objNew.ReEntryInterval = objOld.DaysToReEntry == null ? null : (decimal?)(objOld.DaysToReEntry);
+            objNew.ReEntryInterval = objOld.DaysToReEntry == null ? null : (objOld.DaysToReEntry);
             // The unit is looked up by either of the two abbreviations, and it is set even when
             // the interval itself is null.
             objNew.ReEntryIntervalUnit = lstUnits.GetAnyTimeByAbbreviation("day", "jour");
-            objNew.PreHarvestInterval = objOld.DaysToHarvest == null ? null : (decimal?)(objOld.DaysToHarvest);
+            objNew.PreHarvestInterval = objOld.DaysToHarvest == null ? null : (objOld.DaysToHarvest);
             objNew.PreHarvestIntervalUnit = lstUnits.GetAnyTimeByAbbreviation("day", "jour");
             objNew.PCPNo = objOld.PCPNo;
             objNew.IsOrganic = objOld.IsOrganic;

@@ -17,7 +17,7 @@ namespace FMProXml.fmx201501 {
 				objOld is FMProXml.fmx201403.PurchaseAndApplicationUnit ? ((FMProXml.fmx201403.PurchaseAndApplicationUnit)objOld).Convert()
 				: objOld is FMProXml.fmx201403.PurchaseAndApplicationWeight ? ((FMProXml.fmx201403.PurchaseAndApplicationWeight)objOld).Convert()
 				: objOld is FMProXml.fmx201403.PurchaseAndApplicationVolume ? ((FMProXml.fmx201403.PurchaseAndApplicationVolume)objOld).Convert()
-				: (PurchaseAndApplicationType)((FMProXml.fmx201403.PurchaseAndApplicationAny)objOld).Convert();
+				: ((FMProXml.fmx201403.PurchaseAndApplicationAny)objOld).Convert();
 		}
 
 		public static PurchaseAndApplicationUnit Convert(this FMProXml.fmx201403.PurchaseAndApplicationUnit objOld) {

@@ -72,7 +72,7 @@ namespace FMProXml.fmx201501 {
             { return null; }
             // The old inventory unit is converted through the shared weight-or-volume conversion,
             // and only its Item is carried over into the new wrapper type.
-            var objTemp = UnitTypeExtensions.Convert((fmx201403.AnyWeightOrVolume)objOld);
+            var objTemp = UnitTypeExtensions.Convert(objOld);
             return new InventoryUnitType {Item = objTemp.Item};
         }
 

@@ -121,7 +121,7 @@ namespace FMProXml.fmx201502
             }
             // The old unit is cast to its AnyWeightOrVolume base so the shared unit conversion can
             // be reused. Only the converted Item is carried into the new type.
-            var part = UnitTypeExtensions.Convert((fmx201501.AnyWeightOrVolume)objOld);
+            var part = UnitTypeExtensions.Convert(objOld);
             return new InventoryUnitType
             {
                 Item = part.Item,

@@ -65,37 +65,37 @@ namespace FMProXml.fmx201502
 
         public bool IsUsed( Operation obj )
         {
-            return IsUsed( (EditableType)obj, OperationIDs );
+            return IsUsed( obj, OperationIDs );
         }
 
         public bool IsUsed( Harvest obj )
         {
-            return IsUsed( (EditableType)obj, HarvestIDs );
+            return IsUsed( obj, HarvestIDs );
         }
 
         public bool IsUsed( ObservationSoilTest obj )
         {
-            return IsUsed( (EditableType)obj, ObservationSoilTestIDs );
+            return IsUsed( obj, ObservationSoilTestIDs );
         }
 
         public bool IsUsed( ObservationPest obj )
         {
-            return IsUsed( (EditableType)obj, ObservationPestIDs );
+            return IsUsed( obj, ObservationPestIDs );
         }
 
         public bool IsUsed( ObservationWeather obj )
         {
-            return IsUsed( (EditableType)obj, ObservationWeatherIDs );
+            return IsUsed( obj, ObservationWeatherIDs );
         }
 
         public bool IsUsed( ObservationOther obj )
         {
-            return IsUsed( (EditableType)obj, ObservationOtherIDs );
+            return IsUsed( obj, ObservationOtherIDs );
         }
 
         public bool IsUsed( Sale obj )
         {
-            return IsUsed( (EditableType)obj, SaleIDs );
+            return IsUsed( obj, SaleIDs );
         }
 
         /// <summary>

@@ -70,7 +70,7 @@ namespace FMProXml.fmx201601
 
             // The old inventory unit is converted through its AnyWeightOrVolume base and only the
             // resulting Item is kept on the new type.
-            AnyWeightOrVolume basType = UnitTypeExtensions.Convert((fmx201503.AnyWeightOrVolume)objOld);
+            AnyWeightOrVolume basType = UnitTypeExtensions.Convert(objOld);
 
             InventoryUnitType objNew = new InventoryUnitType()
             {

@@ -118,7 +118,7 @@ namespace FMProXml.fmx201701
                 }
                 else if (o is FMProXml.fmx201701.Seed)
                 {
-                    return Setup.Inputs.Seeds.Where(f => GetSeedName(((Seed)f).Item) == GetSeedName(((Seed)o).Item)).Count() > 0;
+                    return Setup.Inputs.Seeds.Where(f => GetSeedName(f.Item) == GetSeedName(((Seed)o).Item)).Count() > 0;
                 }
                 else if (o is FMProXml.fmx201701.Pesticide)
                 {
@@ -134,7 +134,7 @@ namespace FMProXml.fmx201701
                 }
                 else if (o is FMProXml.fmx201701.Crop)
                 {
-                    return Setup.Crops.Where(f => GetCropName(((Crop)f).Item) == GetCropName(((Crop)o).Item)).Count() > 0;
+                    return Setup.Crops.Where(f => GetCropName(f.Item) == GetCropName(((Crop)o).Item)).Count() > 0;
                 }
                 else if (o is FMProXml.fmx201701.Pest)
                 {

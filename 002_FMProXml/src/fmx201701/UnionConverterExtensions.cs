@@ -249,47 +249,47 @@ namespace FMProXml.fmx201701
             if (objOld == null) return null;
             // Item is converted whatever its value, so a null or unconvertible Item gives whatever
             // the bound Convert overload returns for it.
-            return new FMProXml.fmx201701.AnyWeight() { Item = (FMProXml.fmx201701.WeightAbbreviation)objOld.Item.Convert() };
+            return new FMProXml.fmx201701.AnyWeight() { Item = objOld.Item.Convert() };
         }
         public static FMProXml.fmx201701.AnyVolume Convert(this FMProXml.fmx201602.AnyVolume objOld)
         {
             if (objOld == null) return null;
-            return new FMProXml.fmx201701.AnyVolume() { Item = (FMProXml.fmx201701.VolumeAbbreviation)objOld.Item.Convert() };
+            return new FMProXml.fmx201701.AnyVolume() { Item = objOld.Item.Convert() };
         }
         public static FMProXml.fmx201701.AnyArea Convert(this FMProXml.fmx201602.AnyArea objOld)
         {
             if (objOld == null) return null;
-            return new FMProXml.fmx201701.AnyArea() { Item = (FMProXml.fmx201701.AreaAbbreviation)objOld.Item.Convert() };
+            return new FMProXml.fmx201701.AnyArea() { Item = objOld.Item.Convert() };
         }
         public static FMProXml.fmx201701.AnyDistance Convert(this FMProXml.fmx201602.AnyDistance objOld)
         {
             if (objOld == null) return null;
-            return new FMProXml.fmx201701.AnyDistance() { Item = (FMProXml.fmx201701.DistanceAbbreviation)objOld.Item.Convert() };
+            return new FMProXml.fmx201701.AnyDistance() { Item = objOld.Item.Convert() };
         }
         public static FMProXml.fmx201701.AnyPressure Convert(this FMProXml.fmx201602.AnyPressure objOld)
         {
             if (objOld == null) return null;
-            return new FMProXml.fmx201701.AnyPressure() { Item = (FMProXml.fmx201701.PressureAbbreviation)objOld.Item.Convert() };
+            return new FMProXml.fmx201701.AnyPressure() { Item = objOld.Item.Convert() };
         }
         public static FMProXml.fmx201701.AnySpeed Convert(this FMProXml.fmx201602.AnySpeed objOld)
         {
             if (objOld == null) return null;
-            return new FMProXml.fmx201701.AnySpeed() { Item = (FMProXml.fmx201701.SpeedAbbreviation)objOld.Item.Convert() };
+            return new FMProXml.fmx201701.AnySpeed() { Item = objOld.Item.Convert() };
         }
         public static FMProXml.fmx201701.AnyOther Convert(this FMProXml.fmx201602.AnyOther objOld)
         {
             if (objOld == null) return null;
-            return new FMProXml.fmx201701.AnyOther() { Item = (FMProXml.fmx201701.OtherAbbreviation)objOld.Item.Convert() };
+            return new FMProXml.fmx201701.AnyOther() { Item = objOld.Item.Convert() };
         }
         public static FMProXml.fmx201701.AnyTemperature Convert(this FMProXml.fmx201602.AnyTemperature objOld)
         {
             if (objOld == null) return null;
-            return new FMProXml.fmx201701.AnyTemperature() { Item = (FMProXml.fmx201701.TemperatureAbbreviation)objOld.Item.Convert() };
+            return new FMProXml.fmx201701.AnyTemperature() { Item = objOld.Item.Convert() };
         }
         public static FMProXml.fmx201701.AnyTime Convert(this FMProXml.fmx201602.AnyTime objOld)
         {
             if (objOld == null) return null;
-            return new FMProXml.fmx201701.AnyTime() { Item = (FMProXml.fmx201701.TimeAbbreviation)objOld.Item.Convert() };
+            return new FMProXml.fmx201701.AnyTime() { Item = objOld.Item.Convert() };
         }
 
         /// <summary>
@@ -327,37 +327,37 @@ namespace FMProXml.fmx201701
         public static FMProXml.fmx201701.AnyWeightOrVolume Convert(this FMProXml.fmx201602.AnyWeightOrVolume objOld)
         {
             if (objOld == null) return null;
-            return new FMProXml.fmx201701.AnyWeightOrVolume() { Item = (FMProXml.fmx201701.AbbreviationType)objOld.Item.Convert() };
+            return new FMProXml.fmx201701.AnyWeightOrVolume() { Item = objOld.Item.Convert() };
         }
         public static FMProXml.fmx201701.AnyWeightVolumeAreaOrTime Convert(this FMProXml.fmx201602.AnyWeightVolumeAreaOrTime objOld)
         {
             if (objOld == null) return null;
-            return new FMProXml.fmx201701.AnyWeightVolumeAreaOrTime() { Item = (FMProXml.fmx201701.AbbreviationType)objOld.Item.Convert() };
+            return new FMProXml.fmx201701.AnyWeightVolumeAreaOrTime() { Item = objOld.Item.Convert() };
         }
         public static FMProXml.fmx201701.AnyWeightVolumeOrOther Convert(this FMProXml.fmx201602.AnyWeightVolumeOrOther objOld)
         {
             if (objOld == null) return null;
-            return new FMProXml.fmx201701.AnyWeightVolumeOrOther() { Item = (FMProXml.fmx201701.AbbreviationType)objOld.Item.Convert() };
+            return new FMProXml.fmx201701.AnyWeightVolumeOrOther() { Item = objOld.Item.Convert() };
         }
         public static FMProXml.fmx201701.AnyWeightVolumeOtherOrArea Convert(this FMProXml.fmx201602.AnyWeightVolumeOtherOrArea objOld)
         {
             if (objOld == null) return null;
-            return new FMProXml.fmx201701.AnyWeightVolumeOtherOrArea() { Item = (FMProXml.fmx201701.AbbreviationType)objOld.Item.Convert() };
+            return new FMProXml.fmx201701.AnyWeightVolumeOtherOrArea() { Item = objOld.Item.Convert() };
         }
         public static FMProXml.fmx201701.AnyVolumeOrDistance Convert(this FMProXml.fmx201602.AnyVolumeOrDistance objOld)
         {
             if (objOld == null) return null;
-            return new FMProXml.fmx201701.AnyVolumeOrDistance() { Item = (FMProXml.fmx201701.AbbreviationType)objOld.Item.Convert() };
+            return new FMProXml.fmx201701.AnyVolumeOrDistance() { Item = objOld.Item.Convert() };
         }
         public static FMProXml.fmx201701.AnyAreaOrTime Convert(this FMProXml.fmx201602.AnyAreaOrTime objOld)
         {
             if (objOld == null) return null;
-            return new FMProXml.fmx201701.AnyAreaOrTime() { Item = (FMProXml.fmx201701.AbbreviationType)objOld.Item.Convert() };
+            return new FMProXml.fmx201701.AnyAreaOrTime() { Item = objOld.Item.Convert() };
         }
         public static FMProXml.fmx201701.AnySpeedDistanceOrTemperature Convert(this FMProXml.fmx201602.AnySpeedDistanceOrTemperature objOld)
         {
             if (objOld == null) return null;
-            return new FMProXml.fmx201701.AnySpeedDistanceOrTemperature() { Item = (FMProXml.fmx201701.AbbreviationType)objOld.Item.Convert() };
+            return new FMProXml.fmx201701.AnySpeedDistanceOrTemperature() { Item = objOld.Item.Convert() };
         }
     }
 

@@ -395,10 +395,10 @@ namespace FMProXml.fmx201701
             return objModel.Setup.Inputs.Manure.Any(m => IsUsed(m, objModel) && m.Supplier == obj.ContactNameKey) 
                 || objModel.CropYears.Any(
                     cy => cy.Sales.Any(s => IsUsed(s) && s.Supplier == obj.ContactNameKey) 
-                    || cy.PerYearSetup.EquipmentAndCropYear.Any(ecy => ((OwnershipType)ecy.Item).IsNotNullAnd(own => own.Supplier == obj.ContactNameKey && IsUsed(ecy, objModel, cy.Year)))
-                    || cy.PerYearSetup.Level1LandAndCropYear.Any(l1cy => ((OwnershipType)l1cy.Item).IsNotNullAnd(own => own.Supplier == obj.ContactNameKey && IsUsed(l1cy, objModel, cy.Year)))
-                    || cy.PerYearSetup.Level2LandAndCropYear.Any(l2cy => ((OwnershipType)l2cy.Item).IsNotNullAnd(own => own.Supplier == obj.ContactNameKey && IsUsed(l2cy, objModel, cy.Year)))
-                    || cy.PerYearSetup.StorageAndCropYear.Any(scy => ((OwnershipType)scy.Item).IsNotNullAnd(own => own.Supplier == obj.ContactNameKey && IsUsed(scy, objModel, cy.Year))));
+                    || cy.PerYearSetup.EquipmentAndCropYear.Any(ecy => ecy.Item.IsNotNullAnd(own => own.Supplier == obj.ContactNameKey && IsUsed(ecy, objModel, cy.Year)))
+                    || cy.PerYearSetup.Level1LandAndCropYear.Any(l1cy => l1cy.Item.IsNotNullAnd(own => own.Supplier == obj.ContactNameKey && IsUsed(l1cy, objModel, cy.Year)))
+                    || cy.PerYearSetup.Level2LandAndCropYear.Any(l2cy => l2cy.Item.IsNotNullAnd(own => own.Supplier == obj.ContactNameKey && IsUsed(l2cy, objModel, cy.Year)))
+                    || cy.PerYearSetup.StorageAndCropYear.Any(scy => scy.Item.IsNotNullAnd(own => own.Supplier == obj.ContactNameKey && IsUsed(scy, objModel, cy.Year))));
         }
 
         /// <summary>

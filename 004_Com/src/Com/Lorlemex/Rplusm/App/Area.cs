@@ -181,9 +181,9 @@ namespace Com.Lorlemex.Rplusm.App
         /// alike.
         /// </summary>
         public void SetStrokeWidth(int strokewidth){
-            rect.InvokeStrokeWidth((float)strokewidth);
+            rect.InvokeStrokeWidth(strokewidth);
             foreach (PolygonOptions orect in this.rects) {
-                orect.InvokeStrokeWidth ((float)strokewidth);
+                orect.InvokeStrokeWidth (strokewidth);
             }
         }
 

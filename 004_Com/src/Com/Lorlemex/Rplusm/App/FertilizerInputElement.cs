@@ -32,7 +32,7 @@ namespace Com.Lorlemex.Rplusm.App
 		                              Action cancel
 		                             ) : base(f)
 		{
-			((RootElementAndroid)base.GetRootElement()).createOnSelected = delegate {
+			base.GetRootElement().createOnSelected = delegate {
 				this.BuildTable();
 				this.myViewController.LaunchActivity(this.GetRootElement(),
 				                                     base.Caption,false
@@ -54,7 +54,7 @@ namespace Com.Lorlemex.Rplusm.App
 		                              Action cancel)
 		{
 			base.Init(f);
-			((RootElementAndroid)base.GetRootElement()).createOnSelected = delegate {
+			base.GetRootElement().createOnSelected = delegate {
 				// Rebuilt on each selection before launch so the opened form shows the current
 				// fertilizer; save and cancel pass to that screen.
 				this.BuildTable();

@@ -31,7 +31,7 @@ namespace Com.Lorlemex.Rplusm.App
 			// Marked as the main root; the caption is the localized "Fertilizer" text in upper
 			// case.
 			base.GetRootElement().type = RootElementType.Main;
-			((RootElementAndroid)base.GetRootElement()).createOnSelected = delegate {
+			base.GetRootElement().createOnSelected = delegate {
                 base.BuildTable(null);
 				
 				// Nouveau() and BuildTableDelete() are evaluated on each selection; the inline

@@ -29,7 +29,7 @@ namespace Com.Lorlemex.Rplusm.App
         public ImageActivity(string caption, byte[] image, PortableViewController vc, Action DeletePhoto = null, bool NoAction = false) : base(caption, Outil.DecodeSampledBitmapFromByte(image, 200, 200))
         {
             DisplayMetrics metrics = new DisplayMetrics();
-            ((Activity)vc).WindowManager.DefaultDisplay.GetMetrics(metrics);
+            vc.WindowManager.DefaultDisplay.GetMetrics(metrics);
 
             Caption = caption;
             myViewController = vc;
@@ -79,7 +79,7 @@ namespace Com.Lorlemex.Rplusm.App
         {
             Clear();
             DisplayMetrics metrics = new DisplayMetrics();
-            ((Activity)myViewController).WindowManager.DefaultDisplay.GetMetrics(metrics);
+            myViewController.WindowManager.DefaultDisplay.GetMetrics(metrics);
 
             // If the background decode has not finished, the page gets an empty section.
             if (imageBitmap != null) { 
@@ -114,8 +114,8 @@ namespace Com.Lorlemex.Rplusm.App
                 // power of two.
                 if (height > desiredHeight || width > desiredWidth)
                 {
-                    var heightRatio = (int)Math.Round((float)height / (float)desiredHeight);
-                    var widthRatio = (int)Math.Round((float)width / (float)desiredWidth);
+                    var heightRatio = (int)Math.Round((float)height / desiredHeight);
+                    var widthRatio = (int)Math.Round((float)width / desiredWidth);
 
                     // Choose the smallest ratio as inSampleSize value
                     inSampleSize = Math.Min(heightRatio, widthRatio);

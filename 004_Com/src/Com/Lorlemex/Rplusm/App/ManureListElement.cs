@@ -18,10 +18,10 @@ namespace Com.Lorlemex.Rplusm.App
 			// The table is filled before the activity is launched. The null return means the
 			// handler itself gives back no view.
 			GetRootElement ().createOnSelected = (RootElement r) => {
-				BuildTable((Manure)null);
+				BuildTable(null);
 				// The refresh lambda rebuilds the root, so the list reflects additions and
 				// deletions made since opening.
-				myViewController.LaunchActivity(GetRootElement(),"",false,typeMenu.menuOperation,Nouveau(),()=>{BuildTable((Manure)null);return GetRootElement();},null,null,BuildTableDelete());
+				myViewController.LaunchActivity(GetRootElement(),"",false,typeMenu.menuOperation,Nouveau(),()=>{BuildTable(null);return GetRootElement();},null,null,BuildTableDelete());
 				return null;
 			};
 		}

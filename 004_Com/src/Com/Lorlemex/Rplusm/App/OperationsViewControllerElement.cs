@@ -49,10 +49,10 @@ namespace Com.Lorlemex.Rplusm.App
 
 			// First throws if the current farm has no crop year matching Settings.latestCropYear.
 			// Field and operations may be missing, but that year must exist.
-			CropYear cy = ((FieldManagerPROBase)Settings.currentFarm).CropYears.Where (y => y.Year == Settings.latestCropYear).First ();
+			CropYear cy = Settings.currentFarm.CropYears.Where (y => y.Year == Settings.latestCropYear).First ();
 			// A field with no entry this crop year, or with null Operations, leaves ops empty. The
 			// screen then shows only the add action.
-			Field field = cy.Fields.Where (l => l.Level2LandAndCropYearNameRef == ((Level2LandBase)Settings.currentField).Level2LandNameKey).FirstOrDefault ();
+			Field field = cy.Fields.Where (l => l.Level2LandAndCropYearNameRef == Settings.currentField.Level2LandNameKey).FirstOrDefault ();
 			if (field != null) {
 				if (field.Operations != null) {
 					// Newest first: both sections keep this StartDate descending order, since
@@ -66,7 +66,7 @@ namespace Com.Lorlemex.Rplusm.App
 				CreateNewOperation ();
 			};
 						
-			Caption = string.Format (strings.Get ("Operations") + " [{0}]", ((Level2LandBase)Settings.currentField).Level2LandNameKey);
+			Caption = string.Format (strings.Get ("Operations") + " [{0}]", Settings.currentField.Level2LandNameKey);
 			
 			// The query is lazy, so each OperationElement is created while the foreach runs. Each
 			// gets a callback that rebuilds this whole table when the operation changes.

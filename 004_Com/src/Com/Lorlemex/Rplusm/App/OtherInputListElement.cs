@@ -16,10 +16,10 @@ namespace Com.Lorlemex.Rplusm.App
 			GetRootElement ().type = RootElementType.ListView;
 			GetRootElement ().createOnSelected = (RootElement r) => {
 				// The cast chooses the BuildTable overload that takes an OtherInput.
-				BuildTable((OtherInput)null);
+				BuildTable(null);
 				// The refresh lambda rebuilds the root, so the activity shows the list as it is at
 				// refresh time.
-				myViewController.LaunchActivity(GetRootElement(),"",false,typeMenu.menuOperation,Nouveau(),()=>{BuildTable((OtherInput)null);return GetRootElement();},null,null,BuildTableDelete());
+				myViewController.LaunchActivity(GetRootElement(),"",false,typeMenu.menuOperation,Nouveau(),()=>{BuildTable(null);return GetRootElement();},null,null,BuildTableDelete());
 				return null;
 			};
 		}

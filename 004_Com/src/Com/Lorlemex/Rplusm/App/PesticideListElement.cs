@@ -20,11 +20,11 @@ namespace Com.Lorlemex.Rplusm.App
 			// handler returns null and shows the screen only through LaunchActivity.
 			GetRootElement ().createOnSelected = (RootElement r) => {
 				// The cast chooses the BuildTable overload that takes a Pesticide.
-				BuildTable((Pesticide)null);
+				BuildTable(null);
 				myViewController.LaunchActivity(GetRootElement(),"",false,typeMenu.menuOperation,Nouveau(),()=>{
 					// This rebuilds the same root on each call, so the activity gets the current
 					// list instead of the one built when it opened.
-					BuildTable((Pesticide)null);
+					BuildTable(null);
 					return GetRootElement();
 				},null,null,BuildTableDelete());
 				return null;

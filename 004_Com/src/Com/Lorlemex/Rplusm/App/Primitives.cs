@@ -78,7 +78,7 @@ namespace Com.Lorlemex.Rplusm.App
 
 		public void SetStrokeWidth(int strokewidth)
 		{
-			line.InvokeWidth((float)strokewidth);
+			line.InvokeWidth(strokewidth);
 		}
 
 

@@ -88,7 +88,7 @@ namespace Com.Lorlemex.Rplusm.App
 			// Only the first section is searched, and the first element whose caption equals name
 			// wins. If none matches, re is null and the next line throws. If the match is not a
 			// RootElementAndroid, the cast throws.
-			RootElementAndroid re = (RootElementAndroid)((Section)base[0]).Elements.Find ((se)=>se.Caption==name);
+			RootElementAndroid re = (RootElementAndroid)base[0].Elements.Find ((se)=>se.Caption==name);
 			// The child takes this element's controller before activation, so it can reload or
 			// launch screens from the same controller.
 			re.myViewController = myViewController;
@@ -98,7 +98,7 @@ namespace Com.Lorlemex.Rplusm.App
 			
 			// FindLast picks the last element with this caption, so with duplicate captions this
 			// overload and the StringElementAndroid overload open different children.
-			RootElementAndroid re = (RootElementAndroid)((Section)base[0]).Elements.FindLast ((e) =>e.Caption==name);
+			RootElementAndroid re = (RootElementAndroid)base[0].Elements.FindLast ((e) =>e.Caption==name);
 			re.myViewController = myViewController;
 			myViewController.Activated(this,re,null);
 		}

@@ -37,7 +37,7 @@ namespace Com.Lorlemex.Rplusm.App
 		                                   Action cancel) :
 			base(s)
 		{
-			((RootElementAndroid)base.GetRootElement()).createOnSelected = delegate {
+			base.GetRootElement().createOnSelected = delegate {
 				
 				// Rebuilt on every selection, before launch, so the opened screen shows the
 				// current seed.
@@ -63,7 +63,7 @@ namespace Com.Lorlemex.Rplusm.App
 		{
 			base.Init(s);
 			
-			((RootElementAndroid) base.GetRootElement()).createOnSelected = delegate {
+			base.GetRootElement().createOnSelected = delegate {
 				
 				this.BuildTable();
 				this.myViewController.LaunchActivity(this.GetRootElement(),

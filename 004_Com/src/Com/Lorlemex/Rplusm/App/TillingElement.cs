@@ -34,7 +34,7 @@ namespace Com.Lorlemex.Rplusm.App
 	{
 		public TillingElement(FMProXml.fmx201701.Tilling fe, FMProXml.fmx201701.Operation parent) : base(fe, parent)
 		{
-			((RootElementAndroid)GetRootElement()).createOnSelected =
+			GetRootElement().createOnSelected =
 			                    r => {
 									// The table is rebuilt on every selection, so each time the
 									// screen opens it reflects the current Tilling data.
@@ -57,7 +57,7 @@ namespace Com.Lorlemex.Rplusm.App
 		new public void Init(FMProXml.fmx201701.Tilling fe, FMProXml.fmx201701.Operation parent)
 		{
 			base.Init(fe, parent);
-			((RootElementAndroid)GetRootElement()).createOnSelected =
+			GetRootElement().createOnSelected =
                                 r => {
 									BuildTable();
 									// Unlike the constructor's handler, this one clears the root's

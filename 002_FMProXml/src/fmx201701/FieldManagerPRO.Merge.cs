@@ -639,95 +639,95 @@ namespace FMProXml.fmx201701
             // Each per-year master list starts from the master year's array, or empty when it is
             // null. Both the lookup and the assignment go through a fresh First() that throws if
             // the year is missing.
-            List<SeedAndCropYear> Seedz;
+            List<SeedAndCropYear> YearSeeds;
             if (master.CropYears.Where((cye) => { return cye.Year == year; }).First().PerYearSetup.SeedsAndCropYear != null)
-                Seedz = master.CropYears.Where((cye) => { return cye.Year == year; }).First().PerYearSetup.SeedsAndCropYear.ToList();
+                YearSeeds = master.CropYears.Where((cye) => { return cye.Year == year; }).First().PerYearSetup.SeedsAndCropYear.ToList();
             else
-                Seedz = new List<SeedAndCropYear>();
-            List<FertilizerAndCropYear> Fertilizerz;
+                YearSeeds = new List<SeedAndCropYear>();
+            List<FertilizerAndCropYear> YearFertilizers;
             if (master.CropYears.Where((cye) => { return cye.Year == year; }).First().PerYearSetup.FertilizersAndCropYear != null)
-                Fertilizerz = master.CropYears.Where((cye) => { return cye.Year == year; }).First().PerYearSetup.FertilizersAndCropYear.ToList();
+                YearFertilizers = master.CropYears.Where((cye) => { return cye.Year == year; }).First().PerYearSetup.FertilizersAndCropYear.ToList();
             else
-                Fertilizerz = new List<FertilizerAndCropYear>();
-            List<PesticideAndCropYear> Pesticidez;
+                YearFertilizers = new List<FertilizerAndCropYear>();
+            List<PesticideAndCropYear> YearPesticides;
             if (master.CropYears.Where((cye) => { return cye.Year == year; }).First().PerYearSetup.PesticidesAndCropYear != null)
-                Pesticidez = master.CropYears.Where((cye) => { return cye.Year == year; }).First().PerYearSetup.PesticidesAndCropYear.ToList();
+                YearPesticides = master.CropYears.Where((cye) => { return cye.Year == year; }).First().PerYearSetup.PesticidesAndCropYear.ToList();
             else
-                Pesticidez = new List<PesticideAndCropYear>();
-            List<ManureAndCropYear> Manurez;
+                YearPesticides = new List<PesticideAndCropYear>();
+            List<ManureAndCropYear> YearManure;
             if (master.CropYears.Where((cye) => { return cye.Year == year; }).First().PerYearSetup.ManureAndCropYear != null)
-                Manurez = master.CropYears.Where((cye) => { return cye.Year == year; }).First().PerYearSetup.ManureAndCropYear.ToList();
+                YearManure = master.CropYears.Where((cye) => { return cye.Year == year; }).First().PerYearSetup.ManureAndCropYear.ToList();
             else
-                Manurez = new List<ManureAndCropYear>();
-            List<OtherInputAndCropYear> OtherInputz;
+                YearManure = new List<ManureAndCropYear>();
+            List<OtherInputAndCropYear> YearOtherInputs;
             if (master.CropYears.Where((cye) => { return cye.Year == year; }).First().PerYearSetup.OtherInputsAndCropYear != null)
-                OtherInputz = master.CropYears.Where((cye) => { return cye.Year == year; }).First().PerYearSetup.OtherInputsAndCropYear.ToList();
+                YearOtherInputs = master.CropYears.Where((cye) => { return cye.Year == year; }).First().PerYearSetup.OtherInputsAndCropYear.ToList();
             else
-                OtherInputz = new List<OtherInputAndCropYear>();
-            List<CropAndCropYear> Cropz;
+                YearOtherInputs = new List<OtherInputAndCropYear>();
+            List<CropAndCropYear> YearCrops;
             if (master.CropYears.Where((cye) => { return cye.Year == year; }).First().PerYearSetup.CropsAndCropYear != null)
-                Cropz = master.CropYears.Where((cye) => { return cye.Year == year; }).First().PerYearSetup.CropsAndCropYear.ToList();
+                YearCrops = master.CropYears.Where((cye) => { return cye.Year == year; }).First().PerYearSetup.CropsAndCropYear.ToList();
             else
-                Cropz = new List<CropAndCropYear>();
-            List<Level2LandAndCropYear> Level2Landz;
+                YearCrops = new List<CropAndCropYear>();
+            List<Level2LandAndCropYear> YearLevel2Land;
             if (master.CropYears.Where((cye) => { return cye.Year == year; }).First().PerYearSetup.Level2LandAndCropYear != null)
-                Level2Landz = master.CropYears.Where((cye) => { return cye.Year == year; }).First().PerYearSetup.Level2LandAndCropYear.ToList();
+                YearLevel2Land = master.CropYears.Where((cye) => { return cye.Year == year; }).First().PerYearSetup.Level2LandAndCropYear.ToList();
             else
-                Level2Landz = new List<Level2LandAndCropYear>();
-            List<EquipmentAndCropYear> Equipmentz;
+                YearLevel2Land = new List<Level2LandAndCropYear>();
+            List<EquipmentAndCropYear> YearEquipment;
             if (master.CropYears.Where((cye) => { return cye.Year == year; }).First().PerYearSetup.EquipmentAndCropYear != null)
-                Equipmentz = master.CropYears.Where((cye) => { return cye.Year == year; }).First().PerYearSetup.EquipmentAndCropYear.ToList();
+                YearEquipment = master.CropYears.Where((cye) => { return cye.Year == year; }).First().PerYearSetup.EquipmentAndCropYear.ToList();
             else
-                Equipmentz = new List<EquipmentAndCropYear>();
-            List<LabourAndCropYear> Labourz;
+                YearEquipment = new List<EquipmentAndCropYear>();
+            List<LabourAndCropYear> YearLabour;
             if (master.CropYears.Where((cye) => { return cye.Year == year; }).First().PerYearSetup.LabourAndCropYear != null)
-                Labourz = master.CropYears.Where((cye) => { return cye.Year == year; }).First().PerYearSetup.LabourAndCropYear.ToList();
+                YearLabour = master.CropYears.Where((cye) => { return cye.Year == year; }).First().PerYearSetup.LabourAndCropYear.ToList();
             else
-                Labourz = new List<LabourAndCropYear>();
-            List<Level1LandAndCropYear> Level1Landz;
+                YearLabour = new List<LabourAndCropYear>();
+            List<Level1LandAndCropYear> YearLevel1Land;
             if (master.CropYears.Where((cye) => { return cye.Year == year; }).First().PerYearSetup.Level1LandAndCropYear != null)
-                Level1Landz = master.CropYears.Where((cye) => { return cye.Year == year; }).First().PerYearSetup.Level1LandAndCropYear.ToList();
+                YearLevel1Land = master.CropYears.Where((cye) => { return cye.Year == year; }).First().PerYearSetup.Level1LandAndCropYear.ToList();
             else
-                Level1Landz = new List<Level1LandAndCropYear>();
-            List<StorageAndCropYear> Storagez;
+                YearLevel1Land = new List<Level1LandAndCropYear>();
+            List<StorageAndCropYear> YearStorage;
             if (master.CropYears.Where((cye) => { return cye.Year == year; }).First().PerYearSetup.StorageAndCropYear != null)
-                Storagez = master.CropYears.Where((cye) => { return cye.Year == year; }).First().PerYearSetup.StorageAndCropYear.ToList();
+                YearStorage = master.CropYears.Where((cye) => { return cye.Year == year; }).First().PerYearSetup.StorageAndCropYear.ToList();
             else
-                Storagez = new List<StorageAndCropYear>();
+                YearStorage = new List<StorageAndCropYear>();
 
             // Add ANY year data not already in the master file
-            Fertilizerz.AddRange(currentYear.PerYearSetup.FertilizersAndCropYear.Where((i) => { return u.IsUsed(i, this, year) && !masterNF.Defines(i, year); }));
-            Seedz.AddRange(currentYear.PerYearSetup.SeedsAndCropYear.Where((i) => { return u.IsUsed(i, this, year) && !masterNF.Defines(i, year); }));
-            Pesticidez.AddRange(currentYear.PerYearSetup.PesticidesAndCropYear.Where((i) => { return u.IsUsed(i, this, year) && !masterNF.Defines(i, year); }));
-            Manurez.AddRange(currentYear.PerYearSetup.ManureAndCropYear.Where((i) => { return u.IsUsed(i, this, year) && !masterNF.Defines(i, year); }));
-            OtherInputz.AddRange(currentYear.PerYearSetup.OtherInputsAndCropYear.Where((i) => { return u.IsUsed(i, this, year) && !masterNF.Defines(i, year); }));
-            Cropz.AddRange(currentYear.PerYearSetup.CropsAndCropYear.Where((i) => { return u.IsUsed(i, this, year) && !masterNF.Defines(i, year); }));
+            YearFertilizers.AddRange(currentYear.PerYearSetup.FertilizersAndCropYear.Where((i) => { return u.IsUsed(i, this, year) && !masterNF.Defines(i, year); }));
+            YearSeeds.AddRange(currentYear.PerYearSetup.SeedsAndCropYear.Where((i) => { return u.IsUsed(i, this, year) && !masterNF.Defines(i, year); }));
+            YearPesticides.AddRange(currentYear.PerYearSetup.PesticidesAndCropYear.Where((i) => { return u.IsUsed(i, this, year) && !masterNF.Defines(i, year); }));
+            YearManure.AddRange(currentYear.PerYearSetup.ManureAndCropYear.Where((i) => { return u.IsUsed(i, this, year) && !masterNF.Defines(i, year); }));
+            YearOtherInputs.AddRange(currentYear.PerYearSetup.OtherInputsAndCropYear.Where((i) => { return u.IsUsed(i, this, year) && !masterNF.Defines(i, year); }));
+            YearCrops.AddRange(currentYear.PerYearSetup.CropsAndCropYear.Where((i) => { return u.IsUsed(i, this, year) && !masterNF.Defines(i, year); }));
             // Per-year land is copied only when the master year has a field referencing it. This
             // must run after the field passes and the transplant step, so that the fields added
             // there count. For example, a land entry referenced only as a transplant source is
             // copied only because of that step.
-            Level2Landz.AddRange(currentYear.PerYearSetup.Level2LandAndCropYear.Where((i) => { 
+            YearLevel2Land.AddRange(currentYear.PerYearSetup.Level2LandAndCropYear.Where((i) => { 
                 return u.IsUsed(i, this, year) && !masterNF.Defines(i, year) && 
                     master.CropYears.Where((cy) => { return cy.Year == year; }).First().Fields.Where((f) => { return f.Level2LandAndCropYearNameRef == i.Level2LandNameRef; }).Count() > 0; 
             }));
-            Equipmentz.AddRange(currentYear.PerYearSetup.EquipmentAndCropYear.Where((i) => { return u.IsUsed(i, this, year) && !masterNF.Defines(i, year); }));
-            Labourz.AddRange(currentYear.PerYearSetup.LabourAndCropYear.Where((i) => { return u.IsUsed(i, this, year) && !masterNF.Defines(i, year); }));
-            Level1Landz.AddRange(currentYear.PerYearSetup.Level1LandAndCropYear.Where((i) => { return u.IsUsed(i, this, year) && !masterNF.Defines(i, year); }));
-            Storagez.AddRange(currentYear.PerYearSetup.StorageAndCropYear.Where((i) => { return u.IsUsed(i, this, year) && !masterNF.Defines(i, year); }));
+            YearEquipment.AddRange(currentYear.PerYearSetup.EquipmentAndCropYear.Where((i) => { return u.IsUsed(i, this, year) && !masterNF.Defines(i, year); }));
+            YearLabour.AddRange(currentYear.PerYearSetup.LabourAndCropYear.Where((i) => { return u.IsUsed(i, this, year) && !masterNF.Defines(i, year); }));
+            YearLevel1Land.AddRange(currentYear.PerYearSetup.Level1LandAndCropYear.Where((i) => { return u.IsUsed(i, this, year) && !masterNF.Defines(i, year); }));
+            YearStorage.AddRange(currentYear.PerYearSetup.StorageAndCropYear.Where((i) => { return u.IsUsed(i, this, year) && !masterNF.Defines(i, year); }));
 
             // Writing back replaces the master year's arrays, so a null master array always
             // becomes an empty array.
-            master.CropYears.Where((cye) => { return cye.Year == year; }).First().PerYearSetup.FertilizersAndCropYear = Fertilizerz.ToArray();
-            master.CropYears.Where((cye) => { return cye.Year == year; }).First().PerYearSetup.SeedsAndCropYear = Seedz.ToArray();
-            master.CropYears.Where((cye) => { return cye.Year == year; }).First().PerYearSetup.PesticidesAndCropYear = Pesticidez.ToArray();
-            master.CropYears.Where((cye) => { return cye.Year == year; }).First().PerYearSetup.ManureAndCropYear = Manurez.ToArray();
-            master.CropYears.Where((cye) => { return cye.Year == year; }).First().PerYearSetup.OtherInputsAndCropYear = OtherInputz.ToArray();
-            master.CropYears.Where((cye) => { return cye.Year == year; }).First().PerYearSetup.CropsAndCropYear = Cropz.ToArray();
-            master.CropYears.Where((cye) => { return cye.Year == year; }).First().PerYearSetup.Level2LandAndCropYear = Level2Landz.ToArray();
-            master.CropYears.Where((cye) => { return cye.Year == year; }).First().PerYearSetup.EquipmentAndCropYear = Equipmentz.ToArray();
-            master.CropYears.Where((cye) => { return cye.Year == year; }).First().PerYearSetup.LabourAndCropYear = Labourz.ToArray();
-            master.CropYears.Where((cye) => { return cye.Year == year; }).First().PerYearSetup.Level1LandAndCropYear = Level1Landz.ToArray();
-            master.CropYears.Where((cye) => { return cye.Year == year; }).First().PerYearSetup.StorageAndCropYear = Storagez.ToArray();
+            master.CropYears.Where((cye) => { return cye.Year == year; }).First().PerYearSetup.FertilizersAndCropYear = YearFertilizers.ToArray();
+            master.CropYears.Where((cye) => { return cye.Year == year; }).First().PerYearSetup.SeedsAndCropYear = YearSeeds.ToArray();
+            master.CropYears.Where((cye) => { return cye.Year == year; }).First().PerYearSetup.PesticidesAndCropYear = YearPesticides.ToArray();
+            master.CropYears.Where((cye) => { return cye.Year == year; }).First().PerYearSetup.ManureAndCropYear = YearManure.ToArray();
+            master.CropYears.Where((cye) => { return cye.Year == year; }).First().PerYearSetup.OtherInputsAndCropYear = YearOtherInputs.ToArray();
+            master.CropYears.Where((cye) => { return cye.Year == year; }).First().PerYearSetup.CropsAndCropYear = YearCrops.ToArray();
+            master.CropYears.Where((cye) => { return cye.Year == year; }).First().PerYearSetup.Level2LandAndCropYear = YearLevel2Land.ToArray();
+            master.CropYears.Where((cye) => { return cye.Year == year; }).First().PerYearSetup.EquipmentAndCropYear = YearEquipment.ToArray();
+            master.CropYears.Where((cye) => { return cye.Year == year; }).First().PerYearSetup.LabourAndCropYear = YearLabour.ToArray();
+            master.CropYears.Where((cye) => { return cye.Year == year; }).First().PerYearSetup.Level1LandAndCropYear = YearLevel1Land.ToArray();
+            master.CropYears.Where((cye) => { return cye.Year == year; }).First().PerYearSetup.StorageAndCropYear = YearStorage.ToArray();
 
         }
     }

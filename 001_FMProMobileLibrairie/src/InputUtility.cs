@@ -648,13 +648,11 @@ namespace FMProMobileLibrairie
             Crop c = Settings.currentFarm.Setup.Crops.Where((Crop l) => FieldManagerPRO.GetCropName(l.Item) == FieldManagerPRO.GetCropName(ycc.Item)).First();
             if (it != null)
             {
-                Crop[] tmp2 = Settings.currentFarm.Setup.Crops;
                 // Crops are matched by name, so a planted crop that has since been renamed or
                 // removed falls back to the sorted choice.
-                if (tmp2.Any(l => FieldManagerPRO.GetCropName(l.Item) == FieldManagerPRO.GetCropName(it)))
+                if (Settings.currentFarm.Setup.Crops.Any(l => FieldManagerPRO.GetCropName(l.Item) == FieldManagerPRO.GetCropName(it)))
                 {
-                    Crop[] tmp3 = Settings.currentFarm.Setup.Crops;
-                    c = tmp3.Where(l => FieldManagerPRO.GetCropName(l.Item) == FieldManagerPRO.GetCropName(it)).First();
+                    c = Settings.currentFarm.Setup.Crops.Where(l => FieldManagerPRO.GetCropName(l.Item) == FieldManagerPRO.GetCropName(it)).First();
                 }
             }
             return c;

@@ -490,12 +490,11 @@ namespace FMProMobileLibrairie
 
 
 
-            ErrorAndMessage outz = new ErrorAndMessage()
+            return new ErrorAndMessage()
             {
                 errorCode = signInErrorCode,
                 errorMessage = errorMessage
             };
-            return outz;
         }
 
         public static async Task<ErrorAndMessage> RecoverPassword(bool NetworkAccessIsReachable, string username)

@@ -41,7 +41,7 @@ public static partial class LabelUtility
             List<string> parts = new List<string>();
             // {0} is the input name, {1} the rounded rate, {2} the amount unit and {3} the area
             // unit passed in by the caller.
-            string CairoFormat = "<i>{0} ({1} {2}/{3})</i>";
+            string InputRateFormat = "<i>{0} ({1} {2}/{3})</i>";
 
             // Valeurs
             if (op.GetType() == typeof(FMProXml.fmx201701.Fertilizing))
@@ -50,7 +50,7 @@ public static partial class LabelUtility
                 foreach (var value in o.Fertilizers)
                 {
                     // A zero area prints a rate of 0 instead of dividing by zero.
-                    string v = string.Format(CairoFormat, value.FertilizerAndCropYearNameRef, value.Area == 0 ? 0 : Math.Round(value.Amount / value.Area), value.AmountUnit, AreaUnit);
+                    string v = string.Format(InputRateFormat, value.FertilizerAndCropYearNameRef, value.Area == 0 ? 0 : Math.Round(value.Amount / value.Area), value.AmountUnit, AreaUnit);
                     parts.Add(v);
                 }
             }
@@ -59,7 +59,7 @@ public static partial class LabelUtility
                 FMProXml.fmx201701.Seeding o = op as FMProXml.fmx201701.Seeding;
                 foreach (var value in o.Seeds)
                 {
-                    string v = string.Format(CairoFormat, value.Item.name, value.Area == 0 ? 0 : Math.Round(value.Amount / value.Area), value.AmountUnit, AreaUnit);
+                    string v = string.Format(InputRateFormat, value.Item.name, value.Area == 0 ? 0 : Math.Round(value.Amount / value.Area), value.AmountUnit, AreaUnit);
                     parts.Add(v);
                 }
             }
@@ -68,7 +68,7 @@ public static partial class LabelUtility
                 FMProXml.fmx201701.PestControl o = op as FMProXml.fmx201701.PestControl;
                 foreach (var value in o.Pesticides)
                 { 
-                    string v = string.Format(CairoFormat, value.PesticideAndCropYearNameRef, value.Area == 0 ? 0 : Math.Round(value.Amount / value.Area), value.AmountUnit, AreaUnit);
+                    string v = string.Format(InputRateFormat, value.PesticideAndCropYearNameRef, value.Area == 0 ? 0 : Math.Round(value.Amount / value.Area), value.AmountUnit, AreaUnit);
                     parts.Add(v);
                 }
             }
@@ -77,7 +77,7 @@ public static partial class LabelUtility
                 FMProXml.fmx201701.Irrigating o = op as FMProXml.fmx201701.Irrigating;
                 // Area and Amount are nullable here, so both zero and null area print 0. If Amount
                 // is null, the division gives null and Convert.ToDecimal turns it into 0.
-                string v = string.Format(CairoFormat, o.Description, o.Area == 0 || !o.Area.HasValue ? 0 : Math.Round(Convert.ToDecimal(o.Amount / o.Area)), o.AmountUnit, AreaUnit);
+                string v = string.Format(InputRateFormat, o.Description, o.Area == 0 || !o.Area.HasValue ? 0 : Math.Round(Convert.ToDecimal(o.Amount / o.Area)), o.AmountUnit, AreaUnit);
                 parts.Add(v);
             }
             if (op.GetType() == typeof(FMProXml.fmx201701.Tilling))
@@ -91,7 +91,7 @@ public static partial class LabelUtility
                 FMProXml.fmx201701.ManureSpreading o = op as FMProXml.fmx201701.ManureSpreading;
                 foreach (var value in o.Manure)
                 {
-                    string v = string.Format(CairoFormat, value.ManureAndCropYearNameRef, value.Area == 0 ? 0 : Math.Round(value.Amount / value.Area), value.AmountUnit, AreaUnit);
+                    string v = string.Format(InputRateFormat, value.ManureAndCropYearNameRef, value.Area == 0 ? 0 : Math.Round(value.Amount / value.Area), value.AmountUnit, AreaUnit);
                     parts.Add(v);
                 }
             }
@@ -100,7 +100,7 @@ public static partial class LabelUtility
                 FMProXml.fmx201701.OtherOperation o = op as FMProXml.fmx201701.OtherOperation;
                 foreach (var value in o.OtherInputs)
                 {
-                    string v = string.Format(CairoFormat, value.OtherInputAndCropYearNameRef, value.Area == 0 ? 0 : Math.Round(value.Amount / value.Area), value.AmountUnit, AreaUnit);
+                    string v = string.Format(InputRateFormat, value.OtherInputAndCropYearNameRef, value.Area == 0 ? 0 : Math.Round(value.Amount / value.Area), value.AmountUnit, AreaUnit);
                     parts.Add(v);
                 }
             }

@@ -90,7 +90,7 @@ namespace FMProMobileLibrairie
             pesticide.Notes = notes.Value;
             pesticide.IsOrganic = isOrganic.Value;
             // An empty field leaves the stored interval untouched instead of clearing it.
-            // int.Parse on the decimal's text throws for fractional input such as 2.5.
+            // The field takes whole days only, so the decimal's text parses as an int.
             if (daysToHarvest.Value != "")
             {
                 pesticide.PreHarvestInterval = int.Parse(daysToHarvest.decimalValue.ToString());

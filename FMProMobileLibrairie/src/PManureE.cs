@@ -113,14 +113,18 @@ namespace FMProMobileLibrairie
         private void BuildValidateAndSaveDelegate()
         {
             // Recomputes the displayed amount from the current rate and area, comparing against
-            // the saved Amount so the field is refreshed only when the product differs. The area
+            // the amount shown so the field is refreshed only when the product differs. The area
             // handler below does the same when the area changes.
+            decimal shownAmount = ManureSpreadingManure.Amount;
             rate.EntryEnded += (x, y) =>
             {
-                decimal a = ManureSpreadingManure.Amount;
+                decimal a = shownAmount;
                 decimal b = rate.decimalValue * area.decimalValue;
                 if (a != b)
+                {
                     amount.SetValueAndUpdate(b);
+                    shownAmount = b;
+                }
             };
 
 
@@ -143,10 +147,13 @@ namespace FMProMobileLibrairie
 
             area.EntryEnded += (sender, e) =>
             {
-                decimal a = ManureSpreadingManure.Amount;
+                decimal a = shownAmount;
                 decimal b = rate.decimalValue * area.decimalValue;
                 if (a != b)
+                {
                     amount.SetValueAndUpdate(b);
+                    shownAmount = b;
+                }
             };
 
            

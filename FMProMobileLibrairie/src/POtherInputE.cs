@@ -125,14 +125,18 @@ namespace FMProMobileLibrairie
 
         private void BuildValidateAndSaveDelegate()
         {
+            decimal shownAmount = OtherOperationOtherInput.Amount;
             rate.EntryEnded += delegate (object sender, EventArgs e)
             {
-                // The amount field is refreshed only when rate times area differs from the stored
-                // amount, which still holds the value loaded at build time until Save.
-                decimal a = OtherOperationOtherInput.Amount;
+                // The amount field is refreshed only when rate times area differs from the amount
+                // it shows.
+                decimal a = shownAmount;
                 decimal b = rate.decimalValue * area.decimalValue;
                 if (a != b)
+                {
                     amount.SetValueAndUpdate(b);
+                    shownAmount = b;
+                }
             };            
 
             amountUnit.UnitSelected += delegate ()
@@ -156,10 +160,13 @@ namespace FMProMobileLibrairie
 
             area.EntryEnded += delegate (object sender, EventArgs e)
             {
-                decimal a = OtherOperationOtherInput.Amount;
+                decimal a = shownAmount;
                 decimal b = rate.decimalValue * area.decimalValue;
                 if (a != b)
+                {
                     amount.SetValueAndUpdate(b);
+                    shownAmount = b;
+                }
             };
         }
 

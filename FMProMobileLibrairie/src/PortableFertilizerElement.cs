@@ -145,16 +145,18 @@ namespace FMProMobileLibrairie
         // instances.
         private void BuildValidateAndSaveDelegate()
         {
+            decimal shownAmount = FertilizingFertilizer.Amount;
             rate.EntryEnded += delegate
             {
 
-                // The comparison uses the stored Amount, which changes only on Save, so the
-                // displayed amount is refreshed whenever the entries differ from the saved total.
-                decimal z = FertilizingFertilizer.Amount;
+                // The comparison uses the amount shown, so the displayed amount is refreshed
+                // whenever the entries give another total.
+                decimal z = shownAmount;
                 decimal y = rate.decimalValue * area.decimalValue;
                 if (z != y)
                 {
                     amount.SetValueAndUpdate(y);
+                    shownAmount = y;
                 }
 
             };
@@ -170,11 +172,12 @@ namespace FMProMobileLibrairie
             };
             area.EntryEnded += delegate
             {
-                decimal z = FertilizingFertilizer.Amount;
+                decimal z = shownAmount;
                 decimal y = rate.decimalValue * area.decimalValue;
                 if (z != y)
                 {
                     amount.SetValueAndUpdate(y);
+                    shownAmount = y;
                 }
             };
         }

@@ -188,15 +188,19 @@ namespace FMProMobileLibrairie
 
 		void BuildValidateAndSaveDelegate()
 		{
+			decimal shownAmount = PestControlPesticide.Amount;
 			//Action permet de lancer l'event sans changer de page
 			rate.EntryEnded += delegate
 			{	        	
 				// The displayed amount is recomputed only when rate times area differs from the
-				// stored amount; the stored amount itself changes only in Save.
-				decimal arate = PestControlPesticide.Amount;
+				// amount shown.
+				decimal arate = shownAmount;
 				decimal brate = rate.decimalValue * area.decimalValue;
 				if (arate != brate)
+				{
 					amount.SetValueAndUpdate(brate);
+					shownAmount = brate;
+				}
 			};
 
 			//Action permet de lancer l'event sans changer de page
@@ -231,10 +235,13 @@ namespace FMProMobileLibrairie
 			area.EntryEnded += delegate
 			{	        	
 				// Editing the area refreshes the computed amount the same way as editing the rate.
-				decimal arate = PestControlPesticide.Amount;
+				decimal arate = shownAmount;
 				decimal brate = rate.decimalValue * area.decimalValue;
 				if (arate != brate)
+				{
 					amount.SetValueAndUpdate(brate);
+					shownAmount = brate;
+				}
 			};
 
 

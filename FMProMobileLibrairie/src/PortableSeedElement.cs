@@ -125,20 +125,22 @@ namespace FMProMobileLibrairie
         
         private void BuildValidateAndSaveDelegate() {
             // Rate and area both refresh the displayed amount. The comparison is against the
-            // stored Amount, so the field is only reset when the product differs from what was
-            // last saved.
+            // amount shown, so the field is only reset when the product differs from it.
+            decimal shownAmount = SeedingSeed.Amount;
             rate.EntryEnded += (param0, param1) => {
-                decimal rateWas = SeedingSeed.Amount;
+                decimal rateWas = shownAmount;
                 decimal rateNow = rate.decimalValue*area.decimalValue;
                 if (rateWas != rateNow) {
                     amount.SetValueAndUpdate(rateNow);
+                    shownAmount = rateNow;
                 }
             };
             area.EntryEnded += (param0, param1) => {
-                decimal rateWas = SeedingSeed.Amount;
+                decimal rateWas = shownAmount;
                 decimal rateNow = rate.decimalValue*area.decimalValue;
                 if (rateWas != rateNow) {
                     amount.SetValueAndUpdate(rateNow);
+                    shownAmount = rateNow;
                 }
             };
             // The rate unit label is rebuilt as amount unit per area unit, for example "kg/"

@@ -79,6 +79,7 @@ namespace FMPro.Tests.App
 		[Theory]
 		[InlineData("Seed", "Seeding")]
 		[InlineData("Pesticide", "PestControl")]
+		[InlineData("Manure", "ManureSpreading")]
 		public void InputIsPickedOnTheActivityScreenDeletedAndPickedAgainThenSavedWithItsRate(string kind, string activity)
 		{
 			AddInput(kind, "P9188");
@@ -107,7 +108,11 @@ namespace FMPro.Tests.App
 			}
 			Do(() => Rows(screen).OfType<RootElement>().Single().Selected());
 			var input = Screen();
-			Host.Invoke(() => Rows(input).OfType<NumericElement>().ElementAt(1).Value = "2");
+			var rate = On(() => Rows(input).OfType<NumericElement>().ElementAt(1));
+			foreach (string typed in new[] { "2", "0" })
+				Do(() => { rate.Value = typed; rate.SaveAndValidate(); });
+			Assert.Equal(0m, decimal.Parse(On(() => Rows(input).OfType<CalculatedStringElement>().Single().Value)));
+			Host.Invoke(() => rate.Value = "2");
 			Press(input, "Save");
 			Press(screen, "Done");
 			Press(form, "Save");

@@ -34,16 +34,15 @@ namespace FMProXml.fmx201401
             return objNew;
 		}
 		/// <summary>
-		/// A null item means not transplanted. A bool of either value gives a Transplanted with no
-		/// source, so false still counts as transplanted. Any other value becomes the
-		/// TransplantedFromRef string.
+		/// A null item or the bool false means not transplanted, and true gives a Transplanted
+		/// with no source. Any other value becomes the TransplantedFromRef string.
 		/// </summary>
 		static void ConvertTransplanted(this object objOld, Seeding obj)
 		{
 			if (objOld == null)
 				obj.Transplanted = null;
 			else if (objOld is bool)
-				obj.Transplanted = new SeedingTransplanted();
+				obj.Transplanted = (bool)objOld ? new SeedingTransplanted() : null;
 			else
 				obj.Transplanted = new SeedingTransplanted() { TransplantedFromRef = objOld.ToString() };
 		}

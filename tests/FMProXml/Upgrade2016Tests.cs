@@ -40,6 +40,8 @@ namespace FMPro.Tests.FMProXml
 			Assert.Equal("Wild oats", applied.Pests.Single().PestNameRef);
 			var manure = field.Operations.Single(o => o.RowID == "o8").Items.OfType<ManureSpreading>().Single().Manure.Single();
 			Assert.Equal("gal", manure.AmountUnit.Item.Value);
+			Assert.Equal("Spread zone", field.Operations.Single(o => o.RowID == "o8").GISOverlayData.LRPGISOverlay.label);
+			Assert.Equal("Wet corner", field.Harvests.Single().GISOverlayData.LRPGISOverlay.label);
 			Assert.Equal("mm", field.ObservationsWeather.Single().AmountUnit.Item.Value);
 
 			var transfer = year.Transfers.Single();

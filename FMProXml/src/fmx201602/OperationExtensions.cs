@@ -45,7 +45,7 @@ namespace FMProXml.fmx201602
                 LandAllocations = objOld.LandAllocations.EmptyIfNull()
                     .Select(x => x.Convert())
                     .ToArray(),
-                GISOverlayData = null,
+                GISOverlayData = objOld.GISOverlayData.Convert(),
                 Image = Images.Convert(objOld.Image),
                 insert = objOld.insert,
                 insertSpecified = objOld.insertSpecified,

@@ -18,8 +18,6 @@ namespace FMProXml.fmx201701
 		{
 			if (objOld == null) return null;
 	
-			// GISOverlayData is always set to null here, so any overlay on the old harvest does
-			// not carry over.
 			return new Harvest
 			{
 				RowID = 			objOld.RowID,
@@ -46,7 +44,7 @@ namespace FMProXml.fmx201701
 				LandAllocations = 			objOld.LandAllocations.EmptyIfNull().Select(x => x.Convert()).ToArray(),
 				Lots = 			objOld.Lots.EmptyIfNull().Select(x => x.Convert()).ToArray(),
 				Storage = 			objOld.Storage.EmptyIfNull().Select(x => x.Convert()).ToArray(),
-				GISOverlayData = 			null,
+				GISOverlayData = 			objOld.GISOverlayData.Convert(),
 				Image = 			Images.Convert(objOld.Image),
 				insert = 			objOld.insert,
 				insertSpecified = 			objOld.insertSpecified,

@@ -11,8 +11,7 @@ namespace FMProXml.fmx201701
 	{
 		/// <summary>
 		/// lstLevel2LandAlloc is not read; allocations come from the operation itself.
-		/// GISOverlayData is always null in the result. Each Items entry goes through the subtype
-		/// dispatcher below.
+		/// Each Items entry goes through the subtype dispatcher below.
 		/// </summary>
 		public static Operation Convert(this fmx201602.Operation objOld,LandAllocation[] lstLevel2LandAlloc)
 		{
@@ -36,7 +35,7 @@ namespace FMProXml.fmx201701
 				Equipment = 			objOld.Equipment.EmptyIfNull().ToArray(),
 				Labour = 			objOld.Labour.EmptyIfNull().ToArray(),
 				LandAllocations = 			objOld.LandAllocations.EmptyIfNull().Select(x => x.Convert()).ToArray(),
-				GISOverlayData = 			null,
+				GISOverlayData = 			objOld.GISOverlayData.Convert(),
 				Image = 			Images.Convert(objOld.Image),
 				insert = 			objOld.insert,
 				insertSpecified = 			objOld.insertSpecified,

@@ -307,7 +307,8 @@ namespace Com.Lorlemex.Rplusm.App
             base.OnLowMemory();
             _MapView.OnLowMemory();
             // Also turning off the my-location layer stops location updates under memory pressure.
-            _map.MyLocationEnabled = false;
+            if (_map != null)
+                _map.MyLocationEnabled = false;
         }
 
         protected override void OnDestroy()
@@ -329,7 +330,8 @@ namespace Com.Lorlemex.Rplusm.App
             _MapView.OnPause();
             base.OnPause();
             // Turning off the my-location layer stops fixes from arriving while paused.
-            _map.MyLocationEnabled = false;
+            if (_map != null)
+                _map.MyLocationEnabled = false;
         }
 
         protected override void OnResume()
@@ -471,20 +473,19 @@ namespace Com.Lorlemex.Rplusm.App
 
                 if (reg.LRPGISOverlay.l != null)
                 {
-                    // The point coordinates come from the filtered list, but the name and the
-                    // dictionary entry below come from the unfiltered list by the same index, so
-                    // they only pair up while every segment before the last point is itself a
-                    // point.
-                    Coord[] points = reg.LRPGISOverlay.l.Where((GISSegment l) => l.type == GISFeatureTypeEnum.P).Cast<GISSegment>().Select((GISSegment s) => new Coord(s.s[0].Y, s.s[0].X)).ToArray();
+                    // The coordinates, the name and the dictionary entry all come from the point
+                    // segments, so line segments in the overlay do not shift them.
+                    GISSegment[] segments = reg.LRPGISOverlay.l.Where((GISSegment l) => l.type == GISFeatureTypeEnum.P).ToArray();
+                    Coord[] points = segments.Select((GISSegment s) => new Coord(s.s[0].Y, s.s[0].X)).ToArray();
                     for (int i = 0; i < points.Length; i++)
                     {
-                        string name = reg.LRPGISOverlay.l[i].id;
+                        string name = segments[i].id;
                         // create the aerial point icon, with picturemarker
                         PointLabel pl = new PointLabel(points[i], string.Format(ID + @"{0}", name));
                         pl.SetIconColor(270);
 
                         Marker inFarmMarker = _map.AddMarker(pl.markerOptions);
-                        DictMarqueur.Add(inFarmMarker, reg.LRPGISOverlay.l[i]);
+                        DictMarqueur.Add(inFarmMarker, segments[i]);
                     }
                 }
             }
@@ -494,10 +495,11 @@ namespace Com.Lorlemex.Rplusm.App
 
                 if (reg.LRPGISOverlay.l != null)
                 {
-                    Coord[] points = reg.LRPGISOverlay.l.Where((GISSegment l) => l.type == GISFeatureTypeEnum.P).Cast<GISSegment>().Select((GISSegment s) => new Coord(s.s[0].Y, s.s[0].X)).ToArray();
+                    GISSegment[] segments = reg.LRPGISOverlay.l.Where((GISSegment l) => l.type == GISFeatureTypeEnum.P).ToArray();
+                    Coord[] points = segments.Select((GISSegment s) => new Coord(s.s[0].Y, s.s[0].X)).ToArray();
                     for (int i = 0; i < points.Length; i++)
                     {
-                        string name = reg.LRPGISOverlay.l[i].id;
+                        string name = segments[i].id;
                         // create the aerial point icon, with picturemarker
                         PointLabel pl = new PointLabel(points[i], string.Format(ID + @"{0}", name));
                         // Soil-test points whose name carries the configured prefix get one hue
@@ -512,7 +514,7 @@ namespace Com.Lorlemex.Rplusm.App
                         }
 
                         Marker inFarmMarker = _map.AddMarker(pl.markerOptions);
-                        DictMarqueur.Add(inFarmMarker, reg.LRPGISOverlay.l[i]);
+                        DictMarqueur.Add(inFarmMarker, segments[i]);
                     }
                 }
             }
@@ -521,10 +523,11 @@ namespace Com.Lorlemex.Rplusm.App
                 GISOverlay reg = storage.GISOverlayData;
                 if (reg.LRPGISOverlay.l != null)
                 {
-                    Coord[] points = reg.LRPGISOverlay.l.Where((GISSegment l) => l.type == GISFeatureTypeEnum.P).Cast<GISSegment>().Select((GISSegment s) => new Coord(s.s[0].Y, s.s[0].X)).ToArray();
+                    GISSegment[] segments = reg.LRPGISOverlay.l.Where((GISSegment l) => l.type == GISFeatureTypeEnum.P).ToArray();
+                    Coord[] points = segments.Select((GISSegment s) => new Coord(s.s[0].Y, s.s[0].X)).ToArray();
                     for (int i = 0; i < points.Length; i++)
                     {
-                        string name = reg.LRPGISOverlay.l[i].id;
+                        string name = segments[i].id;
                         // create the aerial point icon, with picturemarker
                         PointLabel pl = new PointLabel(points[i], string.Format(ID + @"{0}", name));
                         // The static recenter target moves to each storage point in turn, so after
@@ -536,7 +539,7 @@ namespace Com.Lorlemex.Rplusm.App
                         // Storage markers open their info window at once; the map shows at most
                         // one open info window, so only the last one stays open.
                         inFarmMarker.ShowInfoWindow();
-                        DictMarqueur.Add(inFarmMarker, reg.LRPGISOverlay.l[i]);
+                        DictMarqueur.Add(inFarmMarker, segments[i]);
                     }
                 }
             }
@@ -545,16 +548,17 @@ namespace Com.Lorlemex.Rplusm.App
                 GISOverlay reg = other.GISOverlayData;
                 if (reg.LRPGISOverlay.l != null)
                 {
-                    Coord[] points = reg.LRPGISOverlay.l.Where((GISSegment l) => l.type == GISFeatureTypeEnum.P).Cast<GISSegment>().Select((GISSegment s) => new Coord(s.s[0].Y, s.s[0].X)).ToArray();
+                    GISSegment[] segments = reg.LRPGISOverlay.l.Where((GISSegment l) => l.type == GISFeatureTypeEnum.P).ToArray();
+                    Coord[] points = segments.Select((GISSegment s) => new Coord(s.s[0].Y, s.s[0].X)).ToArray();
                     for (int i = 0; i < points.Length; i++)
                     {
-                        string name = reg.LRPGISOverlay.l[i].id;
+                        string name = segments[i].id;
                         // create the aerial point icon, with picturemarker
                         PointLabel pl = new PointLabel(points[i], string.Format(ID + @"{0}", name));
                         pl.SetIconColor(270);
 
                         Marker inFarmMarker = _map.AddMarker(pl.markerOptions);
-                        DictMarqueur.Add(inFarmMarker, reg.LRPGISOverlay.l[i]);
+                        DictMarqueur.Add(inFarmMarker, segments[i]);
                     }
                 }
             }
@@ -563,16 +567,17 @@ namespace Com.Lorlemex.Rplusm.App
                 GISOverlay reg = weather.GISOverlayData;
                 if (reg.LRPGISOverlay.l != null)
                 {
-                    Coord[] points = reg.LRPGISOverlay.l.Where((GISSegment l) => l.type == GISFeatureTypeEnum.P).Cast<GISSegment>().Select((GISSegment s) => new Coord(s.s[0].Y, s.s[0].X)).ToArray();
+                    GISSegment[] segments = reg.LRPGISOverlay.l.Where((GISSegment l) => l.type == GISFeatureTypeEnum.P).ToArray();
+                    Coord[] points = segments.Select((GISSegment s) => new Coord(s.s[0].Y, s.s[0].X)).ToArray();
                     for (int i = 0; i < points.Length; i++)
                     {
-                        string name = reg.LRPGISOverlay.l[i].id;
+                        string name = segments[i].id;
                         // create the aerial point icon, with picturemarker
                         PointLabel pl = new PointLabel(points[i], string.Format(ID + @"{0}", name));
                         pl.SetIconColor(270);
 
                         Marker inFarmMarker = _map.AddMarker(pl.markerOptions);
-                        DictMarqueur.Add(inFarmMarker, reg.LRPGISOverlay.l[i]);
+                        DictMarqueur.Add(inFarmMarker, segments[i]);
                     }
                 }
             }

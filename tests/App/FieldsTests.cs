@@ -136,6 +136,11 @@ namespace FMPro.Tests.App
 			Assert.Equal(45.6315, point.s[0].Y);
 			Assert.True(GISActivity.soiltest.update);
 			Assert.Equal("Corner", On(() => map.Markers.Single().Title));
+			var fence = new GISSegment { id = "Fence", type = GISFeatureTypeEnum.L, s = new[] { new GISCoord { X = -72.958, Y = 45.631 }, new GISCoord { X = -72.957, Y = 45.632 } } };
+			Host.Invoke(() => GISActivity.soiltest.GISOverlayData.LRPGISOverlay.l = new[] { fence, point });
+			Do(() => map.TapInfoWindow(map.Markers.Single()));
+			Do(Host.Back);
+			Assert.Equal("Corner", On(() => map.Markers.Single().Title));
 
 			Do(Host.Back);
 			var form = Screen();

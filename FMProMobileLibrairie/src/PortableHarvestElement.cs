@@ -522,9 +522,9 @@ namespace FMProMobileLibrairie
 					}
 				}
 				o.Item = icrop.Item;
-				// The yield unit follows the chosen crop's inventory unit. If the crop has none,
-				// the farm default is used.
-				o.TotalYieldUnit = icrop.InventoryUnit;
+				// The yield unit follows a copy of the chosen crop's inventory unit. If the crop has
+				// none, the farm default is used.
+				o.TotalYieldUnit = Clone.DeepClone(icrop.InventoryUnit);
 				if(o.TotalYieldUnit == null)
 					o.TotalYieldUnit = UnitUtility.DefaultInventoryUnit(true, Settings.currentFarm);
 				// The table is rebuilt because the unit and storage may have changed.

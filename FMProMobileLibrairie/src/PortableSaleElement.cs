@@ -234,9 +234,10 @@ namespace FMProMobileLibrairie
                     s.Storage = new SaleStorage[0];
 				}
 				s.Item = newCrop.Item;
-				// The amount unit resets to the new crop's inventory unit. The table is rebuilt so
-				// the unit and storage rows reflect the new crop.
-				s.AmountUnit = newCrop.InventoryUnit;
+				// The amount unit resets to a copy of the new crop's inventory unit, so picking
+				// another unit leaves the crop's own. The table is rebuilt so the unit and storage
+				// rows reflect the new crop.
+				s.AmountUnit = Clone.DeepClone(newCrop.InventoryUnit);
 				BuildTable ();
 				myViewController.ReloadData ();
 				SaleUpdated();

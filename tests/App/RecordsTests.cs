@@ -265,6 +265,8 @@ namespace FMPro.Tests.App
 			Do(() => crop.Selected());
 			var dlg = On(() => Host.Dialogs.OfType<AlertDialog>().Last());
 			Do(() => dlg.Press(0));
+			Do(() => Rows(form).OfType<NumericElement>().Single(e => e.Caption == strings.Get("TotalYield").ToUpper()).Disclosure.Selected());
+			Do(() => On(() => Host.Dialogs.OfType<AlertDialog>().Last()).Press(1));
 			Type(form, 1, "30");
 			Type(form, 2, "150");
 			Type(form, 0, null);
@@ -279,6 +281,8 @@ namespace FMPro.Tests.App
 			Press(form, "Save");
 			Assert.NotNull(Field().Harvests.Single().Item);
 			Assert.Equal(4000, Field().Harvests.Single().TotalYield);
+			Assert.Equal("kg", Field().Harvests.Single().TotalYieldUnit.ToString());
+			Assert.Equal("bu", Settings.currentFarm.Setup.FindCropByNameRef("Corn").InventoryUnit.ToString());
 			Do(() => Rows(main).OfType<RootElement>().Single(r => r.Caption.Contains(strings.Get("Harvest"))).Selected());
 			Assert.Equal("Corn", On(() => Rows(Screen()).OfType<InputNameRefElement>().First().Summary()));
 			Assert.Equal("4000", On(() => Views(Screen().Window.Decor).OfType<EditText>().ElementAt(3).Text));
@@ -311,6 +315,15 @@ namespace FMPro.Tests.App
 			Assert.Equal(117.6m, sale.InitialPrice);
 			Assert.Equal("bu", sale.AmountUnit.ToString());
 			Assert.Equal(1000, sale.Storage.Single(s => s.StorageAndCropYearNameRef == "Bin 1").Amount);
+
+			Press(main, "Add");
+			var second = Screen();
+			Do(() => second.Root.SelectMany(s => s).OfType<InputNameRefElement>().First().Selected());
+			Do(() => On(() => Host.Dialogs.OfType<AlertDialog>().Last()).Press(0));
+			Do(() => Rows(second).OfType<NumericElement>().First().Disclosure.Selected());
+			Do(() => On(() => Host.Dialogs.OfType<AlertDialog>().Last()).Press(1));
+			Press(second, "Cancel");
+			Assert.Equal("bu", Settings.currentFarm.Setup.FindCropByNameRef("Corn").InventoryUnit.ToString());
 		}
 	}
 }
